@@ -1,0 +1,12 @@
+namespace syvevia
+{
+    /// <summary>
+    /// Empty type with only a default constructor.
+    /// </summary>
+    public class Common
+    {
+        public Common()
+        {
+        }
+    }
+}

@@ -1,0 +1,368 @@
+using NWN2Toolset.NWN2.Data.Instances;
+using NWN2Toolset.NWN2.Data.Templates;
+using NWN2Toolset.NWN2.Data;
+
+namespace syvevia
+{
+    /// <summary>
+    /// Dispatches variable operations by a type name string. Recognised names are "Placeable",
+    /// "WP", "Door" and "Trigger"; any other name does nothing, and Get returns an empty string.
+    /// </summary>
+    public class InstanceVars
+    {
+        public static void AddInstanceVariable(INWN2Instance myBluePrint, string sVar, string sType, string sValue, string myInstanceType)
+        {
+            switch (myInstanceType)
+            {
+                case "Placeable":
+                    // The cast yields null when the instance is not of the named type, so the type
+                    // name must match the object actually passed.
+                    AddPlaceableInstanceVariable(myBluePrint as NWN2PlaceableInstance, sVar, sType, sValue);
+                    break;
+                case "WP":
+                    AddWPInstanceVariable(myBluePrint as NWN2WaypointInstance, sVar, sType, sValue);
+                    break;
+                case "Door":
+                    AddDoorInstanceVariable(myBluePrint as NWN2DoorInstance, sVar, sType, sValue);
+                    break;
+                case "Trigger":
+                    AddTriggerInstanceVariable(myBluePrint as NWN2TriggerInstance, sVar, sType, sValue);
+                    break;
+            }
+        }
+        public static void RemoveInstanceVariable(INWN2Instance myBluePrint, string sVar, string sType, string myInstanceType)
+        {
+            switch (myInstanceType)
+            {
+                case "Placeable":
+                    RemovePlaceableInstanceVariable(myBluePrint as NWN2PlaceableInstance, sVar, sType);
+                    break;
+                case "WP":
+                    RemoveWPInstanceVariable(myBluePrint as NWN2WaypointInstance, sVar, sType);
+                    break;
+                case "Door":
+                    RemoveDoorInstanceVariable(myBluePrint as NWN2DoorInstance, sVar, sType);
+                    break;
+                case "Trigger":
+                    RemoveTriggerInstanceVariable(myBluePrint as NWN2TriggerInstance, sVar, sType);
+                    break;
+            }
+        }
+        public static void UpdateInstanceVariable(INWN2Instance myBluePrint, string sVar, string sType, string sValue, string myInstanceType)
+        {
+            switch (myInstanceType)
+            {
+                case "Placeable":
+                    UpdatePlaceableInstanceVariable(myBluePrint as NWN2PlaceableInstance, sVar, sType, sValue);
+                    break;
+                case "WP":
+                    UpdateWPInstanceVariable(myBluePrint as NWN2WaypointInstance, sVar, sType, sValue);
+                    break;
+                case "Door":
+                    UpdateDoorInstanceVariable(myBluePrint as NWN2DoorInstance, sVar, sType, sValue);
+                    break;
+                case "Trigger":
+                    UpdateTriggerInstanceVariable(myBluePrint as NWN2TriggerInstance, sVar, sType, sValue);
+                    break;
+            }
+        }
+        public static string GetInstanceVariable(INWN2Instance myBluePrint, string sVar, string sType, string myInstanceType)
+        {
+            string mReturn = "";
+            switch (myInstanceType)
+            {
+                case "Placeable":
+                    mReturn = GetPlaceableInstanceVariable(myBluePrint as NWN2PlaceableInstance, sVar, sType);
+                    break;
+                case "WP":
+                    mReturn = GetWPInstanceVariable(myBluePrint as NWN2WaypointInstance, sVar, sType);
+                    break;
+                case "Door":
+                    mReturn = GetDoorInstanceVariable(myBluePrint as NWN2DoorInstance, sVar, sType);
+                    break;
+                case "Trigger":
+                    mReturn = GetTriggerInstanceVariable(myBluePrint as NWN2TriggerInstance, sVar, sType);
+                    break;
+            }
+            return mReturn;
+        }
+
+        /// <summary>
+        /// An empty value adds nothing. An unrecognised sType still adds a variable that has only
+        /// its name set.
+        /// </summary>
+        private static void AddWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType, string sValue)
+        {
+            if (sValue != "")
+            {
+                NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+                myScriptVar.Name = sVar;
+                switch (sType)
+                {
+                    case "Integer":
+                        myScriptVar.ValueInt = System.Convert.ToInt32(sValue);
+                        break;
+                    case "String":
+                        myScriptVar.ValueString = sValue;
+                        break;
+                    case "Float":
+                        myScriptVar.ValueFloat = (float)System.Convert.ToDouble(sValue);
+                        break;
+                }
+                myBluePrint.Variables.Add(myScriptVar);
+            }
+        }
+        private static void RemoveWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType)
+        {
+            NWN2ScriptVariable myApp = new NWN2ScriptVariable();
+            // The newly constructed variable is discarded; only the result of the lookup by name
+            // is used.
+            myApp = myBluePrint.Variables.GetVariable(sVar);
+            if (myApp != null)
+            {
+                myBluePrint.Variables.Remove(myApp);
+            }
+        }
+        /// <summary>
+        /// Update is remove-then-add, so an empty or null value deletes the variable. The re-added
+        /// variable goes to the end of the collection.
+        /// </summary>
+        private static void UpdateWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType, string sValue)
+        {
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            if (myScriptVar != null)
+            {
+                myBluePrint.Variables.Remove(myScriptVar);
+            }
+            if (sValue != "" && sValue != null)
+            {
+                InstanceVars.AddWPInstanceVariable(myBluePrint, sVar, sType, sValue);
+            }
+        }
+        /// <summary>
+        /// Returns an empty string both when the variable is missing and when sType is
+        /// unrecognised, so callers cannot tell those cases apart.
+        /// </summary>
+        private static string GetWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType)
+        {
+            string mReturnValue = "";
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            if (myScriptVar != null)
+            {
+                switch (sType)
+                {
+                    case "String":
+                        mReturnValue = myScriptVar.ValueString;
+                        break;
+                    case "Integer":
+                        mReturnValue = System.Convert.ToString(myScriptVar.ValueInt);
+                        break;
+                    case "Float":
+                        mReturnValue = System.Convert.ToString(myScriptVar.ValueFloat);
+                        break;
+                }
+            }
+            return mReturnValue;
+        }
+
+        /// <summary>
+        /// Same rules as the waypoint version: an empty value adds nothing, and Integer, String and
+        /// Float are accepted.
+        /// </summary>
+        private static void AddDoorInstanceVariable(NWN2DoorInstance myBluePrint, string sVar, string sType, string sValue)
+        {
+            if (sValue != "")
+            {
+                NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+                myScriptVar.Name = sVar;
+                switch (sType)
+                {
+                    case "Integer":
+                        myScriptVar.ValueInt = System.Convert.ToInt32(sValue);
+                        break;
+                    case "String":
+                        myScriptVar.ValueString = sValue;
+                        break;
+                    case "Float":
+                        myScriptVar.ValueFloat = (float)System.Convert.ToDouble(sValue);
+                        break;
+                }
+                myBluePrint.Variables.Add(myScriptVar);
+            }
+        }
+        private static void RemoveDoorInstanceVariable(NWN2DoorInstance myBluePrint, string sVar, string sType)
+        {
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            if (myScriptVar != null)
+            {
+                myBluePrint.Variables.Remove(myScriptVar);
+            }
+        }
+        private static void UpdateDoorInstanceVariable(NWN2DoorInstance myBluePrint, string sVar, string sType, string sValue)
+        {
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            if (myScriptVar != null)
+            {
+                myBluePrint.Variables.Remove(myScriptVar);
+            }
+            if (sValue != "" && sValue != null)
+            {
+                InstanceVars.AddDoorInstanceVariable(myBluePrint, sVar, sType, sValue);
+            }
+        }
+        private static string GetDoorInstanceVariable(NWN2DoorInstance myBluePrint, string sVar, string sType)
+        {
+            string mReturnValue = "";
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            if (myScriptVar != null)
+            {
+                switch (sType)
+                {
+                    case "String":
+                        mReturnValue = myScriptVar.ValueString;
+                        break;
+                    case "Integer":
+                        mReturnValue = System.Convert.ToString(myScriptVar.ValueInt);
+                        break;
+                    case "Float":
+                        mReturnValue = System.Convert.ToString(myScriptVar.ValueFloat);
+                        break;
+                }
+            }
+            return mReturnValue;
+        }
+
+        /// <summary>
+        /// Only Integer and String are handled here, and there is no empty-value check, so "" with
+        /// Integer throws during conversion. A Float type adds a variable with only its name set.
+        /// </summary>
+        private static void AddTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType, string sValue)
+        {
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar.Name = sVar;
+            switch (sType)
+            {
+                case "Integer":
+                    myScriptVar.ValueInt = System.Convert.ToInt32(sValue);
+                    break;
+                case "String":
+                    myScriptVar.ValueString = sValue;
+                    break;
+            }
+            myBluePrint.Variables.Add(myScriptVar);
+        }
+        private static void RemoveTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType)
+        {
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            if (myScriptVar != null)
+            {
+                myBluePrint.Variables.Remove(myScriptVar);
+            }
+        }
+        private static void UpdateTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType, string sValue)
+        {
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            if (myScriptVar != null)
+            {
+                myBluePrint.Variables.Remove(myScriptVar);
+            }
+            if (sValue != "" && sValue != null)
+            {
+                InstanceVars.AddTriggerInstanceVariable(myBluePrint, sVar, sType, sValue);
+            }
+        }
+        /// <summary>
+        /// Float is not read for triggers; such a variable returns an empty string.
+        /// </summary>
+        private static string GetTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType)
+        {
+            string mReturnValue = "";
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            if (myScriptVar != null)
+            {
+                switch (sType)
+                {
+                    case "String":
+                        mReturnValue = myScriptVar.ValueString;
+                        break;
+                    case "Integer":
+                        mReturnValue = System.Convert.ToString(myScriptVar.ValueInt);
+                        break;
+                }
+            }
+            return mReturnValue;
+        }
+
+        /// <summary>
+        /// Only Integer and String are accepted. The update path guards against an empty value, but
+        /// a direct add does not.
+        /// </summary>
+        private static void AddPlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType, string sValue)
+        {
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar.Name = sVar;
+            switch (sType)
+            {
+                case "Integer":
+                    myScriptVar.ValueInt = System.Convert.ToInt32(sValue);
+                    break;
+                case "String":
+                    myScriptVar.ValueString = sValue;
+                    break;
+            }
+            myBluePrint.Variables.Add(myScriptVar);
+        }
+        private static void RemovePlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType)
+        {
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            if (myScriptVar != null)
+            {
+                myBluePrint.Variables.Remove(myScriptVar);
+            }
+        }
+        private static void UpdatePlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType, string sValue)
+        {
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            if (myScriptVar != null)
+            {
+                myBluePrint.Variables.Remove(myScriptVar);
+            }
+            if (sValue != "" && sValue != null)
+            {
+                InstanceVars.AddPlaceableInstanceVariable(myBluePrint, sVar, sType, sValue);
+            }
+        }
+        /// <summary>
+        /// Float is not read for placeables, which matches the add path.
+        /// </summary>
+        private static string GetPlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType)
+        {
+            string mReturnValue = "";
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
+            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            if (myScriptVar != null)
+            {
+                switch (sType)
+                {
+                    case "String":
+                        mReturnValue = myScriptVar.ValueString;
+                        break;
+                    case "Integer":
+                        mReturnValue = System.Convert.ToString(myScriptVar.ValueInt);
+                        break;
+                }
+            }
+            return mReturnValue;
+        }
+    }
+}

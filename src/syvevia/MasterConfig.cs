@@ -1,0 +1,461 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using NWN2Toolset;
+using NWN2Toolset.NWN2.Data;
+using OEIShared.UI;
+using OEIShared.Utils;
+using SandBar;
+using OEIShared.IO;
+using NWN2Toolset.NWN2.Data.Instances;
+using NWN2Toolset.NWN2.Views;
+using NWN2Toolset.NWN2.Data.ModuleItems;
+using NWN2Toolset.NWN2.Data.Blueprints;
+using NWN2Toolset.NWN2.Data.Templates;
+
+namespace syvevia
+{
+    /// <summary>
+    /// Reads the module's leg_master.ini. Each line is taken by position, and only the text after
+    /// the last '=' is kept.
+    /// </summary>
+    public class MasterConfig
+    {
+        private string _sversion;
+        private string _dbserver;
+        private string _database;
+        private string _dbport;
+        private string dbuser;
+        private string _dbpass;
+        private string _pctableprefix;
+        private string _infoactive;
+        private string _craftactive;
+        private string _restactive;
+        private string _miscactive;
+        private string _questactive;
+        private string _lootactive;
+        private string _aiactive;
+        private string _banteractive;
+        private string _spawnactive;
+        private string _teleportactive;
+        private string _factionactive;
+        private string _campaignlevel;
+        private string _timeactive;
+        private string _worldactive;
+        private string _auctionsactive;
+        private string _housingactive;
+        private string _bankactive;
+        private string _pre188;
+        public MasterConfig()
+        {
+            Utility _Utility = new Utility();
+            NWN2GameModule item = NWN2ToolsetMainForm.App.Module;
+            // The file in the module directory is preferred; otherwise leg_master_<moduletag>.ini
+            // is looked up relative to the working directory.
+            string str = Path.Combine(item.Repository.DirectoryName, "leg_master.ini");
+            string str1 = Path.Combine(item.Repository.DirectoryName, "leg_master.ini");
+            if (!File.Exists(str))
+            {
+                if (File.Exists("leg_master_" + ModuleInfo.GetModuleTag() + ".ini"))
+                {
+                    str = "leg_master_" + ModuleInfo.GetModuleTag() + ".ini";
+                }
+                else
+                {
+                    str = "";
+                }
+            }            
+            // When no file is found every property stays null.
+            if (str != "")
+            {
+                TextReader arg = new StreamReader(str);
+                string str2 = arg.ReadLine();
+                // The greedy ".*=" removes everything up to the last '=', so a value that itself
+                // contains '=' is cut short.
+                this.Version = Regex.Replace(str2, ".*=", "");
+                // A first value starting with a digit is taken as a version line, and the server
+                // comes from the next line. Otherwise the first line is the server and Version
+                // holds the server name too.
+                if (Regex.Match(this.Version, "^[0-9]").Success)
+                {
+                    str2 = arg.ReadLine();
+                    this.Server = Regex.Replace(str2, ".*=", "");
+                }
+                else
+                {
+                    this.Server = this.Version;
+                }
+                // From here the order of fields in the file is fixed. A line that is missing
+                // earlier than this makes ReadLine return null and Regex.Replace throw.
+                str2 = arg.ReadLine();
+                this.Port = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.Database = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.Uid = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.Password = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.PCTablePrefix = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.InfoActive = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.LootActive = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.CraftActive = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.AIActive = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.BanterActive = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.QuestActive = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.RestActive = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.MiscActive = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.SpawnActive = Regex.Replace(str2, ".*=", "");
+                str2 = arg.ReadLine();
+                this.TeleportActive = Regex.Replace(str2, ".*=", "");
+                // Optional trailing fields depend on the total line count, e.g. a 21-line file
+                // yields CampaignLevel, Time and the four World/Auction/Housing/Faction values.
+                // The file is re-counted before each test.
+                if (Utility.CountLinesInFile(str) > (long)16)
+                {
+                    str2 = arg.ReadLine();
+                    this.CampaignLevel = Regex.Replace(str2, ".*=", "");
+                }
+                if (Utility.CountLinesInFile(str) > (long)19)
+                {
+                    str2 = arg.ReadLine();
+                    this.TimeActive = Regex.Replace(str2, ".*=", "");
+                }
+                if (Utility.CountLinesInFile(str) > (long)20)
+                {
+                    str2 = arg.ReadLine();
+                    this.WorldActive = Regex.Replace(str2, ".*=", "");
+                    str2 = arg.ReadLine();
+                    this.AuctionsActive = Regex.Replace(str2, ".*=", "");
+                    str2 = arg.ReadLine();
+                    this.HousingActive = Regex.Replace(str2, ".*=", "");
+                    str2 = arg.ReadLine();
+                    this.FactionsActive = Regex.Replace(str2, ".*=", "");
+                }
+                if (Utility.CountLinesInFile(str) > (long)23)
+                {
+                    str2 = arg.ReadLine();
+                    this.BankActive = Regex.Replace(str2, ".*=", "");
+                }
+                if (Utility.CountLinesInFile(str) > (long)24)
+                {
+                    str2 = arg.ReadLine();
+                    this.Pre188 = Regex.Replace(str2, ".*=", "");
+                }
+                // The reader is closed only on success; an exception while parsing leaves it open.
+                arg.Close();
+            }
+        }
+
+        /// <summary>
+        /// Every setting is kept as raw text; callers interpret the flag values themselves.
+        /// </summary>
+        public string Version
+        {                        
+            get
+            {
+                return this._sversion;
+            }
+            private set
+            {
+                this._sversion = value;
+            }
+        }
+        public string Server
+        {
+            get
+            {
+                return this._dbserver;
+            }
+            private set
+            {
+                this._dbserver = value;
+            }
+        }
+        public string Database
+        {
+            get
+            {
+                return this._database;
+            }
+            private set
+            {
+                this._database = value;
+            }
+        }
+
+        public string Port
+        {
+            get
+            {
+                return this._dbport;
+            }
+            private set
+            {
+                this._dbport = value;
+            }
+        }
+
+        public string Uid
+        {
+            get
+            {
+                return this.dbuser;
+            }
+            private set
+            {
+                this.dbuser = value;
+            }
+        }
+
+        public string Password
+        {
+            get
+            {
+                return this._dbpass;
+            }
+            private set
+            {
+                this._dbpass = value;
+            }
+        }
+
+        public string PCTablePrefix
+        {
+            get
+            {
+                return this._pctableprefix;
+            }
+            private set
+            {
+                this._pctableprefix = value;
+            }
+        }
+
+        public string InfoActive
+        {
+            get
+            {
+                return this._infoactive;
+            }
+            private set
+            {
+                this._infoactive = value;
+            }
+        }
+
+        public string CraftActive
+        {
+            get
+            {
+                return this._craftactive;
+            }
+            private set
+            {
+                this._craftactive = value;
+            }
+        }
+
+        public string RestActive
+        {
+            get
+            {
+                return this._restactive;
+            }
+            private set
+            {
+                this._restactive = value;
+            }
+        }
+
+        public string MiscActive
+        {
+            get
+            {
+                return this._miscactive;
+            }
+            private set
+            {
+                this._miscactive = value;
+            }
+        }
+
+        public string QuestActive
+        {
+            get
+            {
+                return this._questactive;
+            }
+            private set
+            {
+                this._questactive = value;
+            }
+        }
+
+        public string LootActive
+        {
+            get
+            {
+                return this._lootactive;
+            }
+            private set
+            {
+                this._lootactive = value;
+            }
+        }
+
+        public string AIActive
+        {
+            get
+            {
+                return this._aiactive;
+            }
+            private set
+            {
+                this._aiactive = value;
+            }
+        }
+
+        public string BanterActive
+        {
+            get
+            {
+                return this._banteractive;
+            }
+            private set
+            {
+                this._banteractive = value;
+            }
+        }
+
+        public string SpawnActive
+        {
+            get
+            {
+                return this._spawnactive;
+            }
+            private set
+            {
+                this._spawnactive = value;
+            }
+        }
+
+        public string TeleportActive
+        {
+            get
+            {
+                return this._teleportactive;
+            }
+            private set
+            {
+                this._teleportactive = value;
+            }
+        }
+
+        public string FactionsActive
+        {
+            get
+            {
+                return this._factionactive;
+            }
+            private set
+            {
+                this._factionactive = value;
+            }
+        }
+
+        public string CampaignLevel
+        {
+            get
+            {
+                return this._campaignlevel;
+            }
+            private set
+            {
+                this._campaignlevel = value;
+            }
+        }
+
+        public string TimeActive
+        {
+            get
+            {
+                return this._timeactive;
+            }
+            private set
+            {
+                this._timeactive = value;
+            }
+        }
+
+        public string WorldActive
+        {
+            get
+            {
+                return this._worldactive;
+            }
+            private set
+            {
+                this._worldactive = value;
+            }
+        }
+
+        public string AuctionsActive
+        {
+            get
+            {
+                return this._auctionsactive;
+            }
+            private set
+            {
+                this._auctionsactive = value;
+            }
+        }
+
+        public string HousingActive
+        {
+            get
+            {
+                return this._housingactive;
+            }
+            private set
+            {
+                this._housingactive = value;
+            }
+        }
+
+        public string BankActive
+        {
+            get
+            {
+                return this._bankactive;
+            }
+            private set
+            {
+                this._bankactive = value;
+            }
+        }
+
+        public string Pre188
+        {
+            get
+            {
+                return this._pre188;
+            }
+            private set
+            {
+                this._pre188 = value;
+            }
+        }
+    }
+}
