@@ -13,7 +13,6 @@ using NWN2Toolset.NWN2.Data.Campaign;
 using NWN2Toolset.NWN2.Data.Templates;
 using NWN2Toolset.NWN2.Views;
 using OEIShared.IO;
-using OEIShared.IO.GFF;
 using OEIShared.UI;
 using OEIShared.Utils;
 using syvevia;

@@ -9,7 +9,6 @@ using System.IO;
 using Microsoft.Win32;
 using System.Reflection;
 using NWN2Toolset.NWN2.Data.Templates;
-using NWN2Toolset.NWN2.Data.TypedCollections;
 using NWN2Toolset.NWN2.Data.Campaign;
 using syvevia;
 using MySql.Data.MySqlClient;
@@ -426,6 +425,17 @@ namespace ZaldeVio
                 }
                 else if (tableExists == 1)
                 {
+                    // When the saved prefix and the text box differ, all five tables are renamed
+                    // from the saved prefix to the new one first, so the upgrade statements below
+                    // find them under the new prefix.
+                    if (this.myConfig.CraftDBPrefix != this.textboxTablePrefix.Text)
+                    {
+                        SQLConnect.SQLExecDirect("RENAME TABLE `" + sOldPrefix + "_classbonuses` TO `" + sPrefix + "_classbonuses`;", 0);
+                        SQLConnect.SQLExecDirect("RENAME TABLE `" + sOldPrefix + "_racebonuses` TO `" + sPrefix + "_racebonuses`;", 0);
+                        SQLConnect.SQLExecDirect("RENAME TABLE `" + sOldPrefix + "_featbonuses` TO `" + sPrefix + "_featbonuses`;", 0);
+                        SQLConnect.SQLExecDirect("RENAME TABLE `" + sOldPrefix + "_recipes` TO `" + sPrefix + "_recipes`;", 0);
+                        SQLConnect.SQLExecDirect("RENAME TABLE `" + sOldPrefix + "_skills` TO `" + sPrefix + "_skills`;", 0);
+                    }
                     // This widens the bonus columns to VARCHAR(5) NOT NULL to match the CREATE
                     // statements. Running it again on an already widened table changes nothing.
                     SQLConnect.SQLExecDirect("ALTER TABLE `" + sPrefix + "_classbonuses` MODIFY SkillClassBonus VARCHAR(5) NOT NULL;", 0);
@@ -478,17 +488,6 @@ namespace ZaldeVio
                     // the added columns existed. All the new columns in those rows are set to
                     // empty strings, and rows already holding values are left alone.
                     SQLConnect.SQLExecDirect("UPDATE `" + sPrefix + "_recipes` SET Ingredient6Name = \"\", Ingredient6 = \"\", Ingredient6Qty = \"\", Ingredient7Name = \"\", Ingredient7 = \"\", Ingredient7Qty = \"\", Ingredient8 = \"\", Ingredient8Qty = \"\", ExceptionalMinQty = \"\", ExceptionalMaxQty = \"\", ExceptionalItem = \"\", ExceptionalChance = \"\", ExceptionalBonus = \"\", Gold = \"\", SpellID2 = \"\", SpellName2 = \"\", SpellGate = \"\", Ingredient8Name = \"\" WHERE Ingredient6Name IS NULL;", 0);
-                    // When the saved prefix and the text box differ, all five tables are renamed
-                    // from the saved prefix to the new one. The settings file already holds the
-                    // new prefix at this point.
-                    if (this.myConfig.CraftDBPrefix != this.textboxTablePrefix.Text)
-                    {
-                        SQLConnect.SQLExecDirect("RENAME TABLE `" + sOldPrefix + "_classbonuses` TO `" + sPrefix + "_classbonuses`;", 0);
-                        SQLConnect.SQLExecDirect("RENAME TABLE `" + sOldPrefix + "_racebonuses` TO `" + sPrefix + "_racebonuses`;", 0);
-                        SQLConnect.SQLExecDirect("RENAME TABLE `" + sOldPrefix + "_featbonuses` TO `" + sPrefix + "_featbonuses`;", 0);
-                        SQLConnect.SQLExecDirect("RENAME TABLE `" + sOldPrefix + "_recipes` TO `" + sPrefix + "_recipes`;", 0);
-                        SQLConnect.SQLExecDirect("RENAME TABLE `" + sOldPrefix + "_skills` TO `" + sPrefix + "_skills`;", 0);
-                    }
                 }
             }
             catch (MySql.Data.MySqlClient.MySqlException ex)

@@ -698,9 +698,9 @@ namespace ZaldeVio
                 switch (strType)
                 {
                     case "NPC":
-                        // InfoActive must be exactly "TRUE" to enable it; any other text counts as
+                        // AIActive must be exactly "TRUE" to enable it; any other text counts as
                         // false.
-                        iObject = syvevia.Craft.CreateResourceCreature(strResource, strTag, 1108, myMasterConfig.InfoActive == "TRUE" ? true : false, comboboxTradeSkills.Text);
+                        iObject = syvevia.Craft.CreateResourceCreature(strResource, strTag, 1108, myMasterConfig.AIActive == "TRUE" ? true : false, comboboxTradeSkills.Text);
                         break;
                     case "Placeable":
                         iObject = syvevia.Craft.CreateResourcePlaceable(strResource, strTag, 1108, myMasterConfig.InfoActive == "TRUE" ? true : false, comboboxTradeSkills.Text);

@@ -10,7 +10,6 @@ using NWN2Toolset.NWN2.Data.ConversationData;
 using NWN2Toolset.NWN2.Data.Campaign;
 using NWN2Toolset.NWN2.Data.Templates;
 using NWN2Toolset.NWN2.Data.Blueprints;
-using NWN2Toolset.NWN2.Services;
 using OEIShared.UI;
 using OEIShared.Utils;
 using OEIShared.IO;

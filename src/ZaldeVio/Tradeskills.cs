@@ -396,7 +396,7 @@ namespace ZaldeVio
         {
             //comboBoxTradeSkillAvailFeats --comboBoxTradeSkillPreferFeats
             comboBoxTradeSkillPreferFeats.Items.Clear();
-            ComboBoxes.Populate2DAComboBox(comboBoxTradeSkillAvailFeats, "feat", "LABEL");
+            ComboBoxes.Populate2DAComboBox(comboBoxTradeSkillAvailFeats, "feat", "Constant");
         }
         private void buttonRemoveOneClass_Click(object sender, EventArgs e)
         {
@@ -424,7 +424,7 @@ namespace ZaldeVio
             }
 
             // Only an empty name was rejected above; a name made of spaces passes.
-            string sSkillName = Utility.GetCleanString(textboxTradeSkillName.Text);
+            string sSkillName = textboxTradeSkillName.Text;
 
             //Get Tradeskill NWN 2 Attribute
             string sCraftAbility;

@@ -1,6 +1,5 @@
 using MySql.Data.MySqlClient;
 using OEIShared.UI;
-using OEIShared.UI.BaseAreaDrawing;
 using System.Windows.Forms;
 using NWN2Toolset.NWN2.Data.Blueprints;
 using NWN2Toolset.NWN2.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using MySql.Data.MySqlClient;
 using OEIShared.UI;
-using OEIShared.UI.BaseAreaDrawing;
 using NWN2Toolset.NWN2.Data.Blueprints;
 using NWN2Toolset.NWN2.Data;
 using System.Windows.Forms;

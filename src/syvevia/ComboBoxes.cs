@@ -325,7 +325,7 @@ namespace syvevia
                                 sConstant = sConstant.Replace("_", " ");
                                 sConstant = ti.ToTitleCase(sConstant.ToLower());
                                 myList.Add(sConstant);
-                                combobox.Items.Add(sConstant);
+                                combobox.Items.Add(sConstant + " (" + iExtras.ToString() + ")");
                             }
                             else
                             {
@@ -539,6 +539,7 @@ namespace syvevia
                     case "visualeffects":
                     case "sj_sef_browser":
                     case "racialtypes":
+                    case "racialsubtypes":
                     case "classes":
                     case "skills":
                         sName = sName.Replace("_", " ");

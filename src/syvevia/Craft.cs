@@ -5,7 +5,6 @@ using NWN2Toolset;
 using NWN2Toolset.NWN2.Data;
 using NWN2Toolset.NWN2.Data.Blueprints;
 using NWN2Toolset.NWN2.Data.Templates;
-using NWN2Toolset.NWN2.Data.TypedCollections;
 using NWN2Toolset.NWN2.Views;
 using OEIShared.Utils;
 using OEIShared.UI;

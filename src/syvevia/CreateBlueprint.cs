@@ -7,31 +7,15 @@ using NWN2Toolset;
 using NWN2Toolset.NWN2;
 using NWN2Toolset.NWN2.Data;
 using NWN2Toolset.NWN2.Data.Blueprints;
-using NWN2Toolset.NWN2.Data.TypedCollections;
 using NWN2Toolset.NWN2.Data.Campaign;
 using NWN2Toolset.NWN2.Data.Instances;
-using NWN2Toolset.NWN2.Data.Instances.Dynamic;
 using NWN2Toolset.NWN2.Data.Templates;
-using NWN2Toolset.NWN2.Data.Templates.Dynamic;
-using NWN2Toolset.NWN2.Data.Factions;
-using NWN2Toolset.NWN2.Data.Scripting;
-using NWN2Toolset.NWN2.Data.ModuleData;
 
 using OEIShared;
-using OEIShared.Ogg;
-using OEIShared.Mp3;
 using OEIShared.IO;
-using OEIShared.IO.GFF;
 using OEIShared.IO.TwoDA;
-using OEIShared.IO.Binary;
-using OEIShared.Windows;
-using OEIShared.RenderEngine;
 using OEIShared.UI;
-using OEIShared.UI.Controls;
 using OEIShared.Utils;
-using OEIShared.Windows7;
-using OEIShared.NativeInterop;
-using OEIShared.OpenAL;
 
 
 namespace syvevia
@@ -1503,7 +1487,7 @@ namespace syvevia
 
                 //Save UTP
                 string sTempDirectory = NWN2ToolsetMainForm.App.Module.TempDirectory;
-                myBluePrint.Resource = new DirectoryResourceEntry(myBluePrint + ".utp", new DirectoryResourceRepository(sTempDirectory));
+                myBluePrint.Resource = new DirectoryResourceEntry(sTag + ".utp", new DirectoryResourceRepository(sTempDirectory));
                 NWN2ToolsetMainForm.App.Module.Placeables.Add(myBluePrint);
 
                 //ok NOW serialize...
@@ -1540,7 +1524,7 @@ namespace syvevia
 
                     //Save USC
                     string sTempDirectory = NWN2ToolsetMainForm.App.Module.TempDirectory;
-                    myBluePrint.Resource = new DirectoryResourceEntry(myBluePrint + ".usc", new DirectoryResourceRepository(sTempDirectory));
+                    myBluePrint.Resource = new DirectoryResourceEntry(sTag + ".usc", new DirectoryResourceRepository(sTempDirectory));
                     NWN2ToolsetMainForm.App.Module.StaticCameras.Add(myBluePrint);
 
                     //ok NOW serialize...

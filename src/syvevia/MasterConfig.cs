@@ -6,11 +6,9 @@ using NWN2Toolset;
 using NWN2Toolset.NWN2.Data;
 using OEIShared.UI;
 using OEIShared.Utils;
-using SandBar;
 using OEIShared.IO;
 using NWN2Toolset.NWN2.Data.Instances;
 using NWN2Toolset.NWN2.Views;
-using NWN2Toolset.NWN2.Data.ModuleItems;
 using NWN2Toolset.NWN2.Data.Blueprints;
 using NWN2Toolset.NWN2.Data.Templates;
 

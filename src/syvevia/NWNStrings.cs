@@ -1,6 +1,5 @@
 using NWN2Toolset.NWN2;
 using NWN2Toolset.NWN2.Data;
-using NWN2Toolset.NWN2.Rules;
 using NWN2Toolset.NWN2.Views;
 using NWN2Toolset.NWN2.Data.Templates;
 using NWN2Toolset.NWN2.Data.Blueprints;

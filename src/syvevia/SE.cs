@@ -7,19 +7,11 @@ using syvevia;
 
 using NWN2Toolset;
 using NWN2Toolset.NWN2.Data;
-using NWN2Toolset.NWN2.Data.Areas;
 using NWN2Toolset.NWN2.Data.Blueprints;
 using NWN2Toolset.NWN2.Data.Campaign;
-using NWN2Toolset.NWN2.Data.Factions;
 using NWN2Toolset.NWN2.Data.Instances;
-using NWN2Toolset.NWN2.Data.Journal;
-using NWN2Toolset.NWN2.Data.ResourcePaths;
-using NWN2Toolset.NWN2.Data.Scripting;
 using NWN2Toolset.NWN2.Data.Templates;
-using NWN2Toolset.NWN2.Data.Generics;
-using NWN2Toolset.NWN2.IO;
 using NWN2Toolset.NWN2.Views;
-using NWN2Toolset.NWN2.Data.TypedReferences;
 
 using OEIShared.IO;
 using OEIShared.Utils;

@@ -9,13 +9,9 @@ using OEIShared.UI;
 using OEIShared.Utils;
 using NWN2Toolset;
 using NWN2Toolset.NWN2.Data;
-using NWN2Toolset.NWN2.Data.Areas;
 using NWN2Toolset.NWN2.Data.Blueprints;
 using NWN2Toolset.NWN2.Data.Campaign;
 using NWN2Toolset.NWN2.Data.Templates;
-using NWN2Toolset.NWN2.Data.TypedReferences;
-using NWN2Toolset.NWN2.Common.Duplicates;
-using NWN2Toolset.NWN2.Helpers;
 using NWN2Toolset.NWN2.Views;
 
 using System.Text.RegularExpressions;
@@ -574,9 +570,9 @@ namespace syvevia
             }
 
             myinfo = typeof(NWN2GameArea).GetProperty("OnExitScript");
-            if (!LegendsEnterEventScript.Loaded)
+            if (!LegendsExitEventScript.Loaded)
             {
-                LegendsEnterEventScript.Demand();
+                LegendsExitEventScript.Demand();
             }
             testparam = null;
 

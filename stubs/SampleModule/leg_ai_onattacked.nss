@@ -1,0 +1,1 @@
+// Placeholder script leg_ai_onattacked of the sample module.

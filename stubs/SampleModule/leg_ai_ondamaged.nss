@@ -1,0 +1,1 @@
+// Placeholder script leg_ai_ondamaged of the sample module.

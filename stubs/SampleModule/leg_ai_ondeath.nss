@@ -1,0 +1,1 @@
+// Placeholder script leg_ai_ondeath of the sample module.

@@ -1,0 +1,1 @@
+// Placeholder script leg_ai_onendofround of the sample module.

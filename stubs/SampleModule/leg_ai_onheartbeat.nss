@@ -1,0 +1,1 @@
+// Placeholder script leg_ai_onheartbeat of the sample module.

@@ -1,0 +1,1 @@
+// Placeholder script leg_ai_onperception of the sample module.

@@ -1,0 +1,1 @@
+// Placeholder script leg_ai_onspawn of the sample module.

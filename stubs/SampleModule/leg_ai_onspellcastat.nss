@@ -1,0 +1,1 @@
+// Placeholder script leg_ai_onspellcastat of the sample module.

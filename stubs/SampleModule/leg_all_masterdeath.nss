@@ -1,0 +1,1 @@
+// Placeholder script leg_all_masterdeath of the sample module.

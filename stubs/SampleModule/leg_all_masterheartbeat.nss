@@ -1,0 +1,1 @@
+// Placeholder script leg_all_masterheartbeat of the sample module.

@@ -1,0 +1,1 @@
+// Placeholder script leg_all_masteronenter of the sample module.

@@ -1,0 +1,1 @@
+// Placeholder script leg_all_masteronexit of the sample module.

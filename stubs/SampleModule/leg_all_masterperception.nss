@@ -1,0 +1,1 @@
+// Placeholder script leg_all_masterperception of the sample module.

@@ -1,0 +1,1 @@
+// Placeholder script leg_all_masterspawn of the sample module.

@@ -1,0 +1,1 @@
+// Placeholder script leg_craft_convo_checkknownskill of the sample module.

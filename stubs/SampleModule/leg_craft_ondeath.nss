@@ -1,0 +1,1 @@
+// Placeholder script leg_craft_ondeath of the sample module.

@@ -1,0 +1,1 @@
+// Placeholder script leg_craft_openstation of the sample module.

@@ -1,0 +1,1 @@
+// Placeholder script leg_craft_recipetraining of the sample module.

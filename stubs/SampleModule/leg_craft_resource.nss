@@ -1,0 +1,1 @@
+// Placeholder script leg_craft_resource of the sample module.

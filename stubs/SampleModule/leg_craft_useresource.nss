@@ -1,0 +1,1 @@
+// Placeholder script leg_craft_useresource of the sample module.

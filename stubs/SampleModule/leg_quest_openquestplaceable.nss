@@ -1,0 +1,1 @@
+// Placeholder script leg_quest_openquestplaceable of the sample module.

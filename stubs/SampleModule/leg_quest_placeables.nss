@@ -1,0 +1,1 @@
+// Placeholder script leg_quest_placeables of the sample module.

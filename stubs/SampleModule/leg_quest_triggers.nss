@@ -1,0 +1,1 @@
+// Placeholder script leg_quest_triggers of the sample module.
