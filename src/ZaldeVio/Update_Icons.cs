@@ -44,7 +44,7 @@ namespace ZaldeVio
                 myConnection.Open();
                 MySqlDataReader myReader = myCommand.ExecuteReader();
                 myReader.Read();
-                sRecipeCount = myReader.GetString(0);
+                sRecipeCount = myReader.GetValue(0).ToString();
                 myReader.Close();
                 myConnection.Close();
             }
