@@ -1,0 +1,1 @@
+// Placeholder source script x2_def_rested for the toolset stand-in.
