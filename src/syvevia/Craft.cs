@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 using NWN2Toolset;
@@ -811,7 +812,9 @@ namespace syvevia
 			{
 				if ( item.Variables.Contains( tmpVar ) )
 				{
-					datagrid.Rows.Add( item.ResourceName, syvevia.Utility.StripQuotes( item.LocalizedName.ToString() ), "Placeable" );
+					// A grid with fewer columns (the station list has two) takes only the first
+					// values, as .NET's grid does by itself; Mono's throws on the extra one.
+					datagrid.Rows.Add( new object[] { item.ResourceName, syvevia.Utility.StripQuotes( item.LocalizedName.ToString() ), "Placeable" }.Take( datagrid.ColumnCount ).ToArray() );
 				}
 			}
 
@@ -822,7 +825,7 @@ namespace syvevia
 				{
 					// Creatures are listed by LocalizedName and tagged "NPC", placeables
 					// "Placeable", so the caller can tell the two kinds apart.
-					datagrid.Rows.Add( item.ResourceName, syvevia.Utility.StripQuotes( item.LocalizedName.ToString() ), "NPC" );
+					datagrid.Rows.Add( new object[] { item.ResourceName, syvevia.Utility.StripQuotes( item.LocalizedName.ToString() ), "NPC" }.Take( datagrid.ColumnCount ).ToArray() );
 				}
 			}
 		}
