@@ -578,7 +578,7 @@ namespace ZaldeVio
             // TableEditTradeSkillID
             // 
             this.TableEditTradeSkillID.HeaderText = "Tradeskill ID";
-            this.TableEditTradeSkillID.Name = "TableEditTradeSkillID";
+            this.TableEditTradeSkillID.Name = "TableEditTradeskillID";
             this.TableEditTradeSkillID.ReadOnly = true;
             // 
             // TableEditTradeskillName
