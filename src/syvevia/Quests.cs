@@ -312,9 +312,9 @@ namespace syvevia
         /// <summary>
         /// Removes one quest variable from a creature blueprint. If sTransfer is not empty, the
         /// value is first copied under the same name to the creature blueprint with that resref.
-        /// sMode chooses the name pattern: "ALL" covers every _N slot; "NAI" and "NAS" use the bare
-        /// name as an integer or string; "POSTI" and "POSTS" add "_" plus the quest ID; any other
-        /// value uses the quest's slot number.
+        /// sMode chooses the name pattern: "ALL", or "" with "ALL" as the quest ID, covers every _N
+        /// slot; "NAI" and "NAS" use the bare name as an integer or string; "POSTI" and "POSTS" add
+        /// "_" plus the quest ID; any other value uses the quest's slot number.
         /// </summary>
         public static void RemoveCreatureQuestVariable(NWN2CreatureBlueprint myBluePrint, string sQuestID, string sVarName, bool bDropQuestCount, string sTransfer, string sMode, string sType="Integer")
         {
@@ -326,7 +326,7 @@ namespace syvevia
             int iTotalQuests = Convert.ToInt32(sTotalQuests);
             int iPos;
             string sCheck = "";
-            if (sMode == "ALL")
+            if (sMode == "ALL" || (sQuestID == "ALL" && sMode == ""))
             {
                 for (iPos = 1; iPos <= iTotalQuests; iPos++)
                 {
@@ -446,9 +446,9 @@ namespace syvevia
                 }
             }
 
-            // "ALL" as the quest ID removes the count variable entirely. This runs after any drop
-            // above, so the blueprint ends up with no LEG_QUEST_TotalQuests.
-            if(sQuestID == "ALL")
+            // "ALL" as the quest ID removes the count variable entirely, on the call that drops the
+            // count (the last one), so the calls before it still find the count and their slots.
+            if(sQuestID == "ALL" && bDropQuestCount)
             { 
                 myVarTemp = myBluePrint.Variables.GetVariable("LEG_QUEST_TotalQuests");
                 myBluePrint.Variables.Remove(myVarTemp);
@@ -525,7 +525,7 @@ namespace syvevia
                 }
             }
 
-            if (sQuestID == "ALL")
+            if (sQuestID == "ALL" && bDropQuestCount)
             {
                 myVarTemp = myBluePrint.Variables.GetVariable("LEG_QUEST_TotalQuests");
                 myBluePrint.Variables.Remove(myVarTemp);
@@ -815,7 +815,7 @@ namespace syvevia
                     ChangePlaceableQuestVariable(myBluePrint, "LEG_QUEST_MinQty_" + i.ToString(), "LEG_QUEST_MinQty_" + (i - 1).ToString(), VarType.Integer);
                     ChangePlaceableQuestVariable(myBluePrint, "LEG_QUEST_MaxQty_" + i.ToString(), "LEG_QUEST_MaxQty_" + (i - 1).ToString(), VarType.Integer);
                     ChangePlaceableQuestVariable(myBluePrint, "LEG_QUEST_Chance_" + i.ToString(), "LEG_QUEST_Chance_" + (i - 1).ToString(), VarType.Integer);
-                    ChangePlaceableQuestVariable(myBluePrint, "LEG_QUEST_Item_" + i.ToString(), "LEG_QUEST_Item_" + (i - 1).ToString(), VarType.Integer);
+                    ChangePlaceableQuestVariable(myBluePrint, "LEG_QUEST_Item_" + i.ToString(), "LEG_QUEST_Item_" + (i - 1).ToString(), VarType.String);
                     ChangePlaceableQuestVariable(myBluePrint, "LEG_QUEST_NPCAdvance_" + i.ToString(), "LEG_QUEST_NPCAdvance_" + (i - 1).ToString(), VarType.Integer);
                     ChangePlaceableQuestVariable(myBluePrint, "LEG_QUEST_ExaminedMsg_" + i.ToString(), "LEG_QUEST_ExaminedMsg_" + (i - 1).ToString(), VarType.Integer);
                     ChangePlaceableQuestVariable(myBluePrint, "LEG_QUEST_PlaceEffect_" + i.ToString(), "LEG_QUEST_PlaceEffect_" + (i - 1).ToString(), VarType.Integer);
