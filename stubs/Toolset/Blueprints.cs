@@ -210,6 +210,8 @@ namespace NWN2Toolset.NWN2.Data.Templates
     {
         public TwoDAReference AppearanceType { get => Get<TwoDAReference>(); set => Set(value); }
         public OEIExoLocString FirstName { get => Made<OEIExoLocString>(); set => Set(value); }
+        /// <summary>A creature's name is its first name.</summary>
+        public new OEIExoLocString LocalizedName { get => FirstName; set => FirstName = value; }
         public OEIExoLocString LastName => Made<OEIExoLocString>();
         public bool Plot { get => Get<bool>(); set => Set(value); }
         public OEITintSet Tint { get => Get<OEITintSet>(); set => Set(value); }
