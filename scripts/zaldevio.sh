@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # bash scripts/zaldevio.sh test   installs what is missing, starts MariaDB, builds and runs the tests
-# bash scripts/zaldevio.sh start  the same set-up, then starts the toolset stand-in with the sample module
+# bash scripts/zaldevio.sh start  the same set-up, then starts the toolset stand-in with a working copy of the sample module
 set -euo pipefail
 cd "$(dirname "$0")/.."
 need=""
@@ -27,8 +27,10 @@ export MONO_IOMAP=all
 case "${1:-test}" in
   start)
     dotnet build src/ZaldeVio.csproj -nologo -v q
-    if [ -n "${DISPLAY:-}" ]; then mono out/Toolset/Toolset.exe stubs/SampleModule
-    else xvfb-run -a mono out/Toolset/Toolset.exe stubs/SampleModule; fi ;;
+    # The working copy is made once and kept between starts; the toolset saves the module into it when it closes.
+    [ -d out/SampleModule ] || cp -r stubs/SampleModule out/SampleModule
+    if [ -n "${DISPLAY:-}" ]; then mono out/Toolset/Toolset.exe out/SampleModule
+    else xvfb-run -a mono out/Toolset/Toolset.exe out/SampleModule; fi ;;
   test)
     dotnet build tests/ZaldeVio.Tests/ZaldeVio.Tests.csproj -nologo -v q
     runner=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)

@@ -6,6 +6,9 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using System.Text.RegularExpressions;
+using System.Drawing;
 using NWN2Toolset.NWN2.Data.Campaign;
 using NWN2Toolset.NWN2.Data.Templates;
 using OEIShared.IO;
@@ -57,14 +60,18 @@ namespace NWN2Toolset.NWN2.Data.Blueprints
             }
         }
 
-        /// <summary>Writes one "Name=Value" line per property set and one "Var:name=value" line per variable to the file behind Resource.</summary>
+        /// <summary>
+        /// Writes one "Name=Value" line per property set, "Name[i]=Value" per list entry and one "Var:Kind:name=value" line
+        /// per variable (Kind: Int, Float or String) to the file behind Resource. A 2DA row is written "table:row", a tint as
+        /// three ARGB hex colours, a script or conversation as its resref; line breaks and backslashes in text are escaped.
+        /// </summary>
         public void OEISerialize()
         {
             var lines = new List<string>();
             foreach (var pair in values)
             {
                 if (pair.Value is NWN2VariableCollection variables)
-                    lines.AddRange(variables.Select(v => "Var:" + v.Name + "=" + v.ValueText));
+                    lines.AddRange(variables.Select(v => "Var:" + (v.Value is int ? "Int" : v.Value is float ? "Float" : "String") + ":" + v.Name + "=" + Escape(v.ValueText)));
                 else if (pair.Value is IList list)
                     for (int i = 0; i < list.Count; i++) lines.Add(pair.Key + "[" + i + "]=" + Text(list[i]));
                 else if (Text(pair.Value) != "")
@@ -77,10 +84,76 @@ namespace NWN2Toolset.NWN2.Data.Blueprints
         {
             switch (value)
             {
-                case NWN2ClassInfo c: return c.Class + " " + c.Level;
-                case NWN2ItemPropertyInfo p: return p.PropertyName + " " + p.Subtype + " " + p.CostValue;
-                default: return System.Convert.ToString(value, CultureInfo.InvariantCulture) ?? "";
+                case NWN2ClassInfo c: return Text(c.Class) + " " + c.Level;
+                case NWN2ItemPropertyInfo p: return Text(p.PropertyName) + " " + Text(p.Subtype) + " " + Text(p.CostValue);
+                case TwoDAReference r: return r.File + ":" + r.Row;
+                case OEITintSet t: return string.Join(",", t.Colors.Select(c => c.ToArgb().ToString("x8")));
+                default: return Escape(System.Convert.ToString(value, CultureInfo.InvariantCulture) ?? "");
             }
+        }
+
+        static string Escape(string text) => text.Replace("\\", "\\\\").Replace("\r", "\\r").Replace("\n", "\\n");
+
+        /// <summary>Reads back what OEISerialize wrote to the file behind Resource, in place of every property and variable.</summary>
+        internal void Load()
+        {
+            values.Clear();
+            var repository = (DirectoryResourceRepository)Resource.Repository;
+            foreach (string line in File.ReadAllLines(((DirectoryResourceEntry)Resource).FullPath))
+            {
+                var m = Regex.Match(line, @"^(?:Var:(\w+):(.*?)|(\w+)(?:\[\d+\])?)=(.*)$");
+                string text = Regex.Replace(m.Groups[4].Value, @"\\(.)", e => e.Groups[1].Value == "n" ? "\n" : e.Groups[1].Value == "r" ? "\r" : e.Groups[1].Value);
+                if (m.Groups[1].Success)
+                {
+                    var variable = new NWN2ScriptVariable { Name = m.Groups[2].Value };
+                    variable.Value = m.Groups[1].Value == "Int" ? int.Parse(text, CultureInfo.InvariantCulture)
+                        : m.Groups[1].Value == "Float" ? float.Parse(text, CultureInfo.InvariantCulture) : (object)text;
+                    Variables.Add(variable);
+                    continue;
+                }
+                var property = GetType().GetProperties().FirstOrDefault(p => p.Name == m.Groups[3].Value);
+                if (property == null) continue;
+                if (property.PropertyType == typeof(IResourceEntry))
+                {
+                    string extension = property.Name == "Conversation" ? "dlg" : "nss";
+                    values[property.Name] = repository.FindResource(new OEIResRef(text), BWResourceTypes.GetResourceType(extension))
+                        ?? new DirectoryResourceEntry(text + "." + extension, repository);
+                }
+                else if (typeof(IList).IsAssignableFrom(property.PropertyType))
+                {
+                    if (!values.TryGetValue(property.Name, out var list)) values[property.Name] = list = System.Activator.CreateInstance(property.PropertyType);
+                    ((IList)list).Add(Parse(property.PropertyType.BaseType.GetGenericArguments()[0], text));
+                }
+                else values[property.Name] = Parse(property.PropertyType, text);
+            }
+        }
+
+        static object Parse(System.Type type, string text)
+        {
+            string[] parts = text.Split(' ');
+            if (type == typeof(string)) return text;
+            if (type == typeof(OEIResRef)) return new OEIResRef(text);
+            if (type == typeof(OEIExoLocString))
+            {
+                var s = new OEIExoLocString();
+                s.SetString(text, BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
+                return s;
+            }
+            if (type == typeof(TwoDAReference))
+                return text == "" ? null : new TwoDAReference(text.Split(':')[0], "", false, int.Parse(text.Split(':')[1], CultureInfo.InvariantCulture));
+            if (type == typeof(OEITintSet))
+            {
+                var colors = text.Split(',').Select(c => Color.FromArgb(int.Parse(c, NumberStyles.HexNumber))).ToArray();
+                return new OEITintSet(colors[0], colors[1], colors[2]);
+            }
+            if (type == typeof(NWN2ClassInfo))
+                return new NWN2ClassInfo { Class = (TwoDAReference)Parse(typeof(TwoDAReference), parts[0]), Level = int.Parse(parts[1], CultureInfo.InvariantCulture) };
+            if (type == typeof(NWN2ItemPropertyInfo))
+            {
+                var refs = parts.Select(p => (TwoDAReference)Parse(typeof(TwoDAReference), p)).ToArray();
+                return new NWN2ItemPropertyInfo { PropertyName = refs[0], Subtype = refs[1], CostValue = refs[2] };
+            }
+            return type.IsEnum ? System.Enum.Parse(type, text) : System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
         }
 
         /// <summary>The blueprint's resref.</summary>
@@ -195,6 +268,8 @@ namespace NWN2Toolset.NWN2.Data.Templates
 
     public class NWN2ItemTemplate : Blueprints.NWN2BlueprintData, INWN2Template
     {
+        /// <summary>A new item has the first icon.</summary>
+        public NWN2ItemTemplate() { Icon = new TwoDAReference("nwn2_icons", "ICON", false, 0); }
         public TwoDAReference BaseItem { get => Get<TwoDAReference>(); set => Set(value); }
         public OEIGenericCollectionWithEvents<NWN2ItemPropertyInfo> Properties => Made<OEIGenericCollectionWithEvents<NWN2ItemPropertyInfo>>();
         public NWN2ItemTemplateData.ItemPropActivePref ItemPropActivePreference { get => Get<NWN2ItemTemplateData.ItemPropActivePref>(); set => Set(value); }
@@ -208,6 +283,8 @@ namespace NWN2Toolset.NWN2.Data.Templates
 
     public class NWN2CreatureTemplate : Blueprints.NWN2BlueprintData, INWN2Template
     {
+        /// <summary>A new creature has one default class entry, level 1 of the first class.</summary>
+        public NWN2CreatureTemplate() { Classes.Add(new NWN2ClassInfo { Class = new TwoDAReference("classes", "LABEL", false, 0), Level = 1 }); }
         public TwoDAReference AppearanceType { get => Get<TwoDAReference>(); set => Set(value); }
         public OEIExoLocString FirstName { get => Made<OEIExoLocString>(); set => Set(value); }
         /// <summary>A creature's name is its first name.</summary>

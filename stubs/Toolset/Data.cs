@@ -62,7 +62,10 @@ namespace NWN2Toolset.NWN2.Data
         public void LoadHakPaks() { }
     }
 
-    /// <summary>A module opened from a folder: its files are its resources, its blueprints are held in memory.</summary>
+    /// <summary>
+    /// A module opened from a folder: its files are its resources; the item, placeable, creature and trigger files in it
+    /// are read into its blueprints when it opens, and Save writes every blueprint back to its file.
+    /// </summary>
     public class NWN2GameModule
     {
         internal NWN2GameModule(string folder)
@@ -71,6 +74,26 @@ namespace NWN2Toolset.NWN2.Data
             Name = Path.GetFileName(TempDirectory);
             Repository = new DirectoryResourceRepository(TempDirectory);
             Scripts = NWN2GameScriptCollection.InFolder(Repository);
+            Open(Items, "uti");
+            Open(Placeables, "utp");
+            Open(Creatures, "utc");
+            Open(Triggers, "utt");
+        }
+
+        void Open<T>(List<T> blueprints, string extension) where T : NWN2BlueprintData, new()
+        {
+            foreach (string file in Directory.GetFiles(TempDirectory, "*." + extension).OrderBy(f => f))
+            {
+                var blueprint = new T { Resource = new DirectoryResourceEntry(Path.GetFileName(file), Repository) };
+                blueprint.Load();
+                blueprints.Add(blueprint);
+            }
+        }
+
+        internal void Save()
+        {
+            foreach (var blueprint in Items.Concat<NWN2BlueprintData>(Placeables).Concat(Creatures).Concat(Triggers).Concat(StaticCameras))
+                if (blueprint.Resource != null) blueprint.OEISerialize();
         }
         public string Name { get; }
         public string TempDirectory { get; }

@@ -1,5 +1,5 @@
 // Stand-in for the host toolset: the main window and the start. It opens a module folder, loads the
-// plug-ins from its Plugins folder, gives each a menu entry and lists the module's blueprints.
+// plug-ins from its Plugins folder, gives each a menu entry, lists the module's blueprints and saves them on close.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,6 +39,7 @@ namespace NWN2Toolset
             Controls.Add(BlueprintView);
             Controls.Add(MainMenuStrip);
             Activated += (sender, e) => BlueprintView.RefreshList();
+            FormClosed += (sender, e) => Module.Save();
         }
 
         /// <summary>Creates every plug-in type found in the folder's DLLs, then calls Load and Startup on it.</summary>

@@ -47,7 +47,6 @@ namespace OEIShared.Utils
     {
         internal readonly Color[] Colors;
         public OEITintSet(Color one, Color two, Color three) { Colors = new[] { one, two, three }; }
-        public override string ToString() => string.Join(",", Colors.Select(c => c.Name));
     }
 
     /// <summary>Resource type numbers by file extension.</summary>
@@ -255,17 +254,17 @@ namespace OEIShared.IO.TwoDA
     /// <summary>A row of a 2DA file; ToString gives the row's label.</summary>
     public class TwoDAReference
     {
-        readonly string file;
-        readonly int row;
+        internal readonly string File;
+        internal readonly int Row;
         public TwoDAReference(string file, string column, bool flag, int row)
         {
-            this.file = file;
-            this.row = row;
+            File = file;
+            Row = row;
         }
         public override string ToString()
         {
-            var table = TwoDAManager.Instance.Get(file);
-            return row >= 0 && row < table.RowCount ? table[table.LabelColumn][row] : "";
+            var table = TwoDAManager.Instance.Get(File);
+            return Row >= 0 && Row < table.RowCount ? table[table.LabelColumn][Row] : "";
         }
     }
 }

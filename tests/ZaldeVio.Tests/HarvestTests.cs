@@ -47,7 +47,7 @@ namespace ZaldeVio.Tests
                 form.Show();
                 UI.Click(UI.Get<Button>(form, "buttonHarvestResourceFinish"));
                 Assert.Equal("You have not entered a Resource Name.", UI.Messages.Single());
-                Assert.Empty(module.Host.Module.Placeables);
+                Assert.Single(module.Host.Module.Placeables);
 
                 Fill(form, "textboxResourceName", "Copper Vein");
                 Fill(form, "comboboxTradeSkills", "Mining");
@@ -67,7 +67,7 @@ namespace ZaldeVio.Tests
                 UI.Click(UI.Get<Button>(form, "buttonHarvestResourceFinish"));
                 Assert.Single(UI.Messages);
 
-                var vein = module.Host.Module.Placeables.Single();
+                var vein = module.Host.Module.Placeables.Last();
                 Assert.Equal(new[] { "1", "7", "Bash", "pick", "5", "50", "ironore", "rubble", "30", "Mining", "leg_craft_useresource" },
                     new[] { "LEG_CRAFT", "LEG_CRAFT_Skill", "LEG_CRAFT_Skill_Method", "LEG_CRAFT_Skill_Tool", "LEG_CRAFT_MinSkill", "LEG_CRAFT_MaxSkill",
                             "LEG_CRAFT_Harvest", "LEG_CRAFT_HarvestFail", "LEG_CRAFT_HarvestFailChance", "LEG_INFO_ProgBarTitle", "LEG_INFO_ProgBarCallScript" }
@@ -94,7 +94,7 @@ namespace ZaldeVio.Tests
                 Assert.Single(UI.Messages);
                 Assert.Equal("80", Var(vein, "LEG_CRAFT_MaxSkill"));
                 Assert.Equal("rubble", Var(vein, "LEG_CRAFT_HarvestFail"));
-                Assert.Single(module.Host.Module.Placeables);
+                Assert.Equal(2, module.Host.Module.Placeables.Count);
             }
         });
 
@@ -111,7 +111,7 @@ namespace ZaldeVio.Tests
                 foreach (var (name, text) in new[] { ("textboxResourceName", "Cave Bear"), ("comboboxTradeSkills", "Mining"), ("comboboxAnimation", "Bend"),
                     ("textboxMinSkill", "1"), ("textboxMaxSkill", "9"), ("comboboxTool", "Iron Ore"), ("comboboxProduct", "Iron Ore") }) Fill(form, name, text);
                 UI.Click(UI.Get<Button>(form, "buttonHarvestResourceFinish"));
-                var bear = module.Host.Module.Creatures.Single();
+                var bear = module.Host.Module.Creatures.Last();
                 Assert.Equal("leg_craft_ondeath", bear.OnDeath.ToString());
                 Assert.Contains("OnDeath=leg_craft_ondeath", Read(module, "cavebear.utc"));
                 Assert.Equal(new[] { "1", "ironore", "leg_craft_sskinnablecorpse", "120" },
@@ -122,9 +122,7 @@ namespace ZaldeVio.Tests
                 Assert.Equal("Select an Existing Creature from the Blueprints List", UI.Messages.Single());
                 Assert.DoesNotContain(none, Application.OpenForms.Cast<Form>());
 
-                var wolf = new NWN2CreatureBlueprint { ResourceName = new OEIResRef("wolf") };
-                wolf.LocalizedName.SetString("Wolf", BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
-                module.Host.Module.Creatures.Add(wolf);
+                var wolf = module.Host.Module.Creatures[0];
                 module.Host.BlueprintView.RefreshList();
                 module.Host.BlueprintView.SetSelected(module.Host.BlueprintView.Items.IndexOf(wolf), true);
                 var premade = new HarvestResource(4);
@@ -158,7 +156,7 @@ namespace ZaldeVio.Tests
                 Fill(form, "comboBoxSounds", "Blacksmithing");
                 UI.Click(UI.Get<Button>(form, "buttonTradeStationFinish"));
 
-                var forge = module.Host.Module.Placeables.Single();
+                var forge = module.Host.Module.Placeables.Last();
                 Assert.Equal(new[] { "1", "7", "hammer", "hammer", "Blacksmithing", "leg_craft_gocraft" },
                     new[] { "LEG_CRAFT_STATION", "LEG_CRAFT_Skill", "LEG_CRAFT_Skill_Tool", "LEG_INFO_ProgBarItem", "LEG_CRAFT_Sounds", "LEG_INFO_ProgBarCallScript" }
                     .Select(n => Var(forge, n)));
@@ -182,7 +180,7 @@ namespace ZaldeVio.Tests
                 Assert.Single(UI.Messages);
                 Assert.Equal(new[] { "ironore", "ironore", "Smelting" }, new[] { "LEG_CRAFT_Skill_Tool", "LEG_INFO_ProgBarItem", "LEG_CRAFT_Sounds" }.Select(n => Var(forge, n)));
                 Assert.Equal("Legends Craft|Mining|Tools", ore.Classification);
-                Assert.Single(module.Host.Module.Placeables);
+                Assert.Equal(2, module.Host.Module.Placeables.Count);
             }
         });
     }

@@ -161,19 +161,20 @@ namespace ZaldeVio.Tests
             using (var module = new TestModule())
             {
                 var mod = module.Host.Module;
-                mod.Items.Add(Blueprint<NWN2ItemBlueprint>("ironore", "Iron Ore"));
-                mod.Items.Add(Blueprint<NWN2ItemBlueprint>("copperore", "Copper Ore"));
-                mod.Placeables.Add(Blueprint<NWN2PlaceableBlueprint>("forge", "Forge"));
-                mod.Creatures.Add(Blueprint<NWN2CreatureBlueprint>("wolf", "Wolf"));
-                Assert.Same(mod.Items[0], BlueprintSearch.FindItemBlueprintByTag("ironore"));
-                Assert.Same(mod.Items[1], BlueprintSearch.FindItemBlueprintByName("Copper Ore"));
+                var ore = Blueprint<NWN2ItemBlueprint>("ironore", "Iron Ore");
+                var copper = Blueprint<NWN2ItemBlueprint>("copperore", "Copper Ore");
+                var forge = Blueprint<NWN2PlaceableBlueprint>("forge", "Forge");
+                mod.Items.AddRange(new[] { ore, copper });
+                mod.Placeables.Add(forge);
+                Assert.Same(ore, BlueprintSearch.FindItemBlueprintByTag("ironore"));
+                Assert.Same(copper, BlueprintSearch.FindItemBlueprintByName("Copper Ore"));
                 Assert.Equal("ironore", BlueprintSearch.FindItemResRefByName("Iron Ore"));
-                Assert.Same(mod.Placeables[0], BlueprintSearch.FindPlaceableBlueprintByResRef("forge"));
+                Assert.Same(forge, BlueprintSearch.FindPlaceableBlueprintByResRef("forge"));
                 Assert.Same(mod.Creatures[0], BlueprintSearch.FindCreatureBlueprintByResRef("wolf"));
 
                 var items = ComboBoxes.PopulateItemDataView(true, true, true, true, new List<GlobalPrints> { new GlobalPrints { ResRef = "gem", Name = "Diamond" } });
-                Assert.Equal(new[] { "copperore", "gem", "ironore" }, items.Cast<DataRowView>().Select(r => r["ResRef"]));
-                Assert.Equal("Forge", ComboBoxes.PopulatePlaceableDataView(true, true, true)[0]["Name"]);
+                Assert.Equal(new[] { "copperore", "gem", "ironore", "wolfpelt" }, items.Cast<DataRowView>().Select(r => r["ResRef"]));
+                Assert.Equal(new[] { "Corpse", "Forge" }, ComboBoxes.PopulatePlaceableDataView(true, true, true).Cast<DataRowView>().Select(r => r["Name"]));
                 Assert.Equal("wolf", ComboBoxes.PopulateCreatureDataView(true, true, true)[0]["ResRef"]);
 
                 var effects = new ComboBox();

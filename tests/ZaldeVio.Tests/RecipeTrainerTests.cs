@@ -29,10 +29,10 @@ namespace ZaldeVio.Tests
 
         static string Var(NWN2BlueprintData blueprint, string name) => blueprint.Variables.GetVariable(name)?.ValueInt.ToString();
 
-        static void Select(TestModule module)
+        static void Select(TestModule module, object blueprint)
         {
             module.Host.BlueprintView.RefreshList();
-            module.Host.BlueprintView.SetSelected(0, true);
+            module.Host.BlueprintView.SetSelected(module.Host.BlueprintView.Items.IndexOf(blueprint), true);
         }
 
         [Fact]
@@ -45,11 +45,11 @@ namespace ZaldeVio.Tests
                 Fill(form, "textBoxPlaceableName", "Smith Book", true, true, true);
                 UI.Click(UI.Get<Button>(form, "buttonRecipePlaceableFinish"));
 
-                var placeable = module.Host.Module.Placeables.Single();
+                var placeable = module.Host.Module.Placeables.Last();
                 Assert.Equal("smithbook", placeable.ResourceName.ToString());
                 Assert.Equal(new[] { "1", "1", "2", "2" }, new[] { "LEG_CRAFT_Skill", "LEG_CRAFT_Recipe1", "LEG_CRAFT_Recipe2", "LEG_CRAFT_RecipeCount" }.Select(v => Var(placeable, v)));
 
-                Select(module);
+                Select(module, placeable);
                 var edit = new Recipe_Placeable(false);
                 var grid = Fill(edit, "textBoxPlaceableName", "Sword Book", false, false);
                 Assert.Equal("Smithing", UI.Get<ComboBox>(edit, "comboBoxTradeskills").Text);
@@ -77,11 +77,11 @@ namespace ZaldeVio.Tests
                 Fill(form, "textBoxNPCName", "Old Smith", true, true, true);
                 UI.Click(UI.Get<Button>(form, "buttonRecipeNPCFinish"));
 
-                var npc = module.Host.Module.Creatures.Single();
+                var npc = module.Host.Module.Creatures.Last();
                 Assert.Equal("leg_craft_guirecipetrainer", npc.Conversation.ToString());
                 Assert.Equal(new[] { "1", "1", "2", "2" }, new[] { "LEG_CRAFT_Skill", "LEG_CRAFT_Recipe1", "LEG_CRAFT_Recipe2", "LEG_CRAFT_RecipeCount" }.Select(v => Var(npc, v)));
 
-                Select(module);
+                Select(module, npc);
                 var edit = new Recipe_NPC(false);
                 Fill(edit, "textBoxNPCName", "Old Smith", false, false);
                 Assert.True(UI.Get<RadioButton>(edit, "radioButtonTrainingGUI").Checked);

@@ -42,12 +42,13 @@ namespace ZaldeVio.Tests
                 UI.Get<MaskedTextBox>(form, "textBoxPrice").Text = "25";
                 UI.Click(UI.Get<Button>(form, "buttonBasicTrainerFinish"));
                 Assert.StartsWith("You have selected Training Books", UI.Messages.Single());
-                Assert.Empty(module.Host.Module.Creatures);
+                Assert.Single(module.Host.Module.Creatures);
 
                 UI.Click(UI.Get<Button>(form, "buttonBookNew"));
                 UI.Get<TextBox>(form, "textBoxBookName").Text = "Smithing Basics";
                 UI.Click(UI.Get<Button>(form, "buttonBasicTrainerFinish"));
-                var trainer = module.Host.Module.Creatures.Cast<NWN2CreatureBlueprint>().Single();
+                var trainer = module.Host.Module.Creatures.Last();
+                Assert.Equal("Commoner", trainer.Classes.Single().Class.ToString());
                 Assert.Equal(new[] { "3", "Smithing", "smithingbasics", "25" },
                     new[] { "LEG_CRAFT_Skill", "LEG_CRAFT_SkillTrain", "LEG_CRAFT_TrainingBook", "LEG_CRAFT_TrainingPrice" }.Select(v => Var(trainer, v)));
                 Assert.Equal("leg_craft_basictraining", trainer.Conversation.ToString());
@@ -69,7 +70,7 @@ namespace ZaldeVio.Tests
                 UI.Click(UI.Get<Button>(edit, "buttonBasicTrainerFinish"));
                 Assert.Equal("40", Var(trainer, "LEG_CRAFT_TrainingPrice"));
                 Assert.Equal("smithingbasics", Var(trainer, "LEG_CRAFT_TrainingBook"));
-                Assert.Single(module.Host.Module.Items);
+                Assert.Equal(2, module.Host.Module.Items.Count);
             }
         });
 
@@ -86,7 +87,7 @@ namespace ZaldeVio.Tests
                 UI.Get<CheckBox>(form, "checkBoxLevel2").Checked = true;
                 UI.Get<CheckBox>(form, "checkBoxLevel10").Checked = true;
                 UI.Click(UI.Get<Button>(form, "buttonAdvanceTrainerFinish"));
-                var trainer = module.Host.Module.Creatures.Cast<NWN2CreatureBlueprint>().Single();
+                var trainer = module.Host.Module.Creatures.Last();
                 Assert.Equal(new[] { "3", "1", "Smithing", "100", "20", "0", "294" },
                     new[] { "Skill", "AdvanceSkill", "SkillTrain", "TrainingPrice", "TrainerLevel2", "TrainerLevel3", "TrainerLevel10" }.Select(v => Var(trainer, "LEG_CRAFT_" + v)));
                 Assert.Equal("leg_craft_advancetraining", trainer.Conversation.ToString());
@@ -123,14 +124,8 @@ namespace ZaldeVio.Tests
                 Assert.Equal("You must select a Creature Blueprint first.", UI.Messages.Single());
                 Assert.False(none.Visible);
 
-                var wolf = new NWN2CreatureBlueprint { TemplateResRef = new OEIResRef("wolf") };
-                wolf.FirstName.SetString("Wolf", BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
-                var pelt = new NWN2ItemBlueprint { Tag = "wolfpelt", TemplateResRef = new OEIResRef("wolfpelt"), ResourceName = new OEIResRef("wolfpelt") };
-                pelt.LocalizedName.SetString("Wolf Pelt", BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
-                var corpse = new NWN2PlaceableBlueprint { TemplateResRef = new OEIResRef("leg_craft_sskinnablecorpse") };
-                module.Host.Module.Creatures.Add(wolf);
-                module.Host.Module.Items.Add(pelt);
-                module.Host.Module.Placeables.Add(corpse);
+                var wolf = module.Host.Module.Creatures.Single();
+                var corpse = module.Host.Module.Placeables.Single();
                 Select(module, wolf);
 
                 var form = new Creature();
@@ -151,7 +146,8 @@ namespace ZaldeVio.Tests
                     new[] { "Skill", "Skill_Method", "Skill_Tool", "MinSkill", "MaxSkill", "Harvest", "HarvestMin", "HarvestMax", "ResourceRef", "Timer" }.Select(v => Var(wolf, "LEG_CRAFT_" + v)));
                 Assert.Equal("leg_craft_useresource", Var(wolf, "LEG_INFO_ProgBarCallScript"));
                 Assert.Equal(60000, wolf.DecayTime);
-                Assert.Equal("leg_all_masterdeath", wolf.OnDeath.ToString());
+                Assert.Equal("lg_dth_wolf_death", wolf.OnDeath.ToString());
+                Assert.Contains("\tExecuteScript(\"leg_all_masterdeath\", OBJECT_SELF);", File.ReadAllLines(Path.Combine(module.Folder, "lg_dth_wolf_death.nss")));
                 Assert.Equal("leg_craft_resource", corpse.OnUsed.ToString());
                 Assert.Contains("Classification=Legends Craft|Smithing|Tools", File.ReadAllLines(Path.Combine(module.Folder, "skinknife.uti")));
             }

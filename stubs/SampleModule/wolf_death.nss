@@ -1,0 +1,4 @@
+// The sample wolf's own OnDeath script (placeholder).
+void main()
+{
+}
