@@ -452,9 +452,10 @@ namespace ZaldeVio
             DialogResult myResult = MessageBox.Show("Are you sure you wish to delete the " + sRecipeName + " recipe?", "Confirm Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button2);
             if (myResult != DialogResult.Yes) { return; }
 
-            // The row is kept and only renamed: blueprints still hold its RecipeID, and every
-            // other dialog skips recipes named 'DELETED'.
+            // The row is kept, renamed and taken out of its tradeskill: blueprints still hold its
+            // RecipeID, and no dialog offers it any more.
             if (!ExecWithParameters("UPDATE `" + myConfig.CraftDBPrefix + "_recipes` SET `RecipeName` = 'DELETED' WHERE `RecipeID` = @p0;", sRecipeID)) { return; }
+            if (!ExecWithParameters("UPDATE `" + myConfig.CraftDBPrefix + "_recipes` SET `SkillID` = @p1 WHERE `RecipeID` = @p0;", sRecipeID, "")) { return; }
 
             this.Hide();
             Close();

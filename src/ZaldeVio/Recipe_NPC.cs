@@ -404,10 +404,7 @@ namespace ZaldeVio
                 myNO1.Text.SetString("I'm sorry, but you do not have enough gold.", language, gender);
 
                 NWN2ConditionalFunctor myScriptFunctor = new NWN2ConditionalFunctor();
-                // The gold, recipe and known-recipe scripts are looked up by name in
-                // myModule.Scripts. The skill-check script follows the CampaignLevel switch
-                // instead.
-                myScriptFunctor.Script = myModule.Scripts["leg_craft_convo_checkgold"].Resource;
+                myScriptFunctor.Script = Scripts.GetScriptResource("leg_craft_convo_checkgold");
                 NWN2ScriptParameter myParam25 = new NWN2ScriptParameter();
                 myParam25.ParameterType = NWN2ScriptParameterType.Int;
                 myParam25.ValueInt = 25;
@@ -442,7 +439,7 @@ namespace ZaldeVio
                         myReply.Text.SetString("I'd like to Learn " + dataGridRecipes.Rows[X].Cells["RecipeName"].Value.ToString(), language, gender);
 
                         NWN2ScriptFunctor myScriptFunct = new NWN2ScriptFunctor();
-                        myScriptFunct.Script = myModule.Scripts["leg_craft_convo_giverecipe"].Resource;
+                        myScriptFunct.Script = Scripts.GetScriptResource("leg_craft_convo_giverecipe");
                         NWN2ScriptParameter myParam_1 = new NWN2ScriptParameter();
                         NWN2ScriptParameter myParam_2 = new NWN2ScriptParameter();
                         myParam_1.ParameterType = NWN2ScriptParameterType.Int;
@@ -457,7 +454,7 @@ namespace ZaldeVio
                         myReply.Actions.Add(myScriptFunct);
 
                         NWN2ScriptFunctor myGold = new NWN2ScriptFunctor();
-                        myGold.Script = myModule.Scripts["leg_craft_convo_takegold"].Resource;
+                        myGold.Script = Scripts.GetScriptResource("leg_craft_convo_takegold");
                         NWN2ScriptParameter myParam_3 = new NWN2ScriptParameter();
                         myParam_3.ParameterType = NWN2ScriptParameterType.Int;
                         myParam_3.ValueInt = 25;
@@ -469,7 +466,7 @@ namespace ZaldeVio
                         myReply.Actions.Add(myGold);
 
                         NWN2ConditionalFunctor myScripts = new NWN2ConditionalFunctor();
-                        myScripts.Script = myModule.Scripts["leg_craft_convo_checkknownrecipe"].Resource;
+                        myScripts.Script = Scripts.GetScriptResource("leg_craft_convo_checkknownrecipe");
                         // Not inverts the known-recipe script, so this reply is offered only while
                         // that script returns false for this RecipeID.
                         myScripts.Not = true;

@@ -202,9 +202,7 @@ namespace syvevia
                         }
                         else
                         {
-                            // Empty animation labels are skipped with no placeholder, so in this
-                            // table myList positions do not equal 2DA rows.
-                            continue;
+                            myList.Add("EMPTY_" + Convert.ToString(i));
                         }
                         break;
                     case "spells":
@@ -262,8 +260,6 @@ namespace syvevia
                         }
                         break;
                     case "appearance":
-                        // An empty appearance label adds nothing, not even a placeholder, so later
-                        // rows shift down by one in myList.
                         if(sName != "")
                         {
                             if (sName != "****")
@@ -287,6 +283,10 @@ namespace syvevia
                             {
                                 myList.Add("EMPTY_" + Convert.ToString(i));
                             }
+                        }
+                        else
+                        {
+                            myList.Add("EMPTY_" + Convert.ToString(i));
                         }
                         break;
                 }

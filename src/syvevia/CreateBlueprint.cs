@@ -355,9 +355,7 @@ namespace syvevia
                 {
                     //Save UTT
                     string sTempDirectory = NWN2ToolsetMainForm.App.Module.TempDirectory;
-                    // The file name uses the tag, while ResourceName below uses sResRef. The two
-                    // can differ if the caller passes different values.
-                    myBluePrint.Resource = new DirectoryResourceEntry(sTriggerTag + ".utt", new DirectoryResourceRepository(sTempDirectory));
+                    myBluePrint.Resource = new DirectoryResourceEntry(sResRef + ".utt", new DirectoryResourceRepository(sTempDirectory));
                     NWN2ToolsetMainForm.App.Module.Triggers.Add(myBluePrint);
                 }
 
@@ -368,7 +366,7 @@ namespace syvevia
                     myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
                     string cRepository = myCampaign.Repository.DirectoryName;
                     //Save UTT
-                    myBluePrint.Resource = new DirectoryResourceEntry(sTriggerTag + ".utt", new DirectoryResourceRepository(cRepository));
+                    myBluePrint.Resource = new DirectoryResourceEntry(sResRef + ".utt", new DirectoryResourceRepository(cRepository));
                     NWN2ToolsetMainForm.App.Module.Triggers.Add(myBluePrint);
                 }
 
@@ -760,10 +758,8 @@ namespace syvevia
                 myItemBluePrint.CopyFromTemplate(myTemplate);
                       
                 myItemBluePrint.BlueprintLocation = NWN2BlueprintLocationType.Custom;
-                // Tag and TemplateResRef are set from sResRef, while the file name and
-                // ResourceName use the numbered strResRef.
-                myItemBluePrint.Tag =  sResRef;
-                myItemBluePrint.TemplateResRef = new OEIResRef(sResRef); 
+                myItemBluePrint.Tag =  strResRef;
+                myItemBluePrint.TemplateResRef = new OEIResRef(strResRef); 
 
                 if (!CreateBlueprint.CampaignObjectStore(sPlugin))  // store bps in module folder
                 {

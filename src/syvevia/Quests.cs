@@ -119,7 +119,7 @@ namespace syvevia
                         RemoveCreatureQuestVariable(myCreature, sQuestID, "LEG_QUEST_OtherObjectivesDone", false, sTransferTarget,"");
                         RemoveCreatureQuestVariable(myCreature, sQuestID, "LEG_QUEST_CompleteOldObjectives", false, sTransferTarget,"");
                         RemoveCreatureQuestVariable(myCreature, sQuestID, "LEG_QUEST_SE_MyFlag", false, sTransferTarget,"");
-                        RemoveCreatureQuestVariable(myCreature, sQuestID, "LEG_QUEST_SE_PartyOBJ_", false, sTransferTarget,"");
+                        RemoveCreatureQuestVariable(myCreature, sQuestID, "LEG_QUEST_SE_PartyOBJ", false, sTransferTarget,"");
                         RemoveCreatureQuestVariable(myCreature, sQuestID, "LEG_QUEST_SE_MyEvent", false, sTransferTarget,"","String");
                         RemoveCreatureQuestVariable(myCreature, sQuestID, "LEG_QUEST_Action", false, sTransferTarget, "","String");
                         RemoveCreatureQuestVariable(myCreature, sQuestID, "LEG_QUEST_Item", false, sTransferTarget, "","String");
@@ -140,7 +140,7 @@ namespace syvevia
                         RemoveItemQuestVariable(myItem, sQuestID, "LEG_QUEST_IsObjective", false, sTransferTarget,"");
                         RemoveItemQuestVariable(myItem, sQuestID, "LEG_QUEST_ObjectiveFor", false, sTransferTarget,"");
                         RemoveItemQuestVariable(myItem, sQuestID, "LEG_QUEST_SE_MyFlag", false, sTransferTarget,"");
-                        RemoveItemQuestVariable(myItem, sQuestID, "LEG_QUEST_SE_PartyOBJ_", false, sTransferTarget,"");
+                        RemoveItemQuestVariable(myItem, sQuestID, "LEG_QUEST_SE_PartyOBJ", false, sTransferTarget,"");
                         RemoveItemQuestVariable(myItem, sQuestID, "LEG_QUEST_AltMessage", false, sTransferTarget,"","String");
                         RemoveItemQuestVariable(myItem, sQuestID, "LEG_QUEST_DestroyMe", false, sTransferTarget,"NAI");
                         break;
@@ -153,7 +153,7 @@ namespace syvevia
                         RemovePlaceableQuestVariable(myPlaceable, sQuestID, "LEG_QUEST_Action", false, sTransferTarget, "String");
                         RemovePlaceableQuestVariable(myPlaceable, sQuestID, "LEG_QUEST_Item", false, sTransferTarget, "String");
                         RemovePlaceableQuestVariable(myPlaceable, sQuestID, "LEG_QUEST_SE_MyFlag", false, sTransferTarget);
-                        RemovePlaceableQuestVariable(myPlaceable, sQuestID, "LEG_QUEST_SE_PartyOBJ_", false, sTransferTarget);
+                        RemovePlaceableQuestVariable(myPlaceable, sQuestID, "LEG_QUEST_SE_PartyOBJ", false, sTransferTarget);
                         RemovePlaceableQuestVariable(myPlaceable, sQuestID, "LEG_QUEST_AltMessage", false, sTransferTarget, "String");
                         break;
                     case BluePrintType.Trigger:
@@ -161,7 +161,7 @@ namespace syvevia
                         RemoveTriggerQuestVariable(myTrigger, sQuestID, "LEG_QUEST_IsObjective", false, sTransferTarget);
                         RemoveTriggerQuestVariable(myTrigger, sQuestID, "LEG_QUEST_Action", false, sTransferTarget, "String");
                         RemoveTriggerQuestVariable(myTrigger, sQuestID, "LEG_QUEST_SE_MyFlag", false, sTransferTarget);
-                        RemoveTriggerQuestVariable(myTrigger, sQuestID, "LEG_QUEST_SE_PartyOBJ_", false, sTransferTarget);
+                        RemoveTriggerQuestVariable(myTrigger, sQuestID, "LEG_QUEST_SE_PartyOBJ", false, sTransferTarget);
                         RemoveTriggerQuestVariable(myTrigger, sQuestID, "LEG_QUEST_ObjectiveFor", false, sTransferTarget);
                         break;
                 }
@@ -545,7 +545,7 @@ namespace syvevia
             int iTotalQuests = Convert.ToInt32(sTotalQuests);
             int iPos;
             string sCheck = "";
-            if (sMode == "ALL")
+            if (sMode == "ALL" || (sQuestID == "ALL" && sMode == ""))
             {
                 for (iPos = 1; iPos <= iTotalQuests; iPos++)
                 {
@@ -615,7 +615,7 @@ namespace syvevia
                 }
             }
 
-            if (sQuestID == "ALL")
+            if (sQuestID == "ALL" && bDropQuestCount)
             {
                 myVarTemp = myBluePrint.Variables.GetVariable("LEG_QUEST_TotalQuests");
                 myBluePrint.Variables.Remove(myVarTemp);
@@ -691,7 +691,7 @@ namespace syvevia
                 }
             }
 
-            if (sQuestID == "ALL")
+            if (sQuestID == "ALL" && bDropQuestCount)
             {
                 myVarTemp = myBluePrint.Variables.GetVariable("LEG_QUEST_TotalQuests");
                 myBluePrint.Variables.Remove(myVarTemp);
@@ -746,12 +746,15 @@ namespace syvevia
                     ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_Action_" + i.ToString(), "LEG_QUEST_Action_" + (i - 1).ToString(), VarType.String);
                     ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_MinQty_" + i.ToString(), "LEG_QUEST_MinQty_" + (i - 1).ToString(), VarType.Integer);
                     ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_MaxQty_" + i.ToString(), "LEG_QUEST_MaxQty_" + (i - 1).ToString(), VarType.Integer);
+                    ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_Chance_" + i.ToString(), "LEG_QUEST_Chance_" + (i - 1).ToString(), VarType.Integer);
+                    ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_Item_" + i.ToString(), "LEG_QUEST_Item_" + (i - 1).ToString(), VarType.String);
                     ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_NPCAdvance_" + i.ToString(), "LEG_QUEST_NPCAdvance_" + (i - 1).ToString(), VarType.Integer);
                     ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_ObjectiveAdvance_" + i.ToString(), "LEG_QUEST_ObjectiveAdvance_" + (i - 1).ToString(), VarType.Integer);
                     ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_ItemToolEffect_" + i.ToString(), "LEG_QUEST_ItemToolEffect_" + (i - 1).ToString(), VarType.Integer);
                     ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_ItemToolTarget_" + i.ToString(), "LEG_QUEST_ItemToolTarget_" + (i - 1).ToString(), VarType.Integer);
                     ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_ItemToolTag_" + i.ToString(), "LEG_QUEST_ItemToolTag_" + (i - 1).ToString(), VarType.Integer);
                     ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_NPCID_" + i.ToString(), "LEG_QUEST_NPCID_" + (i - 1).ToString(), VarType.Integer);
+                    ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_NextNPC_" + i.ToString(), "LEG_QUEST_NextNPC_" + (i - 1).ToString(), VarType.Integer);
                     ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_Requirement_" + i.ToString(), "LEG_QUEST_Requirement_" + (i - 1).ToString(), VarType.String);
                     ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_QuestStarted_" + i.ToString(), "LEG_QUEST_QuestStarted_" + (i - 1).ToString(), VarType.String);
                     ChangeCreatureQuestVariable(myBluePrint, "LEG_QUEST_Starter_" + i.ToString(), "LEG_QUEST_Starter_" + (i - 1).ToString(), VarType.Integer);
@@ -946,6 +949,7 @@ namespace syvevia
                     ChangeTriggerQuestVariable(myBluePrint, "LEG_QUEST_NPCAdvance_" + i.ToString(), "LEG_QUEST_NPCAdvance_" + (i - 1).ToString(), VarType.Integer);
                     ChangeTriggerQuestVariable(myBluePrint, "LEG_QUEST_ObjectiveAdvance_" + i.ToString(), "LEG_QUEST_ObjectiveAdvance_" + (i - 1).ToString(), VarType.Integer);
                     ChangeTriggerQuestVariable(myBluePrint, "LEG_QUEST_NPCID_" + i.ToString(), "LEG_QUEST_NPCID_" + (i - 1).ToString(), VarType.Integer);
+                    ChangeTriggerQuestVariable(myBluePrint, "LEG_QUEST_NextNPC_" + i.ToString(), "LEG_QUEST_NextNPC_" + (i - 1).ToString(), VarType.Integer);
                     ChangeTriggerQuestVariable(myBluePrint, "LEG_QUEST_Requirement_" + i.ToString(), "LEG_QUEST_Requirement_" + (i - 1).ToString(), VarType.String);
                     ChangeTriggerQuestVariable(myBluePrint, "LEG_QUEST_QuestStarted_" + i.ToString(), "LEG_QUEST_QuestStarted_" + (i - 1).ToString(), VarType.String);
                     ChangeTriggerQuestVariable(myBluePrint, "LEG_QUEST_Starter_" + i.ToString(), "LEG_QUEST_Starter_" + (i - 1).ToString(), VarType.Integer);

@@ -110,7 +110,9 @@ namespace ZaldeVio.Tests
         public readonly string Database;
         public readonly NWN2Toolset.NWN2ToolsetMainForm Host;
 
-        public TestModule()
+        /// <param name="campaignFiles">When given, the module's files of this pattern go into a campaign folder opened as the
+        /// active campaign, and leg_master.ini says CAMPAIGNLEVEL=TRUE.</param>
+        public TestModule(string campaignFiles = null)
         {
             Database = "zdt_" + Guid.NewGuid().ToString("N").Substring(0, 12);
             Folder = Path.Combine(Path.GetTempPath(), Database);
@@ -119,10 +121,16 @@ namespace ZaldeVio.Tests
                 File.Copy(file, Path.Combine(Folder, Path.GetFileName(file)));
             string ini = Path.Combine(Folder, "leg_master.ini");
             File.WriteAllText(ini, File.ReadAllText(ini).Replace("DATABASE=zaldevio", "DATABASE=" + Database));
+            string campaign = campaignFiles == null ? null : Directory.CreateDirectory(Path.Combine(Folder, "campaign")).FullName;
+            if (campaign != null)
+            {
+                foreach (var file in Directory.GetFiles(Folder, campaignFiles)) File.Move(file, Path.Combine(campaign, Path.GetFileName(file)));
+                File.WriteAllText(ini, File.ReadAllText(ini).Replace("CAMPAIGNLEVEL=FALSE", "CAMPAIGNLEVEL=TRUE"));
+            }
             Exec(Server, "CREATE DATABASE `" + Database + "`");
             UI.Messages.Clear();
             UI.Answers.Clear();
-            Host = new NWN2Toolset.NWN2ToolsetMainForm(Folder);
+            Host = new NWN2Toolset.NWN2ToolsetMainForm(Folder, campaign);
             Host.Show();
         }
 

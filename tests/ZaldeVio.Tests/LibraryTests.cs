@@ -186,6 +186,9 @@ namespace ZaldeVio.Tests
                 Assert.Equal(new[] { "Glow Blue", "Glow Red", "Sparkles" }, glows.Items.Cast<string>());
                 Assert.Equal("1", ComboBoxes.Get2DARowIndex("visualeffects", "LABEL", "Glow_Red"));
                 Assert.Equal(3, ComboBoxes.Get2DARowCount("visualeffects"));
+                // A blank label still holds its row, so a name maps to its 2DA row.
+                Assert.Equal(6, ComboBoxes.Get2DARowFromArray(ComboBoxes.Populate2DAComboBox(new ComboBox(), "appearance"), "Human"));
+                Assert.Equal(3, ComboBoxes.Get2DARowFromArray(ComboBoxes.Populate2DAComboBox(new ComboBox(), "nwn2_animstan"), "Dance"));
             }
         });
 

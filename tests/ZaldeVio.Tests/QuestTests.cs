@@ -36,21 +36,35 @@ namespace ZaldeVio.Tests
         static readonly string[] TwoQuests = { "LEG_QUEST_TotalQuests=2", "LEG_QUEST_QuestID_1=Q1", "LEG_QUEST_QuestID_2=Q2",
             "LEG_QUEST_PCNeeds_1=3", "LEG_QUEST_PCNeeds_2=5", "LEG_QUEST_IsObjective_1=1", "LEG_QUEST_Action_2=Kill", "LEG_QUEST_Starter_2=1" };
 
-        // Job 16: a quest's slot on a blueprint, its removal with renumbering, and the death event.
+        // Job 16: a quest's slot on a blueprint, its removal with renumbering (every slot variable moved or removed), "ALL", and the death event.
         [Fact]
         public void RemovingAQuestMovesTheLaterOneIntoItsSlot() => UI.Run(() =>
         {
             using (var module = new TestModule())
             {
-                var npc = Blueprint(new NWN2CreatureBlueprint(), "npc", TwoQuests.Concat(new[] { "LEG_QUEST_SE_Events=2", "LEG_QUEST_SE_MyEvent_2=Death" }).ToArray());
+                string[] slotVars = { "LEG_QUEST_SE_PartyOBJ_1=1", "LEG_QUEST_NextNPC_2=4" };
+                var npc = Blueprint(new NWN2CreatureBlueprint(), "npc", TwoQuests.Concat(slotVars).Concat(new[] { "LEG_QUEST_SE_Events=2",
+                    "LEG_QUEST_SE_MyEvent_2=Death", "LEG_QUEST_Chance_2=50", "LEG_QUEST_Item_2=key" }).ToArray());
+                var gate = Blueprint(new NWN2TriggerBlueprint(), "gate", TwoQuests.Concat(slotVars).ToArray());
+                var key = Blueprint(new NWN2ItemBlueprint(), "key", TwoQuests.Where(v => !v.Contains("Action")).Concat(slotVars).ToArray());
+                var gate2 = Blueprint(new NWN2TriggerBlueprint(), "gate2", TwoQuests);
                 module.Host.Module.Creatures.Add(npc);
+                module.Host.Module.Triggers.Add(gate);
+                module.Host.Module.Items.Add(key);
+                module.Host.Module.Triggers.Add(gate2);
                 Assert.Equal(2, Quests.GetCreatureQuestPosition(npc, "Q2"));
                 Assert.Equal("2", SE.GetDeathFlagID(npc));
 
                 Quests.RemoveBluePrintQuestVars("npc", BluePrintType.Creature, "Q1", true, "", true);
+                Quests.RemoveBluePrintQuestVars("gate", BluePrintType.Trigger, "Q1", true, "", true);
+                Quests.RemoveBluePrintQuestVars("key", BluePrintType.Item, "ALL", true, "", false);
+                Quests.RemoveBluePrintQuestVars("gate2", BluePrintType.Trigger, "ALL", true, "", false);
 
-                Assert.Equal(new[] { "LEG_QUEST_Action_1=Kill", "LEG_QUEST_PCNeeds_1=5", "LEG_QUEST_QuestID_1=Q2", "LEG_QUEST_SE_MyEvent_1=Death",
-                    "LEG_QUEST_Starter_1=1", "LEG_QUEST_TotalQuests=1" }, Vars(npc));
+                Assert.Equal(new[] { "LEG_QUEST_Action_1=Kill", "LEG_QUEST_Chance_1=50", "LEG_QUEST_Item_1=key", "LEG_QUEST_NextNPC_1=4", "LEG_QUEST_PCNeeds_1=5",
+                    "LEG_QUEST_QuestID_1=Q2", "LEG_QUEST_SE_MyEvent_1=Death", "LEG_QUEST_Starter_1=1", "LEG_QUEST_TotalQuests=1" }, Vars(npc));
+                Assert.Equal(new[] { "LEG_QUEST_Action_1=Kill", "LEG_QUEST_NextNPC_1=4", "LEG_QUEST_PCNeeds_1=5", "LEG_QUEST_QuestID_1=Q2",
+                    "LEG_QUEST_Starter_1=1", "LEG_QUEST_TotalQuests=1" }, Vars(gate));
+                Assert.Empty(Vars(key).Concat(Vars(gate2)));
             }
         });
 
@@ -88,7 +102,7 @@ namespace ZaldeVio.Tests
             {
                 QuestIni(module, "ORGANIZEBLUEPRINTS=TRUE", "QUESTIDONBLUEPRINTS=TRUE", "QUESTICONS=TRUE");
                 var item = CreateBlueprint.CreateItem("Key", "q_key", 1, "Main", true, "Items", "Quest");
-                var trigger = CreateBlueprint.CreateTrigger("Gate", "q_gate", "q_gate", "Main", "Triggers", "", "Quest");
+                var trigger = CreateBlueprint.CreateTrigger("Gate", "gate_t", "q_gate", "Main", "Triggers", "", "Quest");
                 var chest = CreateBlueprint.CreatePlaceable("Chest", "q_chest", 2, "Main", "any", true, "Placeables", "Quest");
                 var npc = CreateBlueprint.CreateCreature("Bob", "q_bob", 3, "Main", true, "NPCs", "Quest");
                 CreateBlueprint.CreateCrierQueuePlaceable("Crier", "q_crier", 4);
@@ -108,7 +122,7 @@ namespace ZaldeVio.Tests
             }
         });
 
-        // A quest copy gets the next numbered resref, the " {Quest}" name and no quest variables; the original keeps its two quests.
+        // A quest copy gets the next numbered resref (also its tag and template), the " {Quest}" name and no quest variables; the original keeps its two quests.
         [Fact]
         public void QuestCopiesDropEveryQuestVariable() => UI.Run(() =>
         {
@@ -127,7 +141,8 @@ namespace ZaldeVio.Tests
                 var chestCopy = CreateBlueprint.CreatePlaceableCopy("chest", "Main", "", false, "Placeables", "Quest");
                 var npcCopy = CreateBlueprint.CreateCreatureCopy("npc", "Main", false, "NPCs", "Quest");
 
-                Assert.Equal(new[] { "key0", "chest0", "npc0" }, new[] { keyCopy, chestCopy, (NWN2BlueprintData)npcCopy }.Select(b => b.ResourceName.ToString()));
+                Assert.Equal(new[] { "key0 key0 key0", "chest0 chest0 chest0", "npc0 npc0 npc0" },
+                    new[] { keyCopy, chestCopy, (NWN2BlueprintData)npcCopy }.Select(b => b.ResourceName + " " + b.Tag + " " + b.TemplateResRef));
                 Assert.Equal("Key {Quest}", keyCopy.LocalizedName.ToString());
                 Assert.True(File.Exists(Path.Combine(module.Folder, "chest0.utp")));
                 Assert.Empty(Vars(chestCopy));

@@ -11,11 +11,11 @@ namespace ZaldeVio.Tests
 {
     public class RecipeTests
     {
-        /// <summary>Configures the module with a Smithing skill (ID 3) and adds an item blueprint.</summary>
+        /// <summary>Configures the module with a Smithing skill (ID 3, not a harvest skill) and adds an item blueprint.</summary>
         static NWN2ItemBlueprint Setup(TestModule module, string name, string resref, int iconRow)
         {
             module.Configure();
-            module.Exec("INSERT INTO leg_craft_skills (SkillID, SkillName) VALUES ('3', 'Smithing')");
+            module.Exec("INSERT INTO leg_craft_skills (SkillID, SkillName, HarvestSkill) VALUES ('3', 'Smithing', '0')");
             var item = new NWN2ItemBlueprint { Tag = resref, TemplateResRef = new OEIResRef(resref), ResourceName = new OEIResRef(resref),
                 Icon = new TwoDAReference("nwn2_icons", "ICON", false, iconRow),
                 Resource = new DirectoryResourceEntry(resref + ".uti", new DirectoryResourceRepository(module.Folder)) };
@@ -82,6 +82,11 @@ namespace ZaldeVio.Tests
                 var items = new Recipe_Items(true);
                 items.Show();
                 Assert.Empty(UI.Get<ComboBox>(items, "comboBoxRecipes").Items);
+                // Nor is it offered under its tradeskill.
+                var placeable = new Recipe_Placeable(true);
+                placeable.Show();
+                UI.Get<ComboBox>(placeable, "comboBoxTradeskills").SelectedIndex = 0;
+                Assert.Empty(UI.Get<DataGridView>(placeable, "dataGridRecipes").Rows);
             }
         });
 

@@ -62,10 +62,11 @@ namespace ZaldeVio.Tests
             }
         });
 
-        [Fact]
-        public void RecipeNPCNewWithGuiThenEditWithClassicConversation() => UI.Run(() =>
+        // In campaign mode the craft scripts and conversations are the campaign's, not the module's.
+        [Theory, InlineData(false), InlineData(true)]
+        public void RecipeNPCNewWithGuiThenEditWithClassicConversation(bool campaign) => UI.Run(() =>
         {
-            using (var module = new TestModule())
+            using (var module = new TestModule(campaign ? "leg_craft_*" : null))
             {
                 AddRecipes(module);
                 var none = new Recipe_NPC(false);
