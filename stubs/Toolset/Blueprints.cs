@@ -63,7 +63,7 @@ namespace NWN2Toolset.NWN2.Data.Blueprints
         /// <summary>
         /// Writes one "Name=Value" line per property set, "Name[i]=Value" per list entry and one "Var:Kind:name=value" line
         /// per variable (Kind: Int, Float or String) to the file behind Resource. A 2DA row is written "table:row", a tint as
-        /// three ARGB hex colours, a script or conversation as its resref; line breaks and backslashes in text are escaped.
+        /// three ARGB hex colours, a script or conversation as its resref.
         /// </summary>
         public void OEISerialize()
         {
@@ -71,7 +71,7 @@ namespace NWN2Toolset.NWN2.Data.Blueprints
             foreach (var pair in values)
             {
                 if (pair.Value is NWN2VariableCollection variables)
-                    lines.AddRange(variables.Select(v => "Var:" + (v.Value is int ? "Int" : v.Value is float ? "Float" : "String") + ":" + v.Name + "=" + Escape(v.ValueText)));
+                    lines.AddRange(variables.Select(v => "Var:" + (v.Value is int ? "Int" : v.Value is float ? "Float" : "String") + ":" + v.Name + "=" + v.ValueText));
                 else if (pair.Value is IList list)
                     for (int i = 0; i < list.Count; i++) lines.Add(pair.Key + "[" + i + "]=" + Text(list[i]));
                 else if (Text(pair.Value) != "")
@@ -88,11 +88,9 @@ namespace NWN2Toolset.NWN2.Data.Blueprints
                 case NWN2ItemPropertyInfo p: return Text(p.PropertyName) + " " + Text(p.Subtype) + " " + Text(p.CostValue);
                 case TwoDAReference r: return r.File + ":" + r.Row;
                 case OEITintSet t: return string.Join(",", t.Colors.Select(c => c.ToArgb().ToString("x8")));
-                default: return Escape(System.Convert.ToString(value, CultureInfo.InvariantCulture) ?? "");
+                default: return System.Convert.ToString(value, CultureInfo.InvariantCulture) ?? "";
             }
         }
-
-        static string Escape(string text) => text.Replace("\\", "\\\\").Replace("\r", "\\r").Replace("\n", "\\n");
 
         /// <summary>Reads back what OEISerialize wrote to the file behind Resource, in place of every property and variable.</summary>
         internal void Load()
@@ -102,7 +100,7 @@ namespace NWN2Toolset.NWN2.Data.Blueprints
             foreach (string line in File.ReadAllLines(((DirectoryResourceEntry)Resource).FullPath))
             {
                 var m = Regex.Match(line, @"^(?:Var:(\w+):(.*?)|(\w+)(?:\[\d+\])?)=(.*)$");
-                string text = Regex.Replace(m.Groups[4].Value, @"\\(.)", e => e.Groups[1].Value == "n" ? "\n" : e.Groups[1].Value == "r" ? "\r" : e.Groups[1].Value);
+                string text = m.Groups[4].Value;
                 if (m.Groups[1].Success)
                 {
                     var variable = new NWN2ScriptVariable { Name = m.Groups[2].Value };
