@@ -59,9 +59,9 @@ namespace ZaldeVio
 
             // Recipes whose name is 'DELETED' are left out of the list. The table name is built
             // from the configured prefix.
+            MySqlConnection MyConn = new MySqlConnection(mysConnect.ConString);
             try
             {
-                MySqlConnection MyConn = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand cmd = new MySqlCommand(MyQuery, MyConn);
 
                 MyConn.Open();
@@ -84,6 +84,10 @@ namespace ZaldeVio
                 // before the error.
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                         "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                MyConn.Close();
             }
 
             // In edit mode a recipe item must be selected in the blueprint view. Otherwise the
@@ -119,9 +123,9 @@ namespace ZaldeVio
                                 // Get the recipe and set the combo box
                                 MyQuery = "SELECT `RecipeName` FROM `" + myConfig.CraftDBPrefix + "_recipes` WHERE `RecipeID` = @RecipeID;";
 
+                                MyConn = new MySqlConnection(mysConnect.ConString);
                                 try
                                 {
-                                    MySqlConnection MyConn = new MySqlConnection(mysConnect.ConString);
                                     MySqlCommand cmd = new MySqlCommand(MyQuery, MyConn);
                                     cmd.Parameters.AddWithValue("@RecipeID", myStuff);
 
@@ -138,6 +142,10 @@ namespace ZaldeVio
                                 {
                                     MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                                             "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
+                                finally
+                                {
+                                    MyConn.Close();
                                 }
 
                                 // Only the first selected recipe item is taken, and it is kept so
@@ -170,10 +178,10 @@ namespace ZaldeVio
             string RecipeID = "0";
             string SkillID = "0";
             string MyQuery = "SELECT `RecipeID`, `SkillID` FROM `" + myConfig.CraftDBPrefix + "_recipes` WHERE `RecipeName` = @RecipeName;";
+            MySqlConnection MyConn = new MySqlConnection(mysConnect.ConString);
 
             try
             {
-                MySqlConnection MyConn = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand cmd = new MySqlCommand(MyQuery, MyConn);
                 // The combo box's free text is used, not its selected item, so any text typed by
                 // hand is looked up here.
@@ -184,7 +192,7 @@ namespace ZaldeVio
                
                 // Only the last matching row is kept, so duplicate recipe names resolve to
                 // whichever row the server returns last. If nothing matches, such as a name typed
-                // into the combo box, both IDs stay "0" and are still written to the item.
+                // into the combo box, both IDs stay "0" and Finish stops below.
                 while (MyReader.Read())
                 {
                     RecipeID = MyReader.GetString(0);
@@ -199,15 +207,27 @@ namespace ZaldeVio
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                         "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // Nothing is written after a failed lookup, and the form stays open.
+                return;
+            }
+            finally
+            {
+                MyConn.Close();
+            }
+
+            if (RecipeID == "0")
+            {
+                MessageBox.Show("You have not selected an existing Recipe.", "No Recipe", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             // Get the skill name for Item Classification
             string SkillName = "";
 
+            MyConn = new MySqlConnection(mysConnect.ConString);
             try
             {
                 MyQuery = "SELECT `SkillName` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillID` = @SkillID;";
-                MySqlConnection MyConn = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand cmd = new MySqlCommand(MyQuery, MyConn);
                 cmd.Parameters.AddWithValue("@SkillID", SkillID);
 
@@ -230,6 +250,10 @@ namespace ZaldeVio
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                         "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                MyConn.Close();
             }
 
             // The skill name is empty if its lookup found nothing or hit an error. The

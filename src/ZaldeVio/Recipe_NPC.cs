@@ -81,6 +81,10 @@ namespace ZaldeVio
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                myConnection.Close();
+            }
 
             if (!bNewNPC)
             {
@@ -109,10 +113,10 @@ namespace ZaldeVio
 
                                 sSkillID = BlueprintVars.GetBluePrintVariable(mySelectedCreature, "LEG_CRAFT_Skill", "Integer", "NPC");
 
+                                MySqlConnection myConnectionSkill = new MySqlConnection(mysConnect.ConString);
                                 try
                                 {
                                     String myQuerySkill = "SELECT SkillName FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillID`=@SkillID;";
-                                    MySqlConnection myConnectionSkill = new MySqlConnection(mysConnect.ConString);
                                     MySqlCommand myCommandSkill = new MySqlCommand(myQuerySkill, myConnectionSkill);
                                     myCommandSkill.Parameters.AddWithValue("@SkillID", sSkillID);
 
@@ -129,16 +133,20 @@ namespace ZaldeVio
                                 {
                                     MessageBox.Show("Error " + exc.Number + " has occurred: " + exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
+                                finally
+                                {
+                                    myConnectionSkill.Close();
+                                }
 
                                 // The grid must be filled before the loop below, which ticks rows
                                 // by matching IDs. If the recipe query fails, no rows exist and
                                 // nothing gets ticked.
                                 dataGridRecipes.Rows.Clear();
 
+                                MySqlConnection myConnectionRecipe = new MySqlConnection(mysConnect.ConString);
                                 try
                                 {
                                     String myQueryRecipe = "SELECT `RecipeID`, `RecipeName` FROM `" + myConfig.CraftDBPrefix + "_recipes` WHERE `SkillID` = @SkillID;";
-                                    MySqlConnection myConnectionRecipe = new MySqlConnection(mysConnect.ConString);
                                     MySqlCommand myCommandRecipe = new MySqlCommand(myQueryRecipe, myConnectionRecipe);
                                     myCommandRecipe.Parameters.AddWithValue("@SkillID", sSkillID);
 
@@ -154,6 +162,10 @@ namespace ZaldeVio
                                 catch (MySqlException exce)
                                 {
                                     MessageBox.Show("Error " + exce.Number + " has occurred: " + exce.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
+                                finally
+                                {
+                                    myConnectionRecipe.Close();
                                 }
 
                                 // Recipes are stored as numbered variables
@@ -232,11 +244,15 @@ namespace ZaldeVio
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                myConnection.Close();
+            }
 
             String myQueryRecipe = "SELECT `RecipeID`, `RecipeName` FROM `" + myConfig.CraftDBPrefix + "_recipes` WHERE `SkillID` = @SkillID;";
+            MySqlConnection myConnectionRecipe = new MySqlConnection(mysConnect.ConString);
             try
             {
-                MySqlConnection myConnectionRecipe = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand myCommandRecipe = new MySqlCommand(myQueryRecipe, myConnectionRecipe);
                 myCommandRecipe.Parameters.AddWithValue("@SkillID", sSkillID);
 
@@ -252,6 +268,10 @@ namespace ZaldeVio
             catch (MySqlException exc)
             {
                 MessageBox.Show("Error " + exc.Number + " has occurred: " + exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                myConnectionRecipe.Close();
             }
 
         }
@@ -298,9 +318,9 @@ namespace ZaldeVio
 
                     }
                 }
-                // With nothing ticked the stored count is left as it was, while the loop below
-                // still removes the old numbered entries from 1 up.
-                if (Z > 0)
+                // With nothing ticked the count is written as 0 whenever old entries exist, since
+                // the loop below removes them all.
+                if (Z > 0 || Z < Convert.ToInt32(sRecipeCount))
                 {
                     BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_RecipeCount", "Integer", Convert.ToString(Z), "NPC");
                 }

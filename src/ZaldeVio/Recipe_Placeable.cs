@@ -54,11 +54,11 @@ namespace ZaldeVio
             dataGridRecipes.Columns["RecipeTrain"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridRecipes.Columns["RecipeTrain"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
+            MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
             try
             {
                 // Only non-harvest skills fill the tradeskill list.
                 String sSQL = "SELECT SkillName FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `HarvestSkill`='0';";
-                MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand cmd = new MySqlCommand(sSQL, conn);
 
                 conn.Open();
@@ -77,6 +77,10 @@ namespace ZaldeVio
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                     "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                conn.Close();
             }
 
             if (!bNewItem)
@@ -104,10 +108,10 @@ namespace ZaldeVio
                                 textBoxPlaceableName.Text = syvevia.Utility.StripQuotes(selectedPlaceable.LocalizedName.ToString());
 
                                 sSkillID = BlueprintVars.GetBluePrintVariable(selectedPlaceable, "LEG_CRAFT_Skill", "Integer", "Placeable");
+                                conn = new MySqlConnection(mysConnect.ConString);
                                 try
                                 {
                                     string sSQL = "SELECT SkillName FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillID`=@skillId;";
-                                    MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
                                     MySqlCommand cmd = new MySqlCommand(sSQL, conn);
                                     cmd.Parameters.AddWithValue("@skillId", sSkillID);
 
@@ -128,16 +132,20 @@ namespace ZaldeVio
                                     MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                                         "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
+                                finally
+                                {
+                                    conn.Close();
+                                }
 
                                 // The grid is cleared before it is filled with the recipes of the
                                 // stored skill.
                                 dataGridRecipes.Rows.Clear();
 
+                                conn = new MySqlConnection(mysConnect.ConString);
                                 try
                                 {
                                     string sSQL = "SELECT `RecipeID`, `RecipeName` FROM `" + myConfig.CraftDBPrefix + "_recipes` WHERE `SkillID` = @skillId;";
 
-                                    MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
                                     MySqlCommand cmd = new MySqlCommand(sSQL, conn);
                                     cmd.Parameters.AddWithValue("@skillId", sSkillID);
 
@@ -157,6 +165,10 @@ namespace ZaldeVio
                                 {
                                     MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                                         "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
+                                finally
+                                {
+                                    conn.Close();
                                 }
 
                                 // Each stored recipe slot ticks the grid row whose ID text matches
@@ -204,11 +216,11 @@ namespace ZaldeVio
             dataGridRecipes.Rows.Clear();
 
             String sSQL;
+            MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
 
             try
             {
                 sSQL = "SELECT SkillID, SkillName FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillName`=@skillName;";
-                MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand cmd = new MySqlCommand(sSQL, conn);
                 cmd.Parameters.AddWithValue("@skillName", comboBoxTradeskills.Text);
 
@@ -229,12 +241,16 @@ namespace ZaldeVio
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                     "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                conn.Close();
+            }
 
             sSQL = "SELECT `RecipeID`, `RecipeName` FROM `" + myConfig.CraftDBPrefix + "_recipes` WHERE `SkillID` = @skillId;";
 
+            conn = new MySqlConnection(mysConnect.ConString);
             try
             {
-                MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand cmd = new MySqlCommand(sSQL, conn);
                 cmd.Parameters.AddWithValue("@skillId", sSkillID);
 
@@ -254,6 +270,10 @@ namespace ZaldeVio
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                     "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                conn.Close();
             }
 
         }
@@ -300,8 +320,9 @@ namespace ZaldeVio
                     BlueprintVars.UpdateBluePrintVariable(myObjectPlaceable, "LEG_CRAFT_Recipe" + Convert.ToString(numSelected), "Integer", dataGridRecipes.Rows[i].Cells["RecipeID"].Value.ToString(), "Placeable");
                 }
             }
-            // The count is written only when at least one recipe is ticked.
-            if (numSelected > 0)
+            // The count is written when at least one recipe is ticked, and as 0 when old slots are
+            // all removed below.
+            if (numSelected > 0 || numSelected < Convert.ToInt32(sRecipeTotal))
             {
                 BlueprintVars.UpdateBluePrintVariable(myObjectPlaceable, "LEG_CRAFT_RecipeCount", "Integer", Convert.ToString(numSelected), "Placeable");
             }

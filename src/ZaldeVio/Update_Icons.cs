@@ -36,10 +36,10 @@ namespace ZaldeVio
 
         private void Update_Icons_Load(object sender, EventArgs e)
         {
+            MySqlConnection myConnection = new MySqlConnection(mysConnect.ConString);
             try
             {
                 string MyQuery = "SELECT COUNT(`RecipeID`) FROM `" + myConfig.CraftDBPrefix + "_recipes` WHERE `RecipeName` != 'DELETED'";
-                MySqlConnection myConnection = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand myCommand = new MySqlCommand(MyQuery, myConnection);
                 myConnection.Open();
                 MySqlDataReader myReader = myCommand.ExecuteReader();
@@ -52,6 +52,10 @@ namespace ZaldeVio
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                                     "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                myConnection.Close();
             }
             // After a failed count this reads "There are  recipes".
             labelRecipeCount.Text = "There are " + sRecipeCount + " recipes in the database.";
@@ -79,13 +83,13 @@ namespace ZaldeVio
                 int iValue = iRecipeCount > 0 ? 100 / iRecipeCount : 0;
                 string MyQuery;
                 NWN2ItemBlueprint myItemBlueprint;
+                MySqlConnection myConnection = new MySqlConnection(mysConnect.ConString);
 
                 try
                 {
                     // Uses the same 'DELETED' filter as the count query, so the per-row step
                     // matches the number of rows read here.
                     MyQuery = "SELECT `RecipeID`, `ResultRef` FROM `" + myConfig.CraftDBPrefix + "_recipes` WHERE `RecipeName` != 'DELETED'";
-                    MySqlConnection myConnection = new MySqlConnection(mysConnect.ConString);
                     MySqlCommand myCommand = new MySqlCommand(MyQuery, myConnection);
                     myConnection.Open();
                     MySqlDataReader myReader = myCommand.ExecuteReader();
@@ -106,7 +110,8 @@ namespace ZaldeVio
                          "`Icon`='" + MySqlHelper.EscapeString(sItemIconString) + ".tga' WHERE `RecipeID`='" + MySqlHelper.EscapeString(sRecipeID) + "';", 0);
                         }
 
-                        progressbarUpdateIcons.Value += iValue;
+                        // Increment stops at the bar's maximum when more rows are read than counted.
+                        progressbarUpdateIcons.Increment(iValue);
                         
                     }
                     myReader.Close();
@@ -115,6 +120,10 @@ namespace ZaldeVio
                 {
                     MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                                     "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    myConnection.Close();
                 }
 
                 // Fills the bar whatever the per-row steps left over, and also after a

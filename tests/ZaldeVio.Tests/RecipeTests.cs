@@ -140,6 +140,16 @@ namespace ZaldeVio.Tests
                 UI.Get<ComboBox>(form, "comboBoxRecipes").Text = "Shield";
                 UI.Click(UI.Get<Button>(form, "buttonRecipeItemsFinish"));
                 Assert.Equal(2, item.Variables.GetVariable("LEG_CRAFT_Recipe").ValueInt);
+
+                // A recipe name that names no row stops Finish: the form stays open and the IDs stay.
+                form = new Recipe_Items(false);
+                form.Show();
+                UI.Get<ComboBox>(form, "comboBoxRecipes").Text = "Helmet";
+                UI.Click(UI.Get<Button>(form, "buttonRecipeItemsFinish"));
+                Assert.Equal("You have not selected an existing Recipe.", UI.Messages.Last());
+                Assert.True(form.Visible);
+                Assert.Equal(2, item.Variables.GetVariable("LEG_CRAFT_Recipe").ValueInt);
+                Assert.Equal(3, item.Variables.GetVariable("LEG_CRAFT_Skill").ValueInt);
             }
         });
     }
