@@ -171,9 +171,9 @@ namespace ZaldeVio
             string outResRefConst = "leg_craft_constants";
             OEIResRef resRefConst = new OEIResRef(outResRefConst);
             ushort sType = BWResourceTypes.GetResourceType("nss");
-            // Opening the writer empties the existing settings file straight away, before any
-            // value is checked.
-            TextWriter writeConfig = new StreamWriter(sWriteConfigFile);
+            // The settings file is opened only after the constants file below, so a failure
+            // before that leaves it untouched and no writer open.
+            TextWriter writeConfig = null;
             NWN2GameModule module = NWN2Toolset.NWN2ToolsetMainForm.App.Module;
             string pathConst = "";
             TextWriter writeConst = null;
@@ -207,6 +207,7 @@ namespace ZaldeVio
             }
 
             writeConst = new StreamWriter(pathConst);
+            writeConfig = new StreamWriter(sWriteConfigFile);
 
             string version = "";
 

@@ -18,8 +18,8 @@ namespace ZaldeVio
             Recipe frm;
             //Add New Recipe
             frm = new Recipe(1);
-            frm.ShowDialog();
             frm.Location = new Point(this.Location.X, this.Location.Y);
+            frm.ShowDialog();
         }
         private void button1_Click(object sender, EventArgs e)
         {
@@ -33,22 +33,22 @@ namespace ZaldeVio
         private void configureToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Configuration frm = new Configuration();
-            frm.ShowDialog();
             frm.Location = new Point(this.Location.X, this.Location.Y);
+            frm.ShowDialog();
         }
         private void menuFileEditRecipe_Click(object sender, EventArgs e)
         {
             Recipe frm;
             frm = new Recipe(2);
-            frm.ShowDialog();
             frm.Location = new Point(this.Location.X, this.Location.Y);
+            frm.ShowDialog();
         }
         private void menuFileDeleteRecipe_Click(object sender, EventArgs e)
         {
             Recipe frm;
             frm = new Recipe(3);
-            frm.ShowDialog();
             frm.Location = new Point(this.Location.X, this.Location.Y);
+            frm.ShowDialog();
         }
          private void updateRecipeIconsToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -147,22 +147,22 @@ namespace ZaldeVio
             Recipe frm;
             //Add New Recipe
             frm = new Recipe(1);
-            frm.ShowDialog();
             frm.Location = new Point(this.Location.X, this.Location.Y);
+            frm.ShowDialog();
         }
         private void recipeToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             Recipe frm;
             frm = new Recipe(2);
-            frm.ShowDialog();
             frm.Location = new Point(this.Location.X, this.Location.Y);
+            frm.ShowDialog();
         }
         private void recipeToolStripMenuItem2_Click(object sender, EventArgs e)
         {
             Recipe frm;
             frm = new Recipe(3);
-            frm.ShowDialog();
             frm.Location = new Point(this.Location.X, this.Location.Y);
+            frm.ShowDialog();
         }
         private void recipeNPCToolStripMenuItem_Click(object sender, EventArgs e)
         {

@@ -75,6 +75,10 @@ namespace ZaldeVio
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); 
             }
+            finally
+            {
+                connection.Close();
+            }
 
             //populate the Available Classes
             ComboBoxes.Populate2DAComboBox(comboboxTradeSkillMap, "skills", "LABEL");
@@ -114,6 +118,10 @@ namespace ZaldeVio
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); 
             }
+            finally
+            {
+                connection2.Close();
+            }
 
             sRaceList = ComboBoxes.Populate2DAComboBoxExceptions(comboboxTradeSkillAvailRaces, "racialsubtypes", sTradeskillID, "racebonuses", sTempRaceList);
 
@@ -147,6 +155,10 @@ namespace ZaldeVio
             catch (MySqlException ex)
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                connection3.Close();
             }
 
             sFeatList = ComboBoxes.Populate2DAComboBoxExceptions(comboBoxTradeSkillAvailFeats, "feat", sTradeskillID, "featbonuses", sTempFeatList);
@@ -317,14 +329,15 @@ namespace ZaldeVio
         private void buttonAddMultiClass_Click(object sender, EventArgs e)
         {
             string sBonus = "1";
+            short iBonus;
 
             if (PluginForm.InputBox("Choose Bonus", "Enter the Value To Offer as a Bonus for the Selected Classes:", ref sBonus) == DialogResult.OK)
             {
+                // A bonus that is not a whole number from -32768 to 32767 is refused before any
+                // list changes. The single-item add buttons keep the text as typed.
+                if (!short.TryParse(sBonus, out iBonus)) { MessageBox.Show("The bonus must be a whole number from -32768 to 32767.", "Invalid Bonus", MessageBoxButtons.OK); return; }
                 comboboxTradeSkillAvailClasses.Items.Clear();
-                // Convert.ToInt16 throws FormatException or OverflowException unless the bonus is
-                // a whole number from -32768 to 32767. The single-item add buttons keep the text
-                // as typed.
-                ComboBoxes.Populate2DAComboBox(comboboxTradeSkillPreferClasses, "classes", System.Convert.ToInt16(sBonus));
+                ComboBoxes.Populate2DAComboBox(comboboxTradeSkillPreferClasses, "classes", iBonus);
             }
         }
         private void buttonRemoveMultiClass_Click(object sender, EventArgs e)
@@ -337,10 +350,12 @@ namespace ZaldeVio
         {
             //comboboxTradeSkillAvailRaces -- comboboxTradeSkillPreferRaces
             string sBonus = "1";
+            short iBonus;
             if (PluginForm.InputBox("Choose Bonus", "Enter the Value To Offer as a Bonus for the Selected Races:", ref sBonus) == DialogResult.OK)
             {
+                if (!short.TryParse(sBonus, out iBonus)) { MessageBox.Show("The bonus must be a whole number from -32768 to 32767.", "Invalid Bonus", MessageBoxButtons.OK); return; }
                 comboboxTradeSkillAvailRaces.Items.Clear();
-                ComboBoxes.Populate2DAComboBox(comboboxTradeSkillPreferRaces, "racialsubtypes", System.Convert.ToInt16(sBonus));
+                ComboBoxes.Populate2DAComboBox(comboboxTradeSkillPreferRaces, "racialsubtypes", iBonus);
             }
         }
         private void buttonRemoveMultiRaces_Click(object sender, EventArgs e)
@@ -376,10 +391,12 @@ namespace ZaldeVio
         {
             //comboBoxTradeSkillAvailFeats -- comboBoxTradeSkillPreferFeats
             string sBonus = "1";
+            short iBonus;
             if (PluginForm.InputBox("Choose Bonus", "Enter the Value To Offer as a Bonus for the Selected Feats:", ref sBonus) == DialogResult.OK)
             {
+                if (!short.TryParse(sBonus, out iBonus)) { MessageBox.Show("The bonus must be a whole number from -32768 to 32767.", "Invalid Bonus", MessageBoxButtons.OK); return; }
                 comboBoxTradeSkillAvailFeats.Items.Clear();
-                ComboBoxes.Populate2DAComboBox(comboBoxTradeSkillPreferFeats, "feat", System.Convert.ToInt16(sBonus));
+                ComboBoxes.Populate2DAComboBox(comboBoxTradeSkillPreferFeats, "feat", iBonus);
             }
 
         }
@@ -475,15 +492,15 @@ namespace ZaldeVio
 
             // This relies on the row already existing: it was inserted at load in add mode, or it
             // is the opened row in edit mode. A missing ID updates nothing.
-            ExecWithParameters("UPDATE `" + myConfig.CraftDBPrefix + "_skills` SET `SkillName` = @p0, `SkillMap` = @p1, `SkillAbility` = @p2, `Harvestskill` = @p3 WHERE `SkillID` = @p4;", sSkillName, sSkillMapNumber, sCraftAbility, sHarvestSkill, sTradeskillID);
+            if (!ExecWithParameters("UPDATE `" + myConfig.CraftDBPrefix + "_skills` SET `SkillName` = @p0, `SkillMap` = @p1, `SkillAbility` = @p2, `Harvestskill` = @p3 WHERE `SkillID` = @p4;", sSkillName, sSkillMapNumber, sCraftAbility, sHarvestSkill, sTradeskillID)) { return; }
 
             //Store the Class Bonuses
-            ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_classbonuses` WHERE `SkillID` = @p0;", sTradeskillID);
+            if (!ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_classbonuses` WHERE `SkillID` = @p0;", sTradeskillID)) { return; }
 
             // Bonus rows are replaced wholesale: every row for this ID is deleted, then one is
             // inserted per Preferred entry, so an empty list clears them. Each statement uses its
-            // own connection with no transaction, and ExecWithParameters only shows errors. A
-            // failure partway therefore leaves the rows written so far, and the form still closes.
+            // own connection with no transaction. A failed statement shows its error and stops
+            // here with the form open, so Finish can be pressed again to write them all anew.
             string sPrefClassesBonus = "";
             string sPrefClassesBonusValue = "";
 
@@ -500,11 +517,11 @@ namespace ZaldeVio
                 sPrefClassesBonusValue = Regex.Replace(item.ToString(), @".*\(", "");
                 sPrefClassesBonusValue = Regex.Replace(sPrefClassesBonusValue, @"\).*", "");
 
-                ExecWithParameters("INSERT INTO `" + myConfig.CraftDBPrefix + "_classbonuses` (`SkillID`, `SkillClassBonus`, `SkillClassBonusValue`) VALUES (@p0, @p1, @p2);", sTradeskillID, sPrefClassesBonus, sPrefClassesBonusValue);
+                if (!ExecWithParameters("INSERT INTO `" + myConfig.CraftDBPrefix + "_classbonuses` (`SkillID`, `SkillClassBonus`, `SkillClassBonusValue`) VALUES (@p0, @p1, @p2);", sTradeskillID, sPrefClassesBonus, sPrefClassesBonusValue)) { return; }
             }
 
             //Store the Race Bonuses
-            ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_racebonuses` WHERE `SkillID` = @p0;", sTradeskillID);
+            if (!ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_racebonuses` WHERE `SkillID` = @p0;", sTradeskillID)) { return; }
 
             string sPrefRacesBonus = "";
             string sPrefRacesBonusValue = "";
@@ -516,12 +533,12 @@ namespace ZaldeVio
                 sPrefRacesBonusValue = Regex.Replace(item.ToString(), @".*\(", "");
                 sPrefRacesBonusValue = Regex.Replace(sPrefRacesBonusValue, @"\).*", "");
 
-                ExecWithParameters("INSERT INTO `" + myConfig.CraftDBPrefix + "_racebonuses` (`SkillID`, `SkillRaceBonus`, `SkillRaceBonusValue`) VALUES (@p0, @p1, @p2);", sTradeskillID, sPrefRacesBonus, sPrefRacesBonusValue);
+                if (!ExecWithParameters("INSERT INTO `" + myConfig.CraftDBPrefix + "_racebonuses` (`SkillID`, `SkillRaceBonus`, `SkillRaceBonusValue`) VALUES (@p0, @p1, @p2);", sTradeskillID, sPrefRacesBonus, sPrefRacesBonusValue)) { return; }
             }
 
             //Store the Feat Bonuses
 
-            ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_featbonuses` WHERE `SkillID` = @p0;", sTradeskillID);
+            if (!ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_featbonuses` WHERE `SkillID` = @p0;", sTradeskillID)) { return; }
 
             string sPrefFeatBonus = "";
             string sPrefFeatBonusValue = "";
@@ -533,7 +550,7 @@ namespace ZaldeVio
                 sPrefFeatBonusValue = Regex.Replace(item.ToString(), @".*\(", "");
                 sPrefFeatBonusValue = Regex.Replace(sPrefFeatBonusValue, @"\).*", "");
 
-                ExecWithParameters("INSERT INTO `" + myConfig.CraftDBPrefix + "_featbonuses` (`SkillID`, `SkillFeatBonus`, `SkillFeatBonusValue`) VALUES (@p0, @p1, @p2);", sTradeskillID, sPrefFeatBonus, sPrefFeatBonusValue);
+                if (!ExecWithParameters("INSERT INTO `" + myConfig.CraftDBPrefix + "_featbonuses` (`SkillID`, `SkillFeatBonus`, `SkillFeatBonusValue`) VALUES (@p0, @p1, @p2);", sTradeskillID, sPrefFeatBonus, sPrefFeatBonusValue)) { return; }
             }
             //New Item Process is complete go back to Crafting main form
             this.Hide();
@@ -554,10 +571,10 @@ namespace ZaldeVio
             labelTradeSkillID.Text = sTradeskillID;
 
             //Grab Reference ID Content from Item DB
+            MySqlConnection connection3 = new MySqlConnection(mysConnect.ConString);
             try
             {
                 string query3 = "SELECT * FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillID` = @SkillID;";
-                MySqlConnection connection3 = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand cmd3 = new MySqlCommand(query3, connection3);
                 cmd3.Parameters.AddWithValue("@SkillID", sTradeskillID);
                 connection3.Open();
@@ -605,6 +622,10 @@ namespace ZaldeVio
             catch (MySqlException ex)
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                connection3.Close();
             }
 
             // PopulateComboBoxes only adds to the Preferred lists, so all six lists are emptied
@@ -666,12 +687,12 @@ namespace ZaldeVio
             datagridEditTradeskills_CellContentDoubleClick(null, null);
         }
 
-        private void ExecWithParameters(string query, params string[] values)
+        private bool ExecWithParameters(string query, params string[] values)
         {
             try
             {
                 // Values bind in order as @p0, @p1 and so on, and null binds as an empty string.
-                // MySQL errors are shown and swallowed, so callers always carry on.
+                // MySQL errors are shown and false is returned, so a caller can stop there.
                 using (MySqlConnection connection = new MySqlConnection(mysConnect.ConString))
                 using (MySqlCommand cmd = new MySqlCommand(query, connection))
                 {
@@ -682,10 +703,12 @@ namespace ZaldeVio
                     connection.Open();
                     cmd.ExecuteNonQuery();
                 }
+                return true;
             }
             catch (MySqlException ex)
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
     }

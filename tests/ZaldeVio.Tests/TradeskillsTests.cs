@@ -90,7 +90,7 @@ namespace ZaldeVio.Tests
         });
 
         [Fact]
-        public void EmptyNameIsRefusedAndCancelLeavesNoRow() => UI.Run(() =>
+        public void EmptyNameAndBadBonusAreRefusedAndCancelLeavesNoRow() => UI.Run(() =>
         {
             using (var module = new TestModule())
             {
@@ -100,6 +100,15 @@ namespace ZaldeVio.Tests
                 UI.Click(UI.Get<Button>(form, "buttonRecipeFinish"));
                 Assert.Equal("You have not entered a Tradeskill Name.", UI.Messages.Single());
                 Assert.True(form.Visible);
+                // An add-all bonus that is no whole number, or too big, changes neither list.
+                var avail = UI.Get<ComboBox>(form, "comboboxTradeSkillAvailClasses");
+                int count = avail.Items.Count;
+                Bonus(form, "buttonAddMultiClass", "two");
+                Bonus(form, "buttonAddMultiRaces", "40000");
+                Assert.Equal(3, UI.Messages.Count);
+                Assert.Equal(count, avail.Items.Count);
+                Assert.Empty(UI.Get<ComboBox>(form, "comboboxTradeSkillPreferClasses").Items);
+                Assert.Empty(UI.Get<ComboBox>(form, "comboboxTradeSkillPreferRaces").Items);
                 Assert.Single(module.Rows("SELECT * FROM leg_craft_skills"));
                 UI.Click(UI.Get<Button>(form, "buttonTradeskillsCancel"));
                 Assert.Empty(module.Rows("SELECT * FROM leg_craft_skills"));
