@@ -103,12 +103,12 @@ namespace ZaldeVio
 
 		private void Advance_Trainer_Load(object sender, EventArgs e)
 		{
+			MySqlConnection con = new MySqlConnection(mysConnect.ConString);
 			try
 			{
 				// The table name is built from the configured prefix. Every skill name is added to
 				// the sorted combo box.
 				string commandText = "SELECT SkillName FROM `" + myConfig.CraftDBPrefix + "_skills`;";
-				MySqlConnection con = new MySqlConnection(mysConnect.ConString);
 				MySqlCommand cmd = new MySqlCommand(commandText, con);
 				con.Open();
 				MySqlDataReader objReader = cmd.ExecuteReader();
@@ -122,6 +122,10 @@ namespace ZaldeVio
 			catch (MySqlException ex)
 			{
 				MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+			finally
+			{
+				con.Close();
 			}
 			if (!bNewNPC)
 			{
@@ -145,10 +149,10 @@ namespace ZaldeVio
 							{
 								sAdvanceTrainer = BlueprintVars.GetBluePrintVariable(myCreature, "LEG_CRAFT_Skill", "Integer", "NPC");
 								textBoxTrainerName.Text = Utility.StripQuotes(myCreature.LocalizedName.ToString());
+								con = new MySqlConnection(mysConnect.ConString);
 								try
 								{
 									string commandText = "SELECT SkillName FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillID`=@SkillID;";
-									MySqlConnection con = new MySqlConnection(mysConnect.ConString);
 									MySqlCommand cmd = new MySqlCommand(commandText, con);
 									cmd.Parameters.AddWithValue("@SkillID", sAdvanceTrainer);
 									con.Open();
@@ -165,6 +169,10 @@ namespace ZaldeVio
 								catch (MySqlException ex2)
 								{
 									MessageBox.Show("Error " + ex2.Number + " has occurred: " + ex2.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+								}
+								finally
+								{
+									con.Close();
 								}
 								string tmpSkillPrice = BlueprintVars.GetBluePrintVariable(myCreature, "LEG_CRAFT_TrainingPrice", "Integer", "NPC");
 								if (tmpSkillPrice != "")
@@ -257,10 +265,10 @@ namespace ZaldeVio
 					myObjectCreature.Classification = "Legends Craft|" + comboBoxSkill.Text + "|Advanced Skill Trainers";
 				}
 			}
+			MySqlConnection con = new MySqlConnection(mysConnect.ConString);
 			try
 			{
 				string commandText = "SELECT `SkillID` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillName` = @SkillName;";
-				MySqlConnection con = new MySqlConnection(mysConnect.ConString);
 				MySqlCommand cmd = new MySqlCommand(commandText, con);
 				cmd.Parameters.AddWithValue("@SkillName", comboBoxSkill.Text);
 				con.Open();
@@ -278,7 +286,13 @@ namespace ZaldeVio
 			}
 			catch (MySqlException ex)
 			{
+				// A failed lookup leaves the form open and writes no variables.
 				MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+			finally
+			{
+				con.Close();
 			}
 			ushort res_type = BWResourceTypes.GetResourceType("dlg");
 			OEIResRef resRef = new OEIResRef("leg_craft_advancetraining");

@@ -88,12 +88,12 @@ namespace ZaldeVio
         private void Basic_Trainer_Load(object sender, System.EventArgs e)
         {
             //Create Query String
+            MySqlConnection connectionSkillName = new MySqlConnection(mysConnect.ConString);
             try
             {
                 // The table prefix is concatenated because a table name can't be passed as a
                 // parameter.
                 string querySkillName = "SELECT SkillName FROM `" + myConfig.CraftDBPrefix + "_skills`;";
-                MySqlConnection connectionSkillName = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand commandSkillName = new MySqlCommand(querySkillName, connectionSkillName);
                 connectionSkillName.Open();
                 MySqlDataReader myReaderSkillName = commandSkillName.ExecuteReader();
@@ -108,6 +108,10 @@ namespace ZaldeVio
             {
                 // The form stays open with whatever skills were read before the error.
                 MessageBox.Show("Error " + mysqle.Number + " has occurred: " + mysqle.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                connectionSkillName.Close();
             }
             // Config flags are compared to the exact string "TRUE". Any other spelling leaves the
             // book controls disabled.
@@ -148,11 +152,11 @@ namespace ZaldeVio
                             {
                                 textBoxTrainerName.Text = syvevia.Utility.StripQuotes((((NWN2CreatureTemplate)nwn2Creature).LocalizedName).ToString());
                                 //Collect Skill ID & Train Into String
+                                MySqlConnection connectionSkillTrainName = new MySqlConnection(mysConnect.ConString);
                                 try
                                 {
                                     string querySkillTrainName = "SELECT SkillName FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillID`=@skillID;";
 
-                                    MySqlConnection connectionSkillTrainName = new MySqlConnection(mysConnect.ConString);
                                     MySqlCommand commandSkillTrainName = new MySqlCommand(querySkillTrainName, connectionSkillTrainName);
                                     commandSkillTrainName.Parameters.AddWithValue("@skillID", SKillIndex);
                                     connectionSkillTrainName.Open();
@@ -171,6 +175,10 @@ namespace ZaldeVio
                                 catch (MySqlException mysqle)
                                 {
                                     MessageBox.Show("Error " + mysqle.Number + " has occurred: " + mysqle.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                }
+                                finally
+                                {
+                                    connectionSkillTrainName.Close();
                                 }
                                 //Collect Training Price
                                 string dtprice = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_TrainingPrice", "Integer", "NPC");
@@ -317,9 +325,9 @@ namespace ZaldeVio
             // matching row is read. With no row or a NULL value, sSkillID stays null and that is
             // what gets written as LEG_CRAFT_Skill.
             string querySkillID = "SELECT `SkillID` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillName` = @skillName;";
+            MySqlConnection connink = new MySqlConnection(mysConnect.ConString);
             try
             {
-                MySqlConnection connink = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand myquery = new MySqlCommand(querySkillID, connink);
                 myquery.Parameters.AddWithValue("@skillName", comboBoxSkill.Text);
                 connink.Open();
@@ -337,7 +345,13 @@ namespace ZaldeVio
             }
             catch (MySqlException mysqle)
             {
+                // A failed lookup leaves the form open and writes no variables.
                 MessageBox.Show("Error " + mysqle.Number + " has occurred: " + mysqle.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            finally
+            {
+                connink.Close();
             }
 
             //Conversation

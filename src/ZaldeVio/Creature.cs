@@ -57,13 +57,13 @@ namespace ZaldeVio
 					if (myCreatureBP != null)
 					{
 						// Populate tradeskill list
+						MySqlConnection vConnect = new MySqlConnection(mysConnect.ConString);
 						try
 						{
 							// The table name is the configured prefix plus "_skills". It is
 							// concatenated because a table name cannot be sent as a query
 							// parameter.
 							string vQuery = "SELECT * FROM `"+myConfig.CraftDBPrefix+"_skills` ORDER BY `SkillName`";
-							MySqlConnection vConnect = new MySqlConnection(mysConnect.ConString);
 							MySqlCommand vCommand = new MySqlCommand(vQuery, vConnect);
 							vConnect.Open();
 							MySqlDataReader dr = vCommand.ExecuteReader();
@@ -82,6 +82,10 @@ namespace ZaldeVio
 							// may then be empty, and Finish refuses to save until a tradeskill is
 							// selected.
 							MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						}
+						finally
+						{
+							vConnect.Close();
 						}
 						
 						// Set up item list
@@ -167,13 +171,13 @@ namespace ZaldeVio
 						}
 						
 						// Display Tradeskill
+						vConnect = new MySqlConnection(mysConnect.ConString);
 						try
 						{
 							// LEG_CRAFT_Skill stores the numeric SkillID, not the name. The ID is
 							// mapped back to a name here so the combobox can show it.
 							string vCMD = BlueprintVars.GetBluePrintVariable(myCreatureBP, "LEG_CRAFT_Skill", "Integer", "NPC");
 							string vQuery = "SELECT `SkillName` FROM `"+myConfig.CraftDBPrefix+"_skills` WHERE `SkillID` = @SkillID;";
-							MySqlConnection vConnect = new MySqlConnection(mysConnect.ConString);
 							MySqlCommand vCommand = new MySqlCommand(vQuery, vConnect);
 							vCommand.Parameters.AddWithValue("@SkillID", vCMD);
 							vConnect.Open();
@@ -188,6 +192,10 @@ namespace ZaldeVio
 						catch (MySqlException ex)
 						{
 							MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						}
+						finally
+						{
+							vConnect.Close();
 						}
 						
 						// The blueprint is stored only after every field has loaded. Finish relies
@@ -481,11 +489,11 @@ namespace ZaldeVio
 			// Get Tradeskill ID
 			string vCMD = "";
 			// The ID is looked up by the selected name after items are created. On a database
-			// error vCMD stays empty and LEG_CRAFT_Skill is written as empty.
+			// error the form stays open and nothing is written to the creature.
+			MySqlConnection vConnect = new MySqlConnection(mysConnect.ConString);
 			try
 			{
 				string vQuery = "SELECT `SkillID` FROM `"+myConfig.CraftDBPrefix+"_skills` WHERE `SkillName` = @SkillName;";
-				MySqlConnection vConnect = new MySqlConnection(mysConnect.ConString);
 				MySqlCommand vCommand = new MySqlCommand(vQuery, vConnect);
 				vCommand.Parameters.AddWithValue("@SkillName", comboboxTradeSkills.Text);
 				vConnect.Open();
@@ -502,6 +510,11 @@ namespace ZaldeVio
 			catch (MySqlException ex)
 			{
 				MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			finally
+			{
+				vConnect.Close();
 			}
 			#endregion
 

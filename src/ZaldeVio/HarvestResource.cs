@@ -210,12 +210,12 @@ namespace ZaldeVio
             MySql.Data.MySqlClient.MySqlConnection iMYSQLConnect;
             MySql.Data.MySqlClient.MySqlCommand iCommand;
             MySql.Data.MySqlClient.MySqlDataReader iReader;
+            iMYSQLConnect = new MySql.Data.MySqlClient.MySqlConnection(mysConnect.ConString);
             try
             {
                 // The table name is built from the configured prefix; a prefix "leg" reads
                 // "leg_skills".
                 strSQL = "SELECT * FROM `" + myConfig.CraftDBPrefix + "_skills` ORDER BY `SkillName`";
-                iMYSQLConnect = new MySql.Data.MySqlClient.MySqlConnection(mysConnect.ConString);
                 iCommand = new MySql.Data.MySqlClient.MySqlCommand(strSQL, iMYSQLConnect);
                 iMYSQLConnect.Open();
                 iReader = iCommand.ExecuteReader();
@@ -234,6 +234,10 @@ namespace ZaldeVio
                 // A database error is only reported. The tradeskill list may then be empty, and
                 // Finish will refuse to save because nothing can be selected.
                 MessageBox.Show("Error " + err.Number + " has occurred: " + err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            finally
+            {
+                iMYSQLConnect.Close();
             }
 
 
@@ -662,12 +666,12 @@ namespace ZaldeVio
             MySql.Data.MySqlClient.MySqlConnection iMYSQLConnect;
             MySql.Data.MySqlClient.MySqlCommand iCommand;
             MySql.Data.MySqlClient.MySqlDataReader iReader;
+            iMYSQLConnect = new MySql.Data.MySqlClient.MySqlConnection(mysConnect.ConString);
             try
             {
                 // The skill ID is looked up by the displayed tradeskill name. If the value is
                 // null, strSkillID stays empty and an empty Integer is written.
                 strSQL = "SELECT `SkillID` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillName` = @SkillName;";
-                iMYSQLConnect = new MySql.Data.MySqlClient.MySqlConnection(mysConnect.ConString);
                 iCommand = new MySql.Data.MySqlClient.MySqlCommand(strSQL, iMYSQLConnect);
                 iCommand.Parameters.AddWithValue("@SkillName", comboboxTradeSkills.Text);
                 iMYSQLConnect.Open();
@@ -683,7 +687,13 @@ namespace ZaldeVio
             }
             catch (MySql.Data.MySqlClient.MySqlException err)
             {
+                // A failed lookup leaves the form open and no resource blueprint is written.
                 MessageBox.Show("Error " + err.Number + " has occurred: " + err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            finally
+            {
+                iMYSQLConnect.Close();
             }
 
 
@@ -943,6 +953,8 @@ namespace ZaldeVio
 
                 //	get the combobox selections
                 //
+                MySql.Data.MySqlClient.MySqlConnection iMYSQLConnect;
+                iMYSQLConnect = new MySql.Data.MySqlClient.MySqlConnection(mysConnect.ConString);
                 try
                 {
                     // The stored skill ID is turned back into its name. Setting the combo's Text
@@ -951,10 +963,8 @@ namespace ZaldeVio
                     string strSkillID = syvevia.BlueprintVars.GetBluePrintVariable(iObject, "LEG_CRAFT_Skill", "Integer", strType);
                     string strSQL;
                     strSQL = "SELECT `SkillName` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillID` = @SkillID;";
-                    MySql.Data.MySqlClient.MySqlConnection iMYSQLConnect;
                     MySql.Data.MySqlClient.MySqlCommand iCommand;
                     MySql.Data.MySqlClient.MySqlDataReader iReader;
-                    iMYSQLConnect = new MySql.Data.MySqlClient.MySqlConnection(mysConnect.ConString);
                     iCommand = new MySql.Data.MySqlClient.MySqlCommand(strSQL, iMYSQLConnect);
                     iCommand.Parameters.AddWithValue("@SkillID", strSkillID);
                     iMYSQLConnect.Open();
@@ -967,6 +977,10 @@ namespace ZaldeVio
                 catch (MySql.Data.MySqlClient.MySqlException err)
                 {
                     MessageBox.Show("Error " + err.Number + " has occurred: " + err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+                finally
+                {
+                    iMYSQLConnect.Close();
                 }
             }
 

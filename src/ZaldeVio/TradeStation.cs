@@ -75,12 +75,12 @@ namespace ZaldeVio
                 panelTradeStation.Hide();
                 panelEditTradeStation.Show();
             }
+            MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
             try
             {
                 string sSQL = "SELECT * FROM `" + myConfig.CraftDBPrefix + "_skills`"
                             + " ORDER BY `SkillName`";
 
-                MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand cmd = new MySqlCommand(sSQL, conn);
                 conn.Open();
                 MySqlDataReader myReader = cmd.ExecuteReader();
@@ -100,6 +100,10 @@ namespace ZaldeVio
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                                                             "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                conn.Close();
             }
 
             // The tool combo is sorted, so its index does not follow blueprint order. The resref
@@ -213,9 +217,10 @@ namespace ZaldeVio
                 sSound = comboBoxSounds.Text;
             }
 
-            // This stays empty if the lookup fails or finds nothing, and is still written as the
-            // LEG_CRAFT_Skill value below.
+            // If the lookup fails or finds nothing, the error is shown and the form stays open
+            // without writing the station.
             string sSkillIndex = "";
+            MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
             try
             {
                 // The skill is matched by name and the first row is used, so two skills sharing a
@@ -223,7 +228,6 @@ namespace ZaldeVio
                 string sSQL = "SELECT `SkillID` FROM `" + myConfig.CraftDBPrefix + "_skills`"
                                                         + " WHERE `SkillName` = @SkillName;";
 
-                MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
                 MySqlCommand cmd = new MySqlCommand(sSQL, conn);
                 cmd.Parameters.AddWithValue("@SkillName", comboboxTradeSkills.Text);
                 conn.Open();
@@ -243,6 +247,11 @@ namespace ZaldeVio
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                                                             "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            finally
+            {
+                conn.Close();
             }
 
             NWN2PlaceableBlueprint newPlaceable = new NWN2PlaceableBlueprint();
@@ -341,6 +350,7 @@ namespace ZaldeVio
                 {
                     comboBoxSounds.Text = refForSound;
                 }
+                MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
                 try
                 {
                     // The stored skill ID is turned back into its name for the combo.
@@ -349,7 +359,6 @@ namespace ZaldeVio
                     string sSQL = "SELECT `SkillName` FROM `" + myConfig.CraftDBPrefix + "_skills`"
                                                             + " WHERE `SkillID` = @SkillID;";
 
-                    MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
                     MySqlCommand cmd = new MySqlCommand(sSQL, conn);
                     cmd.Parameters.AddWithValue("@SkillID", secondaryTableIndex);
                     conn.Open();
@@ -366,6 +375,10 @@ namespace ZaldeVio
                 {
                     MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message,
                                                                 "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    conn.Close();
                 }
 
                 panelTradeStation.Show();

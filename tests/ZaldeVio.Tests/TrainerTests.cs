@@ -71,6 +71,15 @@ namespace ZaldeVio.Tests
                 Assert.Equal("40", Var(trainer, "LEG_CRAFT_TrainingPrice"));
                 Assert.Equal("smithingbasics", Var(trainer, "LEG_CRAFT_TrainingBook"));
                 Assert.Equal(2, module.Host.Module.Items.Count);
+
+                var broken = new Basic_Trainer(false);
+                broken.Show();
+                module.Exec("DROP TABLE leg_craft_skills");
+                UI.Get<MaskedTextBox>(broken, "textBoxPrice").Text = "55";
+                UI.Click(UI.Get<Button>(broken, "buttonBasicTrainerFinish"));
+                Assert.StartsWith("Error 1146", UI.Messages.Last());
+                Assert.True(broken.Visible);
+                Assert.Equal(new[] { "3", "40" }, new[] { "LEG_CRAFT_Skill", "LEG_CRAFT_TrainingPrice" }.Select(v => Var(trainer, v)));
             }
         });
 
