@@ -241,6 +241,35 @@ namespace ZaldeVio
 
 		private void buttonAdvanceTrainerFinish_Click(object sender, EventArgs e)
 		{
+			MySqlConnection con = new MySqlConnection(mysConnect.ConString);
+			try
+			{
+				string commandText = "SELECT `SkillID` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillName` = @SkillName;";
+				MySqlCommand cmd = new MySqlCommand(commandText, con);
+				cmd.Parameters.AddWithValue("@SkillName", comboBoxSkill.Text);
+				con.Open();
+				MySqlDataReader objReader = cmd.ExecuteReader();
+				// Only the first row is read, so a skill name that matches several rows takes the
+				// first SkillID returned. A DBNull value leaves sSkillID as it was.
+				objReader.Read();
+				object objValue = objReader.GetValue(0);
+				if (objValue != null && objValue != DBNull.Value)
+				{
+					sSkillID = objValue.ToString();
+				}
+				objReader.Close();
+				con.Close();
+			}
+			catch (MySqlException ex)
+			{
+				// The lookup comes first, so a failed one leaves the form open with nothing created or written.
+				MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+			finally
+			{
+				con.Close();
+			}
 			if (bNewNPC)
 			{
 				myObjectCreature = Craft.CreateBasicTrainerCreature(textBoxTrainerName.Text, Utility.GetCleanTagString(textBoxTrainerName.Text), 595, comboBoxSkill.Text);
@@ -264,35 +293,6 @@ namespace ZaldeVio
 				{
 					myObjectCreature.Classification = "Legends Craft|" + comboBoxSkill.Text + "|Advanced Skill Trainers";
 				}
-			}
-			MySqlConnection con = new MySqlConnection(mysConnect.ConString);
-			try
-			{
-				string commandText = "SELECT `SkillID` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillName` = @SkillName;";
-				MySqlCommand cmd = new MySqlCommand(commandText, con);
-				cmd.Parameters.AddWithValue("@SkillName", comboBoxSkill.Text);
-				con.Open();
-				MySqlDataReader objReader = cmd.ExecuteReader();
-				// Only the first row is read, so a skill name that matches several rows takes the
-				// first SkillID returned. A DBNull value leaves sSkillID as it was.
-				objReader.Read();
-				object objValue = objReader.GetValue(0);
-				if (objValue != null && objValue != DBNull.Value)
-				{
-					sSkillID = objValue.ToString();
-				}
-				objReader.Close();
-				con.Close();
-			}
-			catch (MySqlException ex)
-			{
-				// A failed lookup leaves the form open and writes no variables.
-				MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-				return;
-			}
-			finally
-			{
-				con.Close();
 			}
 			ushort res_type = BWResourceTypes.GetResourceType("dlg");
 			OEIResRef resRef = new OEIResRef("leg_craft_advancetraining");

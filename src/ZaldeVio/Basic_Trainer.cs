@@ -248,6 +248,39 @@ namespace ZaldeVio
 
         private void buttonBasicTrainerFinish_Click(object sender, System.EventArgs e)
         {
+            // Skill names from the combo box are turned back into the ID here. Only the first
+            // matching row is read. With no row or a NULL value, sSkillID stays null and that is
+            // what gets written as LEG_CRAFT_Skill.
+            string querySkillID = "SELECT `SkillID` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillName` = @skillName;";
+            MySqlConnection connink = new MySqlConnection(mysConnect.ConString);
+            try
+            {
+                MySqlCommand myquery = new MySqlCommand(querySkillID, connink);
+                myquery.Parameters.AddWithValue("@skillName", comboBoxSkill.Text);
+                connink.Open();
+                MySqlDataReader linkReader = myquery.ExecuteReader();
+                if (linkReader.Read())
+                {
+                    object obj3 = linkReader.GetValue(0);
+                    if ((obj3 != null) && (obj3 != DBNull.Value))
+                    {
+                        sSkillID = obj3.ToString();
+                    }
+                }
+                linkReader.Close();
+                connink.Close();
+            }
+            catch (MySqlException mysqle)
+            {
+                // The lookup comes first, so a failed one leaves the form open with nothing created or written.
+                MessageBox.Show("Error " + mysqle.Number + " has occurred: " + mysqle.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            finally
+            {
+                connink.Close();
+            }
+
             string sTrainingBook = "";
             string sDPBookName = "";
             if (myConfig.TrainingBooks == "TRUE")
@@ -320,38 +353,6 @@ namespace ZaldeVio
 
                     }
                 }
-            }
-            // Skill names from the combo box are turned back into the ID here. Only the first
-            // matching row is read. With no row or a NULL value, sSkillID stays null and that is
-            // what gets written as LEG_CRAFT_Skill.
-            string querySkillID = "SELECT `SkillID` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillName` = @skillName;";
-            MySqlConnection connink = new MySqlConnection(mysConnect.ConString);
-            try
-            {
-                MySqlCommand myquery = new MySqlCommand(querySkillID, connink);
-                myquery.Parameters.AddWithValue("@skillName", comboBoxSkill.Text);
-                connink.Open();
-                MySqlDataReader linkReader = myquery.ExecuteReader();
-                if (linkReader.Read())
-                {
-                    object obj3 = linkReader.GetValue(0);
-                    if ((obj3 != null) && (obj3 != DBNull.Value))
-                    {
-                        sSkillID = obj3.ToString();
-                    }
-                }
-                linkReader.Close();
-                connink.Close();
-            }
-            catch (MySqlException mysqle)
-            {
-                // A failed lookup leaves the form open and writes no variables.
-                MessageBox.Show("Error " + mysqle.Number + " has occurred: " + mysqle.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            finally
-            {
-                connink.Close();
             }
 
             //Conversation

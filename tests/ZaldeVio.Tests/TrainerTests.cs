@@ -80,6 +80,13 @@ namespace ZaldeVio.Tests
                 Assert.StartsWith("Error 1146", UI.Messages.Last());
                 Assert.True(broken.Visible);
                 Assert.Equal(new[] { "3", "40" }, new[] { "LEG_CRAFT_Skill", "LEG_CRAFT_TrainingPrice" }.Select(v => Var(trainer, v)));
+                // Nor is a new trainer or its new book made.
+                var fresh = new Basic_Trainer(true);
+                UI.Modal(fresh.Show);
+                UI.Click(UI.Get<Button>(fresh, "buttonBookNew"));
+                UI.Get<TextBox>(fresh, "textBoxBookName").Text = "Other Book";
+                UI.Click(UI.Get<Button>(fresh, "buttonBasicTrainerFinish"));
+                Assert.Equal(new[] { 2, 2 }, new[] { module.Host.Module.Creatures.Count, module.Host.Module.Items.Count });
             }
         });
 
