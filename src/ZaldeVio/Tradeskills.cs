@@ -191,13 +191,13 @@ namespace ZaldeVio
             if (myPanelPage == 1)
             {
                 //Determine the next free tradeskill ID to assign to this tradeskill.
+                MySqlConnection connection100 = new MySqlConnection(mysConnect.ConString);
                 try
                 {
                     // SkillID is compared as a number, not as text. As strings "99" sorts above
                     // "100", so the cast makes MAX of 99 and 100 return 100 and the next ID 101.
                     // DECIMAL(5) covers IDs up to 99999.
                     string query100 = "SELECT MAX(CAST(`SkillID` AS DECIMAL(5))) FROM `" + myConfig.CraftDBPrefix + "_skills`";
-                    MySqlConnection connection100 = new MySqlConnection(mysConnect.ConString);
                     MySqlCommand cmd100 = new MySqlCommand(query100, connection100);
                     connection100.Open();
 
@@ -233,6 +233,10 @@ namespace ZaldeVio
                 {
                     MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                finally
+                {
+                    connection100.Close();
+                }
                 // This runs after the new ID is set, so the bonus queries find no rows and every
                 // entry starts in Available.
                 PopulateComboBoxes();
@@ -254,10 +258,10 @@ namespace ZaldeVio
                 datagridDeleteTradeskills.Columns["TableDeleteTradeskillName"].HeaderText = "Tradeskill Name";
                 datagridDeleteTradeskills.Columns["TableDeleteTradeskillName"].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
+                MySqlConnection connection1 = new MySqlConnection(mysConnect.ConString);
                 try
                 {
                     string query1 = "SELECT SkillID, SkillName FROM `" + myConfig.CraftDBPrefix + "_skills` ORDER BY CAST(`SkillID` AS DECIMAL(5));";
-                    MySqlConnection connection1 = new MySqlConnection(mysConnect.ConString);
                     MySqlCommand cmd1 = new MySqlCommand(query1, connection1);
                     connection1.Open();
                     MySqlDataReader Reader1 = cmd1.ExecuteReader();
@@ -286,6 +290,10 @@ namespace ZaldeVio
                 catch (MySqlException ex)
                 {
                     MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    connection1.Close();
                 }
             }
         }
@@ -654,10 +662,10 @@ namespace ZaldeVio
             if (myResult == DialogResult.No) { return; }
 
             // The skill and all its class, race and feat bonus rows are removed by the same ID.
-            ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillID` = @p0;", sTradeskillID);
-            ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_classbonuses` WHERE `SkillID` = @p0;", sTradeskillID);
-            ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_racebonuses` WHERE `SkillID` = @p0;", sTradeskillID);
-            ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_featbonuses` WHERE `SkillID` = @p0;", sTradeskillID);
+            if (!ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillID` = @p0;", sTradeskillID)) { return; }
+            if (!ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_classbonuses` WHERE `SkillID` = @p0;", sTradeskillID)) { return; }
+            if (!ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_racebonuses` WHERE `SkillID` = @p0;", sTradeskillID)) { return; }
+            if (!ExecWithParameters("DELETE FROM `" + myConfig.CraftDBPrefix + "_featbonuses` WHERE `SkillID` = @p0;", sTradeskillID)) { return; }
 
             this.Hide();
             Close();
