@@ -63,8 +63,8 @@ namespace syvevia
             return sValue;
         }
         /// <summary>
-        /// An empty or null sValue deletes the variable, because the per-kind update removes before
-        /// it re-adds.
+        /// An empty or null sValue deletes the variable, because the per-kind update re-adds only a
+        /// non-empty value and then removes the old one.
         /// </summary>
         public static void UpdateBluePrintVariable(INWN2Blueprint myBluePrint, string sVariableName, string sVariableType, string sValue, string sBluePrintType)
         {
@@ -150,17 +150,17 @@ namespace syvevia
         private static void UpdateCreatureVariable(NWN2CreatureBlueprint myBluePrint, string sVar, string sType, string sValue)
         {
             NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
-            // The existing variable is removed before the new value is added, so one name never
-            // ends up with two entries.
+            // The new value is added before the existing variable is removed, so a value that does
+            // not parse leaves the old one in place, and one name never ends up with two entries.
             thisVar = myBluePrint.Variables.GetVariable(sVar);
-            if (thisVar != null)
-            {
-                myBluePrint.Variables.Remove(thisVar);
-            }
-            // Empty or null input stops after the removal, which makes update double as delete.
+            // Empty or null input adds nothing, so the removal below makes update double as delete.
             if ((sValue != "") && (sValue != null))
             {
                 AddCreatureVariable(myBluePrint, sVar, sType, sValue);
+            }
+            if (thisVar != null)
+            {
+                myBluePrint.Variables.Remove(thisVar);
             }
 
         }
@@ -222,19 +222,19 @@ namespace syvevia
             }
         }
         /// <summary>
-        /// Remove, then re-add only when sValue is non-empty, so an empty value deletes.
+        /// Add only when sValue is non-empty, then remove the old one, so an empty value deletes.
         /// </summary>
         private static void UpdatePlaceableVariable(NWN2PlaceableBlueprint myBluePrint, string sVar, string sType, string sValue)
         {
             NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
             thisVar = myBluePrint.Variables.GetVariable(sVar);
-            if (thisVar != null)
-            {
-                myBluePrint.Variables.Remove(thisVar);
-            }
             if ((sValue != "") && (sValue != null))
             {
                 AddPlaceableVariable(myBluePrint, sVar, sType, sValue);
+            }
+            if (thisVar != null)
+            {
+                myBluePrint.Variables.Remove(thisVar);
             }
 
         }
@@ -296,19 +296,19 @@ namespace syvevia
             }
         }
          /// <summary>
-         /// Remove, then re-add only when sValue is non-empty, so an empty value deletes.
+         /// Add only when sValue is non-empty, then remove the old one, so an empty value deletes.
          /// </summary>
          private static void UpdateItemVariable(NWN2ItemBlueprint myBluePrint, string sVar, string sType, string sValue)
         {
             NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
             thisVar = myBluePrint.Variables.GetVariable(sVar);
-            if (thisVar != null)
-            {
-                myBluePrint.Variables.Remove(thisVar);
-            }
             if ((sValue != "") && (sValue != null))
             {
                 AddItemVariable(myBluePrint, sVar, sType, sValue);
+            }
+            if (thisVar != null)
+            {
+                myBluePrint.Variables.Remove(thisVar);
             }
 
         }
@@ -373,19 +373,19 @@ namespace syvevia
             }
         }
         /// <summary>
-        /// Remove, then re-add only when sValue is non-empty, so an empty value deletes.
+        /// Add only when sValue is non-empty, then remove the old one, so an empty value deletes.
         /// </summary>
         private static void UpdateTriggerVariable(NWN2TriggerBlueprint myBluePrint, string sVar, string sType, string sValue)
         {
             NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
             thisVar = myBluePrint.Variables.GetVariable(sVar);
-            if (thisVar != null)
-            {
-                myBluePrint.Variables.Remove(thisVar);
-            }
             if ((sValue != "") && (sValue != null))
             {
                 AddTriggerVariable(myBluePrint, sVar, sType, sValue);
+            }
+            if (thisVar != null)
+            {
+                myBluePrint.Variables.Remove(thisVar);
             }
 
         }

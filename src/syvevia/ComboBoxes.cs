@@ -614,16 +614,19 @@ namespace syvevia
         {
             ushort type = BWResourceTypes.GetResourceType("nss");
             OEIGenericCollectionWithEvents<IResourceEntry> myRes = new OEIGenericCollectionWithEvents<IResourceEntry>();
-            myRes = NWN2Toolset.NWN2ToolsetMainForm.App.Module.Repository.FindResourcesByType(type);
-            foreach (IResourceEntry item in myRes)
+            if (Module)
             {
-                myCombo.Items.Add(item.ToString());
+                myRes = NWN2Toolset.NWN2ToolsetMainForm.App.Module.Repository.FindResourcesByType(type);
+                foreach (IResourceEntry item in myRes)
+                {
+                    myCombo.Items.Add(item.ToString());
+                }
             }
 
             NWN2Toolset.NWN2.Data.Campaign.NWN2Campaign campaign = new NWN2Toolset.NWN2.Data.Campaign.NWN2Campaign();
             campaign = NWN2Toolset.NWN2.Data.Campaign.NWN2CampaignManager.Instance.ActiveCampaign;
-            // A campaign is listed only when one is active.
-            if (campaign != null)
+            // A campaign is listed only when asked for and one is active.
+            if (Campaign && campaign != null)
             {
                 myRes = campaign.Repository.FindResourcesByType(type);
                 foreach (IResourceEntry item in myRes)
@@ -632,10 +635,13 @@ namespace syvevia
                 }
             }
 
-            myRes = Scripts.NWN2ScriptsRepository.FindResourcesByType(type);
-            foreach (IResourceEntry item in myRes)
+            if (Globals)
             {
-                myCombo.Items.Add(item.ToString());
+                myRes = Scripts.NWN2ScriptsRepository.FindResourcesByType(type);
+                foreach (IResourceEntry item in myRes)
+                {
+                    myCombo.Items.Add(item.ToString());
+                }
             }
 
         }

@@ -195,6 +195,8 @@ namespace syvevia
                 // LocalizedName is replaced rather than edited, so any earlier text on the
                 // blueprint is discarded.
                 myItemBluePrint.LocalizedName.SetString(sItemName, BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
+                // Serialized again so the file holds the classification and name set above.
+                myItemBluePrint.OEISerialize();
 
                 // Releases the DirectoryResourceRepository that was created just for this entry.
                 myItemBluePrint.Resource.Repository.Dispose();
@@ -311,7 +313,7 @@ namespace syvevia
             /// <summary>
             /// Creates a trigger blueprint and sets its OnEnter script. For the "Quest" plugin,
             /// OnEnter is resolved a second time after serialization, using a default script when
-            /// none is given.
+            /// none is given, and the trigger is serialized again.
             /// </summary>
             public static NWN2TriggerBlueprint CreateTrigger (string sTriggerName, string sTriggerTag, string sResRef, string sClassification,
                                                                 string sAppendClassification, string OnEnterScript, string sPlugin)
@@ -415,6 +417,8 @@ namespace syvevia
                            break;
                 }       
                             
+                // Serialized again so the file holds the quest classification and OnEnter set above.
+                myBluePrint.OEISerialize();
 
                 myBluePrint.Resource.Repository.Dispose();
 
@@ -727,7 +731,8 @@ namespace syvevia
 
             /// <summary>
             /// Copies an existing item blueprint to a new resref and stores it. For "Quest", the
-            /// classification and name suffix are applied after the copy has been serialized.
+            /// classification and name suffix are applied after the copy has been serialized, and
+            /// it is serialized again.
             /// </summary>
             public static NWN2ItemBlueprint CreateItemCopy(string sResRef, string sClassification, string sAppendClassification, string sPlugin)
             {
@@ -810,6 +815,8 @@ namespace syvevia
                            // unknown option 
                            break;
                 }       
+                // Serialized again so the file holds the quest classification and name set above.
+                myItemBluePrint.OEISerialize();
                     
                 myItemBluePrint.Resource.Repository.Dispose();
 

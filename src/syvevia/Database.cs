@@ -119,6 +119,7 @@ namespace syvevia
 
             DialogResult dialogResult = form.ShowDialog();
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
     }

@@ -124,20 +124,21 @@ namespace syvevia
             }
         }
         /// <summary>
-        /// Update is remove-then-add, so an empty or null value deletes the variable. The re-added
-        /// variable goes to the end of the collection.
+        /// Update adds the new value before it removes the old one, so an empty or null value deletes
+        /// the variable and a value that does not parse keeps the old one. The new variable goes to
+        /// the end of the collection.
         /// </summary>
         private static void UpdateWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType, string sValue)
         {
             NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
             myScriptVar = myBluePrint.Variables.GetVariable(sVar);
-            if (myScriptVar != null)
-            {
-                myBluePrint.Variables.Remove(myScriptVar);
-            }
             if (sValue != "" && sValue != null)
             {
                 InstanceVars.AddWPInstanceVariable(myBluePrint, sVar, sType, sValue);
+            }
+            if (myScriptVar != null)
+            {
+                myBluePrint.Variables.Remove(myScriptVar);
             }
         }
         /// <summary>
@@ -205,13 +206,13 @@ namespace syvevia
         {
             NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
             myScriptVar = myBluePrint.Variables.GetVariable(sVar);
-            if (myScriptVar != null)
-            {
-                myBluePrint.Variables.Remove(myScriptVar);
-            }
             if (sValue != "" && sValue != null)
             {
                 InstanceVars.AddDoorInstanceVariable(myBluePrint, sVar, sType, sValue);
+            }
+            if (myScriptVar != null)
+            {
+                myBluePrint.Variables.Remove(myScriptVar);
             }
         }
         private static string GetDoorInstanceVariable(NWN2DoorInstance myBluePrint, string sVar, string sType)
@@ -238,8 +239,8 @@ namespace syvevia
         }
 
         /// <summary>
-        /// Only Integer and String are handled here, and there is no empty-value check, so "" with
-        /// Integer throws during conversion. A Float type adds a variable with only its name set.
+        /// Integer, String and Float are handled here, and there is no empty-value check, so "" with
+        /// Integer or Float throws during conversion.
         /// </summary>
         private static void AddTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType, string sValue)
         {
@@ -252,6 +253,9 @@ namespace syvevia
                     break;
                 case "String":
                     myScriptVar.ValueString = sValue;
+                    break;
+                case "Float":
+                    myScriptVar.ValueFloat = (float)System.Convert.ToDouble(sValue);
                     break;
             }
             myBluePrint.Variables.Add(myScriptVar);
@@ -269,18 +273,15 @@ namespace syvevia
         {
             NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
             myScriptVar = myBluePrint.Variables.GetVariable(sVar);
-            if (myScriptVar != null)
-            {
-                myBluePrint.Variables.Remove(myScriptVar);
-            }
             if (sValue != "" && sValue != null)
             {
                 InstanceVars.AddTriggerInstanceVariable(myBluePrint, sVar, sType, sValue);
             }
+            if (myScriptVar != null)
+            {
+                myBluePrint.Variables.Remove(myScriptVar);
+            }
         }
-        /// <summary>
-        /// Float is not read for triggers; such a variable returns an empty string.
-        /// </summary>
         private static string GetTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType)
         {
             string mReturnValue = "";
@@ -296,14 +297,17 @@ namespace syvevia
                     case "Integer":
                         mReturnValue = System.Convert.ToString(myScriptVar.ValueInt);
                         break;
+                    case "Float":
+                        mReturnValue = System.Convert.ToString(myScriptVar.ValueFloat);
+                        break;
                 }
             }
             return mReturnValue;
         }
 
         /// <summary>
-        /// Only Integer and String are accepted. The update path guards against an empty value, but
-        /// a direct add does not.
+        /// Integer, String and Float are accepted. The update path guards against an empty value,
+        /// but a direct add does not.
         /// </summary>
         private static void AddPlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType, string sValue)
         {
@@ -316,6 +320,9 @@ namespace syvevia
                     break;
                 case "String":
                     myScriptVar.ValueString = sValue;
+                    break;
+                case "Float":
+                    myScriptVar.ValueFloat = (float)System.Convert.ToDouble(sValue);
                     break;
             }
             myBluePrint.Variables.Add(myScriptVar);
@@ -333,18 +340,15 @@ namespace syvevia
         {
             NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
             myScriptVar = myBluePrint.Variables.GetVariable(sVar);
-            if (myScriptVar != null)
-            {
-                myBluePrint.Variables.Remove(myScriptVar);
-            }
             if (sValue != "" && sValue != null)
             {
                 InstanceVars.AddPlaceableInstanceVariable(myBluePrint, sVar, sType, sValue);
             }
+            if (myScriptVar != null)
+            {
+                myBluePrint.Variables.Remove(myScriptVar);
+            }
         }
-        /// <summary>
-        /// Float is not read for placeables, which matches the add path.
-        /// </summary>
         private static string GetPlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType)
         {
             string mReturnValue = "";
@@ -359,6 +363,9 @@ namespace syvevia
                         break;
                     case "Integer":
                         mReturnValue = System.Convert.ToString(myScriptVar.ValueInt);
+                        break;
+                    case "Float":
+                        mReturnValue = System.Convert.ToString(myScriptVar.ValueFloat);
                         break;
                 }
             }

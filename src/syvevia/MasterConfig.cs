@@ -16,7 +16,7 @@ namespace syvevia
 {
     /// <summary>
     /// Reads the module's leg_master.ini. Each line is taken by position, and only the text after
-    /// the last '=' is kept.
+    /// the first '=' is kept.
     /// </summary>
     public class MasterConfig
     {
@@ -69,16 +69,16 @@ namespace syvevia
             {
                 TextReader arg = new StreamReader(str);
                 string str2 = arg.ReadLine();
-                // The greedy ".*=" removes everything up to the last '=', so a value that itself
-                // contains '=' is cut short.
-                this.Version = Regex.Replace(str2, ".*=", "");
+                // "^[^=]*=" removes everything up to the first '=', so a value that itself
+                // contains '=' is kept whole.
+                this.Version = Regex.Replace(str2, "^[^=]*=", "");
                 // A first value starting with a digit is taken as a version line, and the server
                 // comes from the next line. Otherwise the first line is the server and Version
                 // holds the server name too.
                 if (Regex.Match(this.Version, "^[0-9]").Success)
                 {
                     str2 = arg.ReadLine();
-                    this.Server = Regex.Replace(str2, ".*=", "");
+                    this.Server = Regex.Replace(str2, "^[^=]*=", "");
                 }
                 else
                 {
@@ -87,68 +87,69 @@ namespace syvevia
                 // From here the order of fields in the file is fixed. A line that is missing
                 // earlier than this makes ReadLine return null and Regex.Replace throw.
                 str2 = arg.ReadLine();
-                this.Port = Regex.Replace(str2, ".*=", "");
+                this.Port = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.Database = Regex.Replace(str2, ".*=", "");
+                this.Database = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.Uid = Regex.Replace(str2, ".*=", "");
+                this.Uid = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.Password = Regex.Replace(str2, ".*=", "");
+                this.Password = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.PCTablePrefix = Regex.Replace(str2, ".*=", "");
+                this.PCTablePrefix = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.InfoActive = Regex.Replace(str2, ".*=", "");
+                this.InfoActive = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.LootActive = Regex.Replace(str2, ".*=", "");
+                this.LootActive = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.CraftActive = Regex.Replace(str2, ".*=", "");
+                this.CraftActive = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.AIActive = Regex.Replace(str2, ".*=", "");
+                this.AIActive = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.BanterActive = Regex.Replace(str2, ".*=", "");
+                this.BanterActive = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.QuestActive = Regex.Replace(str2, ".*=", "");
+                this.QuestActive = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.RestActive = Regex.Replace(str2, ".*=", "");
+                this.RestActive = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.MiscActive = Regex.Replace(str2, ".*=", "");
+                this.MiscActive = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.SpawnActive = Regex.Replace(str2, ".*=", "");
+                this.SpawnActive = Regex.Replace(str2, "^[^=]*=", "");
                 str2 = arg.ReadLine();
-                this.TeleportActive = Regex.Replace(str2, ".*=", "");
-                // Optional trailing fields depend on the total line count, e.g. a 21-line file
-                // yields CampaignLevel, Time and the four World/Auction/Housing/Faction values.
-                // The file is re-counted before each test.
-                if (Utility.CountLinesInFile(str) > (long)16)
+                this.TeleportActive = Regex.Replace(str2, "^[^=]*=", "");
+                // Optional trailing fields depend on the total line count, counted as with a version
+                // line: e.g. 23 lines (22 without it) yield CampaignLevel, Time and the four
+                // World/Auction/Housing/Faction values. A group cut short is not read.
+                long lLines = Utility.CountLinesInFile(str) + (Regex.Match(this.Version, "^[0-9]").Success ? 0 : 1);
+                if (lLines > (long)17)
                 {
                     str2 = arg.ReadLine();
-                    this.CampaignLevel = Regex.Replace(str2, ".*=", "");
+                    this.CampaignLevel = Regex.Replace(str2, "^[^=]*=", "");
                 }
-                if (Utility.CountLinesInFile(str) > (long)19)
+                if (lLines > (long)18)
                 {
                     str2 = arg.ReadLine();
-                    this.TimeActive = Regex.Replace(str2, ".*=", "");
+                    this.TimeActive = Regex.Replace(str2, "^[^=]*=", "");
                 }
-                if (Utility.CountLinesInFile(str) > (long)20)
+                if (lLines > (long)22)
                 {
                     str2 = arg.ReadLine();
-                    this.WorldActive = Regex.Replace(str2, ".*=", "");
+                    this.WorldActive = Regex.Replace(str2, "^[^=]*=", "");
                     str2 = arg.ReadLine();
-                    this.AuctionsActive = Regex.Replace(str2, ".*=", "");
+                    this.AuctionsActive = Regex.Replace(str2, "^[^=]*=", "");
                     str2 = arg.ReadLine();
-                    this.HousingActive = Regex.Replace(str2, ".*=", "");
+                    this.HousingActive = Regex.Replace(str2, "^[^=]*=", "");
                     str2 = arg.ReadLine();
-                    this.FactionsActive = Regex.Replace(str2, ".*=", "");
+                    this.FactionsActive = Regex.Replace(str2, "^[^=]*=", "");
                 }
-                if (Utility.CountLinesInFile(str) > (long)23)
+                if (lLines > (long)23)
                 {
                     str2 = arg.ReadLine();
-                    this.BankActive = Regex.Replace(str2, ".*=", "");
+                    this.BankActive = Regex.Replace(str2, "^[^=]*=", "");
                 }
-                if (Utility.CountLinesInFile(str) > (long)24)
+                if (lLines > (long)24)
                 {
                     str2 = arg.ReadLine();
-                    this.Pre188 = Regex.Replace(str2, ".*=", "");
+                    this.Pre188 = Regex.Replace(str2, "^[^=]*=", "");
                 }
                 // The reader is closed only on success; an exception while parsing leaves it open.
                 arg.Close();

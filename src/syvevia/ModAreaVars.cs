@@ -42,13 +42,13 @@ namespace syvevia
         {
             NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
             myScriptVar = myArea.Variables.GetVariable(sVar);
-            if (myScriptVar != null)
-            {
-                myArea.Variables.Remove(myScriptVar);
-            }
             if (sValue != "" && sValue != null)
             {
                 ModAreaVars.AddAreaVariable(myArea, sVar, sType, sValue);
+            }
+            if (myScriptVar != null)
+            {
+                myArea.Variables.Remove(myScriptVar);
             }
         }
         public static string GetAreaVariable(NWN2GameArea myArea, string sVar, string sType)
@@ -109,13 +109,13 @@ namespace syvevia
         {
             NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
             myScriptVar = myBluePrint.Variables.GetVariable(sVar);
-            if (myScriptVar != null)
-            {
-                myBluePrint.Variables.Remove(myScriptVar);
-            }
             if (sValue != "" && sValue != null)
             {
                 ModAreaVars.AddModuleVariable(myBluePrint, sVar, sType, sValue);
+            }
+            if (myScriptVar != null)
+            {
+                myBluePrint.Variables.Remove(myScriptVar);
             }
         }
         public static string GetModuleVariable(NWN2ModuleInformation myBluePrint, string sVar, string sType)

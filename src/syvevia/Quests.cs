@@ -1171,9 +1171,9 @@ namespace syvevia
             // The quest ID is sent as a parameter. The table prefix comes from config and is
             // inserted into the query text as it is.
             strScript = @"SELECT `Title` FROM `" + myQuestConfig.QuestDBPrefix + @"_mainquests` WHERE `QuestID` = @QuestID;";
+            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConfig.ConString);
             try
             {
-                MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConfig.ConString);
                 MySqlCommand cmd = new MySqlCommand(strScript, myCon);
                 // A null ID is sent as an empty string, so the query still runs and simply finds
                 // no row.
@@ -1192,6 +1192,10 @@ namespace syvevia
                 // Only MySqlException is caught. Other exceptions reach the caller.
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error",
                               MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                myCon.Close();
             }
 
             return sReturn;
@@ -1219,9 +1223,9 @@ namespace syvevia
             string strScript = "";
             // The config prefix is not quoted, unlike the names passed in.
             strScript = @"SELECT `" + QuoteIdentifier(sFieldName) + @"` FROM `" + myQuestConfig.QuestDBPrefix + @"_" + QuoteIdentifier(sTable) + @"` WHERE `" + QuoteIdentifier(Parameter1) + @"` = @Value1;";
+            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConfig.ConString);
             try
             {
-                MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConfig.ConString);
                 MySqlCommand cmd = new MySqlCommand(strScript, myCon);
                 cmd.Parameters.AddWithValue("@Value1", Parameter1Value ?? "");
                 myCon.Open();
@@ -1240,6 +1244,10 @@ namespace syvevia
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error",
                               MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                myCon.Close();
+            }
 
             return sReturn;
         }
@@ -1254,9 +1262,9 @@ namespace syvevia
             string sReturn = "";
             string strScript = "";
             strScript = @"SELECT `" + QuoteIdentifier(sFieldName) + @"` FROM `" + myQuestConfig.QuestDBPrefix + @"_" + QuoteIdentifier(sTable) + @"` WHERE `" + QuoteIdentifier(Parameter1) + @"` = @Value1 AND `" + QuoteIdentifier(Parameter2) + @"` = @Value2;";
+            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConfig.ConString);
             try
             {
-                MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConfig.ConString);
                 MySqlCommand cmd = new MySqlCommand(strScript, myCon);
                 cmd.Parameters.AddWithValue("@Value1", Parameter1Value ?? "");
                 cmd.Parameters.AddWithValue("@Value2", Parameter2Value ?? "");
@@ -1274,6 +1282,10 @@ namespace syvevia
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error",
                               MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                myCon.Close();
+            }
 
             return sReturn;
         }
@@ -1288,9 +1300,9 @@ namespace syvevia
             string sReturn = "";
             string strScript = "";
             strScript = @"SELECT `" + QuoteIdentifier(sFieldName) + @"` FROM `" + myQuestConfig.QuestDBPrefix + @"_" + QuoteIdentifier(sTable) + @"` WHERE `" + QuoteIdentifier(Parameter1) + @"` = @Value1 AND `" + QuoteIdentifier(Parameter2) + @"` = @Value2 AND `" + QuoteIdentifier(Parameter3) + @"` = @Value3;";
+            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConfig.ConString);
             try
             {
-                MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConfig.ConString);
                 MySqlCommand cmd = new MySqlCommand(strScript, myCon);
                 cmd.Parameters.AddWithValue("@Value1", Parameter1Value ?? "");
                 cmd.Parameters.AddWithValue("@Value2", Parameter2Value ?? "");
@@ -1309,6 +1321,10 @@ namespace syvevia
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error",
                               MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            finally
+            {
+                myCon.Close();
+            }
 
             return sReturn;
         }
@@ -1324,11 +1340,11 @@ namespace syvevia
             SQLConnect myConn = new SQLConnect();
 
             // return a list of quests
+            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConn.ConString);
             try
             {
                 // GROUP BY gives one row per QuestID, and ORDER BY sorts the entries by title.
                 string strScript = @"SELECT QuestID, Title FROM `" + myConfig.QuestDBPrefix + @"_mainquests` GROUP BY `QuestID` ORDER BY `Title`";
-                MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConn.ConString);
                 MySqlCommand cmd = new MySqlCommand(strScript, myCon);
                 myCon.Open();
                 MySqlDataReader rdr = cmd.ExecuteReader();
@@ -1353,6 +1369,10 @@ namespace syvevia
             {
                 MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error",
                               MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                myCon.Close();
             }
         }
     }

@@ -128,11 +128,11 @@ namespace syvevia
             ushort id = BWResourceTypes.GetResourceType("nss");
             TextReader ScriptReader = null;
             string FileName = "";
-            // Any failure while staging the copy, such as a null active campaign, is reported as
-            // "no match" rather than thrown.
+            // Any failure while staging the copy is reported as "no match" rather than thrown. With
+            // campaign mode on but no active campaign, the copy is staged in the module.
             try
             {
-                if (MyConfig.CampaignLevel == "TRUE")
+                if (MyConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
                     NWN2Campaign activeCampaign = new NWN2Campaign();
                     activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -194,7 +194,7 @@ namespace syvevia
             TextReader ScriptReader = null;
             string TempFileName = "";
             string NewFileName = "";
-            if (MyConfig.CampaignLevel == "TRUE")
+            if (MyConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
             {
                 // Create the copy/new script in the campaign repository
                 NWN2Campaign activeCampaign = new NWN2Campaign();
@@ -259,7 +259,7 @@ namespace syvevia
             NWN2GameScript newScript = GetGameScript(sNewScript);
             if (!ScriptExistsInPallete(sNewScript))
             {
-                if (MyConfig.CampaignLevel == "TRUE")
+                if (MyConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
                     NWN2Campaign activeCampaign = new NWN2Campaign();
                     activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -289,7 +289,7 @@ namespace syvevia
 
         /// <summary>
         /// Reports whether the named script is already in the campaign's or the module's script
-        /// list, depending on campaign mode.
+        /// list, depending on campaign mode; with no active campaign the module's list is used.
         /// </summary>
         public static bool ScriptExistsInPallete(string sScript)
         {
@@ -300,7 +300,7 @@ namespace syvevia
             // type defines equality. A name that is not found yields null.
             NWN2GameScript ScriptToCheck = GetGameScript(sScript);
 
-            if (MyConfig.CampaignLevel == "TRUE")
+            if (MyConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
             {
                 NWN2Campaign activeCampaign = new NWN2Campaign();
                 activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;

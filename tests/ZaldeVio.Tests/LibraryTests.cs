@@ -96,6 +96,42 @@ namespace ZaldeVio.Tests
             }
         });
 
+        // Campaign mode with no campaign open: the handlers are checked and wrapped in the module, as the look-ups fall back.
+        [Fact]
+        public void CampaignModeWithNoOpenCampaignWrapsHandlersInTheModule() => UI.Run(() =>
+        {
+            using (var module = new TestModule())
+            {
+                string ini = Path.Combine(module.Folder, "leg_master.ini");
+                File.WriteAllText(ini, File.ReadAllText(ini).Replace("CAMPAIGNLEVEL=FALSE", "CAMPAIGNLEVEL=TRUE"));
+                var creature = new NWN2CreatureBlueprint
+                {
+                    OnDeath = Scripts.GetScriptResource(Script(module, "my_death", "void main()", "{", "}")),
+                    OnHeartbeat = Scripts.GetScriptResource(Script(module, "my_beat", "void main()", "{", "    ExecuteScript(\"leg_all_masterheartbeat\", OBJECT_SELF);", "}")),
+                };
+                Scripts.UpdateCreatureScripts(creature);
+                Assert.Equal(new[] { "lg_dth_my_death", "my_beat" }, new[] { creature.OnDeath, creature.OnHeartbeat }.Select(s => s.ToString()));
+                Assert.NotNull(module.Host.Module.Scripts["lg_dth_my_death"]);
+            }
+        });
+
+        // leg_master.ini: a value keeps an '=' of its own; trailing lines are read in either layout, a group cut short is not.
+        [Fact]
+        public void MasterSettingsReadEitherLayout() => UI.Run(() =>
+        {
+            using (var module = new TestModule())
+            {
+                string ini = Path.Combine(module.Folder, "leg_master.ini");
+                var lines = File.ReadAllLines(ini).Select(l => l.Replace("PASSWORD=zaldevio", "PASSWORD=pa=ss")).ToList();
+                File.WriteAllLines(ini, lines.Concat(new[] { "TIMEACTIVE=TRUE", "WORLDACTIVE=TRUE", "AUCTIONSACTIVE=TRUE" }));
+                var config = new MasterConfig();
+                Assert.Equal(new[] { "127.0.0.1", "pa=ss", "FALSE", "TRUE", null }, new[] { config.Server, config.Password, config.CampaignLevel, config.TimeActive, config.WorldActive });
+                File.WriteAllLines(ini, lines.Skip(2).Prepend("SERVER=localhost").Concat(new[] { "TIMEACTIVE=TRUE", "WORLDACTIVE=FALSE", "AUCTIONSACTIVE=TRUE", "HOUSINGACTIVE=TRUE", "FACTIONSACTIVE=TRUE", "BANKACTIVE=TRUE" }));
+                config = new MasterConfig();
+                Assert.Equal(new[] { "localhost", "3306", "FALSE", "TRUE", "FALSE", "TRUE", null }, new[] { config.Server, config.Port, config.CampaignLevel, config.TimeActive, config.WorldActive, config.BankActive, config.Pre188 });
+            }
+        });
+
         [Fact]
         public void PluginFlagHakPackAndVariablesOnInstancesAndAreas() => UI.Run(() =>
         {
@@ -115,6 +151,18 @@ namespace ZaldeVio.Tests
                 InstanceVars.UpdateInstanceVariable(waypoint, "LEG_SPAWN_Radius", "Float", "4.5", "WP");
                 Assert.Equal("4.5", InstanceVars.GetInstanceVariable(waypoint, "LEG_SPAWN_Radius", "Float", "WP"));
                 Assert.Single(waypoint.Variables);
+                // A number that does not parse leaves the old value; placeables and triggers keep a Float too.
+                Assert.Throws<System.FormatException>(() => InstanceVars.UpdateInstanceVariable(waypoint, "LEG_SPAWN_Radius", "Float", "far", "WP"));
+                Assert.Equal("4.5", InstanceVars.GetInstanceVariable(waypoint, "LEG_SPAWN_Radius", "Float", "WP"));
+                var npc = new NWN2CreatureBlueprint();
+                BlueprintVars.UpdateBluePrintVariable(npc, "LEG_CRAFT_MinSkill", "Integer", "5", "NPC");
+                Assert.Throws<System.FormatException>(() => BlueprintVars.UpdateBluePrintVariable(npc, "LEG_CRAFT_MinSkill", "Integer", "five", "NPC"));
+                Assert.Equal("5", BlueprintVars.GetBluePrintVariable(npc, "LEG_CRAFT_MinSkill", "Integer", "NPC"));
+                foreach (var (instance, kind) in new (INWN2Instance, string)[] { (new NWN2PlaceableInstance(), "Placeable"), (new NWN2TriggerInstance(), "Trigger") })
+                {
+                    InstanceVars.UpdateInstanceVariable(instance, "LEG_SPAWN_Radius", "Float", "4.5", kind);
+                    Assert.Equal("4.5", InstanceVars.GetInstanceVariable(instance, "LEG_SPAWN_Radius", "Float", kind));
+                }
                 var area = new NWN2GameArea();
                 ModAreaVars.AddAreaVariable(area, "LEG_AREA_Name", "String", "Mines");
                 ModAreaVars.UpdateAreaVariable(area, "LEG_AREA_Level", "Integer", "3");

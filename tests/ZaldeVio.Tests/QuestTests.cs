@@ -118,6 +118,10 @@ namespace ZaldeVio.Tests
                 foreach (var file in new[] { "q_key.uti", "q_gate.utt", "q_chest.utp", "q_bob.utc", "q_crier.utp", "q_intro.usc" })
                     Assert.True(File.Exists(Path.Combine(module.Folder, file)), file);
                 Assert.Contains("OnUsed=leg_quest_openquestplaceable", File.ReadAllLines(Path.Combine(module.Folder, "q_chest.utp")));
+                Assert.Contains("LocalizedName=Key {Quest}", File.ReadAllLines(Path.Combine(module.Folder, "q_key.uti")));
+                var gate = File.ReadAllLines(Path.Combine(module.Folder, "q_gate.utt"));
+                Assert.Contains("OnEnter=leg_quest_triggers", gate);
+                Assert.Contains("Classification=Legends Quest|Main|Triggers", gate);
                 Assert.Contains("Tag=q_intro_x", File.ReadAllLines(Path.Combine(module.Folder, "q_intro.usc")));
             }
         });
@@ -144,6 +148,7 @@ namespace ZaldeVio.Tests
                 Assert.Equal(new[] { "key0 key0 key0", "chest0 chest0 chest0", "npc0 npc0 npc0" },
                     new[] { keyCopy, chestCopy, (NWN2BlueprintData)npcCopy }.Select(b => b.ResourceName + " " + b.Tag + " " + b.TemplateResRef));
                 Assert.Equal("Key {Quest}", keyCopy.LocalizedName.ToString());
+                Assert.Contains("LocalizedName=Key {Quest}", File.ReadAllLines(Path.Combine(module.Folder, "key0.uti")));
                 Assert.True(File.Exists(Path.Combine(module.Folder, "chest0.utp")));
                 Assert.Empty(Vars(chestCopy));
                 Assert.Empty(Vars(npcCopy));
