@@ -298,8 +298,8 @@ namespace ZaldeVio
 			OEIResRef resRef = new OEIResRef("leg_craft_advancetraining");
 			IResourceEntry resEntry = null;
 			// The dialog is looked up in the active campaign's repository when CampaignLevel is
-			// "TRUE", and in the module's otherwise. It must exist in whichever one is searched.
-			if (myMasterConfig.CampaignLevel == "TRUE")
+			// "TRUE" and a campaign is open, and in the module's otherwise. It must exist in whichever one is searched.
+			if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
 			{
 				NWN2Campaign myCampaign = new NWN2Campaign();
 				myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;

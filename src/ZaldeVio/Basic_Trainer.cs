@@ -362,9 +362,9 @@ namespace ZaldeVio
             // Every basic trainer gets the same dialogue resref.
             OEIResRef clItemResRef = new OEIResRef("leg_craft_basictraining");
             //Determine if conversation should be saved to Campaign or Module
-            if (myMasterConfig.CampaignLevel == "TRUE")
+            if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
             {
-                // CampaignLevel "TRUE" looks the dialogue up in the active campaign's repository;
+                // CampaignLevel "TRUE" with a campaign open looks the dialogue up in its repository;
                 // otherwise the module repository is used.
                 NWN2Campaign myCampaign = new NWN2Campaign();
                 myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;

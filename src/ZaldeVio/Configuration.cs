@@ -178,9 +178,10 @@ namespace ZaldeVio
             string pathConst = "";
             TextWriter writeConst = null;
 
-            // At campaign level the constants script goes into the campaign's folder, so every
-            // module in it sees one copy. The settings file still goes to the module folder.
-            if (myMasterConfig.CampaignLevel == "TRUE")
+            // At campaign level, with a campaign open, the constants script goes into the campaign's
+            // folder, so every module in it sees one copy. The settings file still goes to the module
+            // folder.
+            if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
             {
                 NWN2Campaign campaign = new NWN2Campaign();
                 campaign = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -333,7 +334,7 @@ namespace ZaldeVio
             // not list it twice.
             if (!Scripts.ScriptExistsInPallete(outResRefConst))
             {
-                if (myMasterConfig.CampaignLevel == "TRUE")
+                if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
                     NWN2Campaign campaign = new NWN2Campaign();
                     campaign = NWN2CampaignManager.Instance.ActiveCampaign;

@@ -361,7 +361,7 @@ namespace ZaldeVio
                 OEIResRef oeiResRef = new OEIResRef("leg_craft_guirecipetrainer");
                 IResourceEntry libraryConversation = null;
                 // CampaignLevel and ReOrg count as on only when they equal exactly "TRUE".
-                if (myMasterConfig.CampaignLevel == "TRUE")
+                if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
                     NWN2Campaign myCampaign = new NWN2Campaign();
                     myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -404,7 +404,7 @@ namespace ZaldeVio
                 ushort typeNSS = BWResourceTypes.GetResourceType("nss");
                 IResourceEntry myScript;
 
-                if (myMasterConfig.CampaignLevel == "TRUE")
+                if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
                     NWN2Campaign myCampaign = new NWN2Campaign();
                     myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;

@@ -316,7 +316,7 @@ namespace syvevia
 			// Scripts are looked up in the campaign repository when CampaignLevel is "TRUE",
 			// otherwise in the module. If the script is not found there, OnUsed receives whatever
 			// FindResource returned for a missing entry.
-			if ( bw_config.CampaignLevel == "TRUE" )
+			if ( bw_config.CampaignLevel == "TRUE" && NWN2Toolset.NWN2.Data.Campaign.NWN2CampaignManager.Instance.ActiveCampaign != null )
 			{
 				NWN2Toolset.NWN2.Data.Campaign.NWN2Campaign campaign = new NWN2Toolset.NWN2.Data.Campaign.NWN2Campaign();
 				campaign = NWN2Toolset.NWN2.Data.Campaign.NWN2CampaignManager.Instance.ActiveCampaign;
@@ -415,7 +415,7 @@ namespace syvevia
 			ushort nssResType = BWResourceTypes.GetResourceType( "nss" );
 			IResourceEntry nssRes;
 
-			if ( bw_config.CampaignLevel == "TRUE" )
+			if ( bw_config.CampaignLevel == "TRUE" && NWN2Toolset.NWN2.Data.Campaign.NWN2CampaignManager.Instance.ActiveCampaign != null )
 			{
 				NWN2Toolset.NWN2.Data.Campaign.NWN2Campaign campaign = new NWN2Toolset.NWN2.Data.Campaign.NWN2Campaign();
 				campaign = NWN2Toolset.NWN2.Data.Campaign.NWN2CampaignManager.Instance.ActiveCampaign;
@@ -500,7 +500,7 @@ namespace syvevia
 			ushort nssResType = BWResourceTypes.GetResourceType( "nss" );
 			IResourceEntry nssRes;
 
-			if ( bw_config.CampaignLevel == "TRUE" )
+			if ( bw_config.CampaignLevel == "TRUE" && NWN2Toolset.NWN2.Data.Campaign.NWN2CampaignManager.Instance.ActiveCampaign != null )
 			{
 				NWN2Toolset.NWN2.Data.Campaign.NWN2Campaign campaign = new NWN2Toolset.NWN2.Data.Campaign.NWN2Campaign();
 				campaign = NWN2Toolset.NWN2.Data.Campaign.NWN2CampaignManager.Instance.ActiveCampaign;
@@ -586,7 +586,7 @@ namespace syvevia
 			ushort nssResType = BWResourceTypes.GetResourceType( "nss" );
 			IResourceEntry nssRes;
 
-			if ( bw_config.CampaignLevel == "TRUE" )
+			if ( bw_config.CampaignLevel == "TRUE" && NWN2Toolset.NWN2.Data.Campaign.NWN2CampaignManager.Instance.ActiveCampaign != null )
 			{
 				NWN2Toolset.NWN2.Data.Campaign.NWN2Campaign campaign = new NWN2Toolset.NWN2.Data.Campaign.NWN2Campaign();
 				campaign = NWN2Toolset.NWN2.Data.Campaign.NWN2CampaignManager.Instance.ActiveCampaign;
@@ -662,7 +662,7 @@ namespace syvevia
 			OEIResRef dlgConvoRes = new OEIResRef( sConvo );
 			IResourceEntry dlgRes;
 
-			if ( bw_config.CampaignLevel == "TRUE" )
+			if ( bw_config.CampaignLevel == "TRUE" && NWN2Toolset.NWN2.Data.Campaign.NWN2CampaignManager.Instance.ActiveCampaign != null )
 			{
 				NWN2Toolset.NWN2.Data.Campaign.NWN2Campaign campaign = new NWN2Toolset.NWN2.Data.Campaign.NWN2Campaign();
 				campaign = NWN2Toolset.NWN2.Data.Campaign.NWN2CampaignManager.Instance.ActiveCampaign;

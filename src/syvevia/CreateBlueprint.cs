@@ -339,7 +339,7 @@ namespace syvevia
 
                 // CampaignLevel only chooses which repository the script is looked up in. It is
                 // independent of where CampaignObjectStore places the blueprint file.
-                if (myMasterConfig.CampaignLevel == "TRUE")     
+                if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)     
                 {
                     NWN2Campaign myCampaign = new NWN2Campaign();
                     myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -396,7 +396,7 @@ namespace syvevia
                             ushort data_typeOSd = BWResourceTypes.GetResourceType("nss");
 
                             // This replaces the OnEnter value resolved earlier in the method.
-                            if (myMasterConfig.CampaignLevel == "TRUE")
+                            if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                             {
                                 NWN2Campaign myCampaign2 = new NWN2Campaign();
                                 myCampaign2 = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -525,7 +525,7 @@ namespace syvevia
                                         ushort data_type22 = BWResourceTypes.GetResourceType("dlg");
                                         OEIResRef conresref = new OEIResRef("leg_quest_mainconvo");
 
-                                        if  (myMasterConfig.CampaignLevel == "TRUE")
+                                        if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                         {
                                             NWN2Campaign myCampaign8 = new NWN2Campaign();
                                             myCampaign8 = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -560,7 +560,7 @@ namespace syvevia
                     //give proper data type to oused
                     OEIResRef new_resref2 = new OEIResRef(sOnUsedScript); 
                     ushort data_type2 = BWResourceTypes.GetResourceType("nss");
-                    if  (myMasterConfig.CampaignLevel == "TRUE")
+                    if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                     {
                         NWN2Campaign myCampaign6 = new NWN2Campaign();
                         myCampaign6 = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -646,7 +646,7 @@ namespace syvevia
 
                                 ushort data_type22 = BWResourceTypes.GetResourceType("dlg");
                                 OEIResRef conresref = new OEIResRef("leg_quest_mainconvo");
-                                if  (myMasterConfig.CampaignLevel == "TRUE")
+                                if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                 {
                                     NWN2Campaign myCampaign8 = new NWN2Campaign();
                                     myCampaign8 = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -925,7 +925,7 @@ namespace syvevia
                             OEIResRef new_resref2 = new OEIResRef(sOnUsedScript); 
                             ushort data_type2 = BWResourceTypes.GetResourceType("nss");
                             IResourceEntry onUsedEntry;
-                            if  (myMasterConfig.CampaignLevel == "TRUE")
+                            if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                             {
                                 NWN2Campaign myCampaign3 = new NWN2Campaign();
                                 myCampaign3 = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -1076,7 +1076,7 @@ namespace syvevia
 
                                 ushort data_type22 = BWResourceTypes.GetResourceType("dlg");
                                 OEIResRef conresref = new OEIResRef("leg_quest_mainconvo");
-                                if  (myMasterConfig.CampaignLevel == "TRUE")
+                                if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                 {
                                     NWN2Campaign myCampaign8 = new NWN2Campaign();
                                     myCampaign8 = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -1280,7 +1280,7 @@ namespace syvevia
                                 ushort data_type22 = BWResourceTypes.GetResourceType("dlg");
                                 OEIResRef conresref = new OEIResRef("leg_quest_mainconvo");
 
-                                if  (myMasterConfig.CampaignLevel == "TRUE")
+                                if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                 {
                                     NWN2Campaign myCampaign8 = new NWN2Campaign();
                                     myCampaign8 = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -1306,7 +1306,7 @@ namespace syvevia
                             // OnUsed script is not kept.
                             ushort data_type2 = BWResourceTypes.GetResourceType("nss");
 
-                            if  (myMasterConfig.CampaignLevel == "TRUE")
+                            if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                             {
                                 NWN2Campaign myCampaign6 = new NWN2Campaign();
                                 myCampaign6 = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -1387,7 +1387,7 @@ namespace syvevia
                                 OEIResRef convoResRefCBEIBI = new OEIResRef("leg_quest_mainconvo");
                                 IResourceEntry convoEntryCBEIBI;
 
-                                if  (myMasterConfig.CampaignLevel == "TRUE")
+                                if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                 {
                                     NWN2Campaign myCampaign8 = new NWN2Campaign();
                                     myCampaign8 = NWN2CampaignManager.Instance.ActiveCampaign;
