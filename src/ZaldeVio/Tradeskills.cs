@@ -345,6 +345,7 @@ namespace ZaldeVio
                 // list changes. The single-item add buttons keep the text as typed.
                 if (!short.TryParse(sBonus, out iBonus)) { MessageBox.Show("The bonus must be a whole number from -32768 to 32767.", "Invalid Bonus", MessageBoxButtons.OK); return; }
                 comboboxTradeSkillAvailClasses.Items.Clear();
+                comboboxTradeSkillPreferClasses.Items.Clear();
                 ComboBoxes.Populate2DAComboBox(comboboxTradeSkillPreferClasses, "classes", iBonus);
             }
         }
@@ -352,6 +353,7 @@ namespace ZaldeVio
         {
             //comboboxTradeSkillAvailClasses -- comboboxTradeSkillPreferClasses
             comboboxTradeSkillPreferClasses.Items.Clear();
+            comboboxTradeSkillAvailClasses.Items.Clear();
             ComboBoxes.Populate2DAComboBox(comboboxTradeSkillAvailClasses, "classes", "LABEL");
         }
         private void buttonAddMultiRaces_Click(object sender, EventArgs e)
@@ -363,6 +365,7 @@ namespace ZaldeVio
             {
                 if (!short.TryParse(sBonus, out iBonus)) { MessageBox.Show("The bonus must be a whole number from -32768 to 32767.", "Invalid Bonus", MessageBoxButtons.OK); return; }
                 comboboxTradeSkillAvailRaces.Items.Clear();
+                comboboxTradeSkillPreferRaces.Items.Clear();
                 ComboBoxes.Populate2DAComboBox(comboboxTradeSkillPreferRaces, "racialsubtypes", iBonus);
             }
         }
@@ -370,6 +373,7 @@ namespace ZaldeVio
         {
             //comboboxTradeSkillAvailRaces -- comboboxTradeSkillPreferRaces
             comboboxTradeSkillPreferRaces.Items.Clear();
+            comboboxTradeSkillAvailRaces.Items.Clear();
             ComboBoxes.Populate2DAComboBox(comboboxTradeSkillAvailRaces, "racialsubtypes", "LABEL");
         }
         private void buttonAddOneRace_Click(object sender, EventArgs e)
@@ -404,6 +408,7 @@ namespace ZaldeVio
             {
                 if (!short.TryParse(sBonus, out iBonus)) { MessageBox.Show("The bonus must be a whole number from -32768 to 32767.", "Invalid Bonus", MessageBoxButtons.OK); return; }
                 comboBoxTradeSkillAvailFeats.Items.Clear();
+                comboBoxTradeSkillPreferFeats.Items.Clear();
                 ComboBoxes.Populate2DAComboBox(comboBoxTradeSkillPreferFeats, "feat", iBonus);
             }
 
@@ -421,6 +426,7 @@ namespace ZaldeVio
         {
             //comboBoxTradeSkillAvailFeats --comboBoxTradeSkillPreferFeats
             comboBoxTradeSkillPreferFeats.Items.Clear();
+            comboBoxTradeSkillAvailFeats.Items.Clear();
             ComboBoxes.Populate2DAComboBox(comboBoxTradeSkillAvailFeats, "feat", "Constant");
         }
         private void buttonRemoveOneClass_Click(object sender, EventArgs e)

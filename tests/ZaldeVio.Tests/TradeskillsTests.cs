@@ -37,6 +37,9 @@ namespace ZaldeVio.Tests
                 Bonus(form, "buttonAddOneClass", "2");
                 UI.Get<ComboBox>(form, "comboboxTradeSkillAvailRaces").SelectedItem = "Wood Elf";
                 Bonus(form, "buttonAddOneRace", "3");
+                // Add all after add one: each feat once, at the add-all bonus.
+                UI.Get<ComboBox>(form, "comboBoxTradeSkillAvailFeats").SelectedItem = "Master Crafter";
+                Bonus(form, "buttonAddOneFeat", "9");
                 Bonus(form, "buttonAddMultiFeats", "5");
                 UI.Click(UI.Get<Button>(form, "buttonRecipeFinish"));
 
