@@ -449,6 +449,37 @@ namespace ZaldeVio
 				return;
 			}
 
+			// Get Tradeskill ID
+			string vCMD = "";
+			// The ID is looked up by the selected name before any item is created. On a database
+			// error the form stays open and nothing is created or written to the creature.
+			MySqlConnection vConnect = new MySqlConnection(mysConnect.ConString);
+			try
+			{
+				string vQuery = "SELECT `SkillID` FROM `"+myConfig.CraftDBPrefix+"_skills` WHERE `SkillName` = @SkillName;";
+				MySqlCommand vCommand = new MySqlCommand(vQuery, vConnect);
+				vCommand.Parameters.AddWithValue("@SkillName", comboboxTradeSkills.Text);
+				vConnect.Open();
+				MySqlDataReader dr = vCommand.ExecuteReader();
+		        dr.Read();
+				object vData = dr.GetValue(0);
+				if ((vData != null) && (vData != System.DBNull.Value))
+				{
+					vCMD = vData.ToString();
+				}
+				dr.Close();
+				vConnect.Close();
+			}
+			catch (MySqlException ex)
+			{
+				MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			finally
+			{
+				vConnect.Close();
+			}
+
 			// Create any new Items
 			if ((comboboxTool.SelectedIndex == -1) && (ResourceTool != ""))
 			{
@@ -486,36 +517,6 @@ namespace ZaldeVio
 				Craft.UpdateItemClassification(ResourceBonusProductResRef, comboboxTradeSkills.Text, "Bonus Items", false);
 			}
 
-			// Get Tradeskill ID
-			string vCMD = "";
-			// The ID is looked up by the selected name after items are created. On a database
-			// error the form stays open and nothing is written to the creature.
-			MySqlConnection vConnect = new MySqlConnection(mysConnect.ConString);
-			try
-			{
-				string vQuery = "SELECT `SkillID` FROM `"+myConfig.CraftDBPrefix+"_skills` WHERE `SkillName` = @SkillName;";
-				MySqlCommand vCommand = new MySqlCommand(vQuery, vConnect);
-				vCommand.Parameters.AddWithValue("@SkillName", comboboxTradeSkills.Text);
-				vConnect.Open();
-				MySqlDataReader dr = vCommand.ExecuteReader();
-		        dr.Read();
-				object vData = dr.GetValue(0);
-				if ((vData != null) && (vData != System.DBNull.Value))
-				{
-					vCMD = vData.ToString();
-				}
-				dr.Close();
-				vConnect.Close();
-			}
-			catch (MySqlException ex)
-			{
-				MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				return;
-			}
-			finally
-			{
-				vConnect.Close();
-			}
 			#endregion
 
 			#region Update/Create Creature

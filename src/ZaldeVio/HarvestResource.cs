@@ -621,6 +621,43 @@ namespace ZaldeVio
             }
 
 
+            //	get comboboxtradeskills skillid
+            //
+            string strSQL;
+            MySql.Data.MySqlClient.MySqlConnection iMYSQLConnect;
+            MySql.Data.MySqlClient.MySqlCommand iCommand;
+            MySql.Data.MySqlClient.MySqlDataReader iReader;
+            iMYSQLConnect = new MySql.Data.MySqlClient.MySqlConnection(mysConnect.ConString);
+            try
+            {
+                // The skill ID is looked up by the displayed tradeskill name. If the value is
+                // null, strSkillID stays empty and an empty Integer is written.
+                strSQL = "SELECT `SkillID` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillName` = @SkillName;";
+                iCommand = new MySql.Data.MySqlClient.MySqlCommand(strSQL, iMYSQLConnect);
+                iCommand.Parameters.AddWithValue("@SkillName", comboboxTradeSkills.Text);
+                iMYSQLConnect.Open();
+                iReader = iCommand.ExecuteReader();
+                iReader.Read();
+                object myValue = iReader.GetValue(0);
+                if (myValue != null && myValue != DBNull.Value)
+                {
+                    strSkillID = myValue.ToString();
+                }
+                iReader.Close();
+                iMYSQLConnect.Close();
+            }
+            catch (MySql.Data.MySqlClient.MySqlException err)
+            {
+                // The lookup comes before any item is made, so a failed one leaves the form open with
+                // nothing created or written.
+                MessageBox.Show("Error " + err.Number + " has occurred: " + err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            finally
+            {
+                iMYSQLConnect.Close();
+            }
+
             //	create items if required
             //
             if (comboboxTool.SelectedIndex == -1 && strTool != "")
@@ -658,42 +695,6 @@ namespace ZaldeVio
             else
             {
                 syvevia.Craft.UpdateItemClassification(strBonusProductTag, comboboxTradeSkills.Text, "Bonus Items", false);
-            }
-
-            //	get comboboxtradeskills skillid
-            //
-            string strSQL;
-            MySql.Data.MySqlClient.MySqlConnection iMYSQLConnect;
-            MySql.Data.MySqlClient.MySqlCommand iCommand;
-            MySql.Data.MySqlClient.MySqlDataReader iReader;
-            iMYSQLConnect = new MySql.Data.MySqlClient.MySqlConnection(mysConnect.ConString);
-            try
-            {
-                // The skill ID is looked up by the displayed tradeskill name. If the value is
-                // null, strSkillID stays empty and an empty Integer is written.
-                strSQL = "SELECT `SkillID` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillName` = @SkillName;";
-                iCommand = new MySql.Data.MySqlClient.MySqlCommand(strSQL, iMYSQLConnect);
-                iCommand.Parameters.AddWithValue("@SkillName", comboboxTradeSkills.Text);
-                iMYSQLConnect.Open();
-                iReader = iCommand.ExecuteReader();
-                iReader.Read();
-                object myValue = iReader.GetValue(0);
-                if (myValue != null && myValue != DBNull.Value)
-                {
-                    strSkillID = myValue.ToString();
-                }
-                iReader.Close();
-                iMYSQLConnect.Close();
-            }
-            catch (MySql.Data.MySqlClient.MySqlException err)
-            {
-                // A failed lookup leaves the form open and no resource blueprint is written.
-                MessageBox.Show("Error " + err.Number + " has occurred: " + err.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                return;
-            }
-            finally
-            {
-                iMYSQLConnect.Close();
             }
 
 

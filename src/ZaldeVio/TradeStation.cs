@@ -188,37 +188,8 @@ namespace ZaldeVio
                 sTool = Utility.GetCleanTagString(textboxToolResRef.Text);
             }
 
-            // A new tool must not reuse an existing item resref; the helper shows its own message.
-            // Nothing has been written yet, so returning here leaves no partial station.
-            if ((comboboxTool.SelectedIndex == -1) && (sToolResource != "")
-                    && (Craft.CheckItemExistsWithMsg(sTool) == true))
-            {
-                return;
-            }
-            else
-            {
-                // This else branch is reached for a selected existing tool and also when no tool
-                // is given at all, with sTool taken from the resref box.
-                if ((comboboxTool.SelectedIndex == -1) && (sToolResource != ""))
-                {
-                    CreateBlueprint.CreateItem(sToolResource, sTool, 28, "Too", comboboxTradeSkills.Text, "Craft");
-                }
-                else
-                {
-                    Craft.UpdateItemClassification(sTool, comboboxTradeSkills.Text, "Tools", true);
-                }
-            }
-
-            // An empty sound means none. On create no variable is added; on update the variable is
-            // set to empty.
-            string sSound = "";
-            if(comboBoxSounds.SelectedIndex!=-1)
-            {
-                sSound = comboBoxSounds.Text;
-            }
-
-            // If the lookup fails or finds nothing, the error is shown and the form stays open
-            // without writing the station.
+            // The lookup comes before the tool is made. If it fails or finds nothing, the error is
+            // shown and the form stays open with nothing created or written.
             string sSkillIndex = "";
             MySqlConnection conn = new MySqlConnection(mysConnect.ConString);
             try
@@ -252,6 +223,35 @@ namespace ZaldeVio
             finally
             {
                 conn.Close();
+            }
+
+            // A new tool must not reuse an existing item resref; the helper shows its own message.
+            // Nothing has been written yet, so returning here leaves no partial station.
+            if ((comboboxTool.SelectedIndex == -1) && (sToolResource != "")
+                    && (Craft.CheckItemExistsWithMsg(sTool) == true))
+            {
+                return;
+            }
+            else
+            {
+                // This else branch is reached for a selected existing tool and also when no tool
+                // is given at all, with sTool taken from the resref box.
+                if ((comboboxTool.SelectedIndex == -1) && (sToolResource != ""))
+                {
+                    CreateBlueprint.CreateItem(sToolResource, sTool, 28, "Too", comboboxTradeSkills.Text, "Craft");
+                }
+                else
+                {
+                    Craft.UpdateItemClassification(sTool, comboboxTradeSkills.Text, "Tools", true);
+                }
+            }
+
+            // An empty sound means none. On create no variable is added; on update the variable is
+            // set to empty.
+            string sSound = "";
+            if(comboBoxSounds.SelectedIndex!=-1)
+            {
+                sSound = comboBoxSounds.Text;
             }
 
             NWN2PlaceableBlueprint newPlaceable = new NWN2PlaceableBlueprint();
