@@ -262,7 +262,8 @@ namespace ZaldeVio
 			}
 			catch (MySqlException ex)
 			{
-				// The lookup comes first, so a failed one leaves the form open with nothing created or written.
+				// The lookup comes first, so a failed one leaves the form open with nothing created
+				// or written.
 				MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
@@ -298,7 +299,8 @@ namespace ZaldeVio
 			OEIResRef resRef = new OEIResRef("leg_craft_advancetraining");
 			IResourceEntry resEntry = null;
 			// The dialog is looked up in the active campaign's repository when CampaignLevel is
-			// "TRUE" and a campaign is open, and in the module's otherwise. It must exist in whichever one is searched.
+			// "TRUE" and a campaign is open, and in the module's otherwise. It must exist in
+			// whichever one is searched.
 			if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
 			{
 				NWN2Campaign myCampaign = new NWN2Campaign();

@@ -272,7 +272,8 @@ namespace ZaldeVio
             }
             catch (MySqlException mysqle)
             {
-                // The lookup comes first, so a failed one leaves the form open with nothing created or written.
+                // The lookup comes first, so a failed one leaves the form open with nothing created
+                // or written.
                 MessageBox.Show("Error " + mysqle.Number + " has occurred: " + mysqle.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

@@ -343,7 +343,11 @@ namespace ZaldeVio
             {
                 // A bonus that is not a whole number from -32768 to 32767 is refused before any
                 // list changes. The single-item add buttons keep the text as typed.
-                if (!short.TryParse(sBonus, out iBonus)) { MessageBox.Show("The bonus must be a whole number from -32768 to 32767.", "Invalid Bonus", MessageBoxButtons.OK); return; }
+                if (!short.TryParse(sBonus, out iBonus))
+                {
+                    MessageBox.Show("The bonus must be a whole number from -32768 to 32767.", "Invalid Bonus", MessageBoxButtons.OK);
+                    return;
+                }
                 comboboxTradeSkillAvailClasses.Items.Clear();
                 comboboxTradeSkillPreferClasses.Items.Clear();
                 ComboBoxes.Populate2DAComboBox(comboboxTradeSkillPreferClasses, "classes", iBonus);
@@ -363,7 +367,11 @@ namespace ZaldeVio
             short iBonus;
             if (PluginForm.InputBox("Choose Bonus", "Enter the Value To Offer as a Bonus for the Selected Races:", ref sBonus) == DialogResult.OK)
             {
-                if (!short.TryParse(sBonus, out iBonus)) { MessageBox.Show("The bonus must be a whole number from -32768 to 32767.", "Invalid Bonus", MessageBoxButtons.OK); return; }
+                if (!short.TryParse(sBonus, out iBonus))
+                {
+                    MessageBox.Show("The bonus must be a whole number from -32768 to 32767.", "Invalid Bonus", MessageBoxButtons.OK);
+                    return;
+                }
                 comboboxTradeSkillAvailRaces.Items.Clear();
                 comboboxTradeSkillPreferRaces.Items.Clear();
                 ComboBoxes.Populate2DAComboBox(comboboxTradeSkillPreferRaces, "racialsubtypes", iBonus);
@@ -406,7 +414,11 @@ namespace ZaldeVio
             short iBonus;
             if (PluginForm.InputBox("Choose Bonus", "Enter the Value To Offer as a Bonus for the Selected Feats:", ref sBonus) == DialogResult.OK)
             {
-                if (!short.TryParse(sBonus, out iBonus)) { MessageBox.Show("The bonus must be a whole number from -32768 to 32767.", "Invalid Bonus", MessageBoxButtons.OK); return; }
+                if (!short.TryParse(sBonus, out iBonus))
+                {
+                    MessageBox.Show("The bonus must be a whole number from -32768 to 32767.", "Invalid Bonus", MessageBoxButtons.OK);
+                    return;
+                }
                 comboBoxTradeSkillAvailFeats.Items.Clear();
                 comboBoxTradeSkillPreferFeats.Items.Clear();
                 ComboBoxes.Populate2DAComboBox(comboBoxTradeSkillPreferFeats, "feat", iBonus);
