@@ -41,9 +41,8 @@ namespace syvevia
             private static bool CampaignObjectStore (String sPlugin)
             {
                 bool bReturn = false;
-                String sType = sPlugin;
 
-                switch (sType)
+                switch (sPlugin)
                 {   
                         case "Craft":     
                             CraftConfig myCraftConfig = new CraftConfig();
