@@ -147,11 +147,8 @@ namespace syvevia
 
                 else  //store bps in campaign folder                                 
                 {                  
-                    NWN2Campaign myCampaign = new NWN2Campaign();
-                    // The freshly constructed campaign is immediately replaced by the active
-                    // campaign. This code assumes a campaign is active when campaign storage is
-                    // chosen.
-                    myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
+                    // This code assumes a campaign is active when campaign storage is chosen.
+                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
                     string cRepository = myCampaign.Repository.DirectoryName;
                     //Save UTI
                     myItemBluePrint.Resource = new DirectoryResourceEntry(sItemTag + ".uti", new DirectoryResourceRepository(cRepository));
@@ -288,8 +285,7 @@ namespace syvevia
 
                 else  //store bps in campaign folder                                 
                 {                  
-                    NWN2Campaign myCampaign = new NWN2Campaign();
-                    myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
+                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
                     string cRepository = myCampaign.Repository.DirectoryName;
                     //Save UTI
                     myItemBluePrint.Resource = new DirectoryResourceEntry(sItemTag + ".uti", new DirectoryResourceRepository(cRepository));
@@ -340,8 +336,7 @@ namespace syvevia
                 // independent of where CampaignObjectStore places the blueprint file.
                 if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)     
                 {
-                    NWN2Campaign myCampaign = new NWN2Campaign();
-                    myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                     // FindResource is called with a script name that may be "". The result,
                     // whatever it is, becomes OnEnter.
                     myBluePrint.OnEnter = myCampaign.Repository.FindResource(new_resrefOS, data_typeOS);
@@ -363,8 +358,7 @@ namespace syvevia
                 else  //store bps in campaign folder                                 
                 {                  
 
-                    NWN2Campaign myCampaign = new NWN2Campaign();
-                    myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
+                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
                     string cRepository = myCampaign.Repository.DirectoryName;
                     //Save UTT
                     myBluePrint.Resource = new DirectoryResourceEntry(sResRef + ".utt", new DirectoryResourceRepository(cRepository));
@@ -397,9 +391,8 @@ namespace syvevia
                             // This replaces the OnEnter value resolved earlier in the method.
                             if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                             {
-                                NWN2Campaign myCampaign2 = new NWN2Campaign();
-                                myCampaign2 = NWN2CampaignManager.Instance.ActiveCampaign;
-                                myBluePrint.OnEnter = myCampaign2.Repository.FindResource(new_resrefOSd, data_typeOSd);
+                                NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                                myBluePrint.OnEnter = myCampaign.Repository.FindResource(new_resrefOSd, data_typeOSd);
                             }
                             else   //module level
                             {
@@ -484,8 +477,7 @@ namespace syvevia
                 else  //store bps in campaign folder                                 
                 {
 
-                    NWN2Campaign myCampaign = new NWN2Campaign();
-                    myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
+                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
                     string cRepository = myCampaign.Repository.DirectoryName;
                     //Save UTP
                     myBluePrint.Resource = new DirectoryResourceEntry(sTag + ".utp", new DirectoryResourceRepository(cRepository));
@@ -526,10 +518,9 @@ namespace syvevia
 
                                         if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                         {
-                                            NWN2Campaign myCampaign8 = new NWN2Campaign();
-                                            myCampaign8 = NWN2CampaignManager.Instance.ActiveCampaign;
+                                            NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
 
-                                            myBluePrint.Conversation = myCampaign8.Repository.FindResource(conresref, data_type22);
+                                            myBluePrint.Conversation = myCampaign.Repository.FindResource(conresref, data_type22);
                                         }
                                         else
                                         {
@@ -561,9 +552,8 @@ namespace syvevia
                     ushort data_type2 = BWResourceTypes.GetResourceType("nss");
                     if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                     {
-                        NWN2Campaign myCampaign6 = new NWN2Campaign();
-                        myCampaign6 = NWN2CampaignManager.Instance.ActiveCampaign;
-                        myBluePrint.OnUsed = myCampaign6.Repository.FindResource(new_resref2, data_type2);
+                        NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                        myBluePrint.OnUsed = myCampaign.Repository.FindResource(new_resref2, data_type2);
                     }
                     else
                     {
@@ -647,10 +637,9 @@ namespace syvevia
                                 OEIResRef conresref = new OEIResRef("leg_quest_mainconvo");
                                 if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                 {
-                                    NWN2Campaign myCampaign8 = new NWN2Campaign();
-                                    myCampaign8 = NWN2CampaignManager.Instance.ActiveCampaign;
+                                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
 
-                                    myBluePrint.Conversation = myCampaign8.Repository.FindResource(conresref, data_type22);
+                                    myBluePrint.Conversation = myCampaign.Repository.FindResource(conresref, data_type22);
                                 }
                                 else
                                 {
@@ -706,8 +695,7 @@ namespace syvevia
                 else  //store bps in campaign folder                                 
                 {                  
 
-                    NWN2Campaign myCampaign = new NWN2Campaign();
-                    myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
+                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
                     string cRepository = myCampaign.Repository.DirectoryName;
                     //Save UTC
                     myBluePrint.Resource = new DirectoryResourceEntry(sTag +  ".utc", new DirectoryResourceRepository(cRepository));
@@ -776,8 +764,7 @@ namespace syvevia
                 else  //store bps in campaign folder                                 
                 {                  
 
-                    NWN2Campaign myCampaign = new NWN2Campaign();
-                    myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
+                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
                     string cRepository = myCampaign.Repository.DirectoryName;
                     //Save UTI
                     myItemBluePrint.Resource = new DirectoryResourceEntry(strResRef +  ".uti", new DirectoryResourceRepository(cRepository));
@@ -876,8 +863,7 @@ namespace syvevia
                 else  //store bps in campaign folder                                 
                 {                  
 
-                    NWN2Campaign myCampaign = new NWN2Campaign();
-                    myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
+                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
                     string cRepository = myCampaign.Repository.DirectoryName;
                     //Save UTP
                     myBluePrint.Resource = new DirectoryResourceEntry(strResRef + ".utp", new DirectoryResourceRepository(cRepository));
@@ -926,9 +912,8 @@ namespace syvevia
                             IResourceEntry onUsedEntry;
                             if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                             {
-                                NWN2Campaign myCampaign3 = new NWN2Campaign();
-                                myCampaign3 = NWN2CampaignManager.Instance.ActiveCampaign;
-                                onUsedEntry = myCampaign3.Repository.FindResource(new_resref2, data_type2);
+                                NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                                onUsedEntry = myCampaign.Repository.FindResource(new_resref2, data_type2);
 
                             }
                             else
@@ -1018,8 +1003,7 @@ namespace syvevia
                 else  //store bps in campaign folder                                 
                 {                  
 
-                    NWN2Campaign myCampaign = new NWN2Campaign();
-                    myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
+                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
                     string cRepository = myCampaign.Repository.DirectoryName;
                     //Save UTC
                     myBluePrint.Resource = new DirectoryResourceEntry(strResRef + ".utc", new DirectoryResourceRepository(cRepository));
@@ -1077,10 +1061,9 @@ namespace syvevia
                                 OEIResRef conresref = new OEIResRef("leg_quest_mainconvo");
                                 if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                 {
-                                    NWN2Campaign myCampaign8 = new NWN2Campaign();
-                                    myCampaign8 = NWN2CampaignManager.Instance.ActiveCampaign;
+                                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
 
-                                    myBluePrint.Conversation = myCampaign8.Repository.FindResource(conresref, data_type22);
+                                    myBluePrint.Conversation = myCampaign.Repository.FindResource(conresref, data_type22);
                                 }
                                 else
                                 {
@@ -1281,10 +1264,9 @@ namespace syvevia
 
                                 if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                 {
-                                    NWN2Campaign myCampaign8 = new NWN2Campaign();
-                                    myCampaign8 = NWN2CampaignManager.Instance.ActiveCampaign;
+                                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
 
-                                    myBluePrint.Conversation = myCampaign8.Repository.FindResource(conresref, data_type22);
+                                    myBluePrint.Conversation = myCampaign.Repository.FindResource(conresref, data_type22);
                                 }
                                 else
                                 {
@@ -1307,9 +1289,8 @@ namespace syvevia
 
                             if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                             {
-                                NWN2Campaign myCampaign6 = new NWN2Campaign();
-                                myCampaign6 = NWN2CampaignManager.Instance.ActiveCampaign;
-                                myBluePrint.OnUsed = myCampaign6.Repository.FindResource(new_resref2, data_type2);
+                                NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                                myBluePrint.OnUsed = myCampaign.Repository.FindResource(new_resref2, data_type2);
                             }
                             else
                             {
@@ -1388,9 +1369,8 @@ namespace syvevia
 
                                 if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                 {
-                                    NWN2Campaign myCampaign8 = new NWN2Campaign();
-                                    myCampaign8 = NWN2CampaignManager.Instance.ActiveCampaign;
-                                    convoEntryCBEIBI = myCampaign8.Repository.FindResource(convoResRefCBEIBI, data_typeCBEIBI);
+                                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                                    convoEntryCBEIBI = myCampaign.Repository.FindResource(convoResRefCBEIBI, data_typeCBEIBI);
                                 }
                                 else
                                 {
