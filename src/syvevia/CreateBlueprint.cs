@@ -128,8 +128,7 @@ namespace syvevia
                     if (bCastSpellPropertyFound == false)
                     {
                         myItemBluePrint.Properties.Add(myCastProperty);
-                        NWN2ItemTemplateData.ItemPropActivePref activeProp = NWN2ItemTemplateData.ItemPropActivePref.Active;
-                        myItemBluePrint.ItemPropActivePreference = activeProp;
+                        myItemBluePrint.ItemPropActivePreference = NWN2ItemTemplateData.ItemPropActivePref.Active;
                     }
 
 
@@ -270,11 +269,6 @@ namespace syvevia
                     myItemBluePrint.LocalizedDescription.SetString("This appears to be a recipe for making " + sItemName, BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
                 }
        
-                NWN2ItemBlueprint returnblueprint = new NWN2ItemBlueprint();
-                // Both variables now refer to the same object, so everything done after this point
-                // is visible through returnblueprint.
-                returnblueprint = myItemBluePrint;
-
                 if (!CreateBlueprint.CampaignObjectStore(sPlugin))  // store bps in module folder
                 {
                     //Save UTI
@@ -301,7 +295,7 @@ namespace syvevia
 
                 myItemBluePrint.Resource.Repository.Dispose();
 
-                return  returnblueprint;
+                return  myItemBluePrint;
             }
 
 
@@ -436,8 +430,7 @@ namespace syvevia
                 myBluePrint.Tag =  sTag;
                 myBluePrint.TemplateResRef = new OEIResRef(sTag); 
 
-                Color black = new Color();
-                black = Color.FromName("Black");
+                Color black = Color.FromName("Black");
                 // All three tint channels use the same colour.
                 OEITintSet set = new OEITintSet(black, black, black);
 
@@ -596,9 +589,8 @@ namespace syvevia
                 myBluePrint.Tag =  sTag;
                 myBluePrint.TemplateResRef = new OEIResRef(sTag); 
 
-                Color black1 = new Color();
-                black1 = Color.FromName("Black");
-                OEITintSet set = new OEITintSet(black1, black1, black1);
+                Color black = Color.FromName("Black");
+                OEITintSet set = new OEITintSet(black, black, black);
 
                 myBluePrint.Plot = true;
 
@@ -743,10 +735,9 @@ namespace syvevia
                 string strResRef;
                 strResRef = sResRef + iSerial.ToString();
 
-                INWN2Template myTemplate = new NWN2ItemBlueprint();
                 // The source is the unsuffixed sResRef, not the numbered name found above. If no
                 // blueprint has that resref, the result is handed straight to CopyFromTemplate.
-                myTemplate = BlueprintSearch.FindItemBlueprintByResRef(sResRef, true, true, true);
+                INWN2Template myTemplate = BlueprintSearch.FindItemBlueprintByResRef(sResRef, true, true, true);
                 myItemBluePrint.CopyFromTemplate(myTemplate);
                       
                 myItemBluePrint.BlueprintLocation = NWN2BlueprintLocationType.Custom;
@@ -842,8 +833,7 @@ namespace syvevia
                 string strResRef;
                 strResRef = sResRef + iSerial.ToString();
 
-                INWN2Template myTemplate = new NWN2PlaceableBlueprint();
-                myTemplate = BlueprintSearch.FindPlaceableBlueprintByResRef(sResRef, true, true, true);
+                INWN2Template myTemplate = BlueprintSearch.FindPlaceableBlueprintByResRef(sResRef, true, true, true);
                 // Copying from the template can overwrite the Usable, HasInventory and Static
                 // values set before it. The quest branch sets Usable and Static again afterwards.
                 myBluePrint.CopyFromTemplate(myTemplate);
@@ -963,7 +953,6 @@ namespace syvevia
 
                 QuestConfig myQuestConfig = new QuestConfig();
                 MasterConfig myMasterConfig = new MasterConfig();
-                INWN2Template myTemplate10 = new NWN2CreatureBlueprint();
                 NWN2CreatureBlueprint myBluePrint = new NWN2CreatureBlueprint();
 
 
@@ -982,8 +971,8 @@ namespace syvevia
                 strResRef = sResRef + iRes.ToString();
 
                 // The template is looked up by the unsuffixed sResRef.
-                myTemplate10 = BlueprintSearch.FindCreatureBlueprintByResRef(sResRef, true, true, true);
-                myBluePrint.CopyFromTemplate(myTemplate10);
+                INWN2Template myTemplate = BlueprintSearch.FindCreatureBlueprintByResRef(sResRef, true, true, true);
+                myBluePrint.CopyFromTemplate(myTemplate);
                       
                 myBluePrint.BlueprintLocation = NWN2BlueprintLocationType.Custom;
                 myBluePrint.Tag =  strResRef;
@@ -1150,8 +1139,7 @@ namespace syvevia
                     if (!bCastSpellPropertyFound)
                     {
                         myItemBluePrint.Properties.Add(myCastProperty);
-                        NWN2ItemTemplateData.ItemPropActivePref activeProp = NWN2ItemTemplateData.ItemPropActivePref.Active;
-                        myItemBluePrint.ItemPropActivePreference = activeProp;
+                        myItemBluePrint.ItemPropActivePreference = NWN2ItemTemplateData.ItemPropActivePref.Active;
                     }
 
 
@@ -1439,8 +1427,7 @@ namespace syvevia
                 myBluePrint.Tag =  sTag;
                 myBluePrint.TemplateResRef = new OEIResRef(sTag); 
 
-                Color black = new Color();
-                black = Color.FromName("Black");
+                Color black = Color.FromName("Black");
                 OEITintSet set = new OEITintSet(black, black, black);
 
                 myBluePrint.Plot = true;
