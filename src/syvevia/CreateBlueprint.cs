@@ -646,8 +646,8 @@ namespace syvevia
                                     // The module variable is read as text. Only the exact value
                                     // "1" selects DoNotBump; any other value, including an unset
                                     // one, selects NoCollision.
-                                    string sNoColBRT = ModAreaVars.GetModuleVariable(myMod.ModuleInfo, "LEG_SPAWN_NoCollide", "Integer");
-                                    if (sNoColBRT == "1")
+                                    string sNoCollide = ModAreaVars.GetModuleVariable(myMod.ModuleInfo, "LEG_SPAWN_NoCollide", "Integer");
+                                    if (sNoCollide == "1")
                                     {
                                         myBluePrint.BumpState = NWN2Toolset.NWN2.Data.Templates.CreatureBumpState.BS_DoNotBump; 
                                     }
@@ -875,13 +875,13 @@ namespace syvevia
                                 myBluePrint.Classification = "Legends Quest|" + sClassification + "|" + sAppendClassification;
                             }    
 
-                            string sNameBRB;
+                            string sName;
 
-                            sNameBRB = "";
+                            sName = "";
                             if (myQuestConfig.QuestIDOnBluePrints == "TRUE")
                             {
-                                sNameBRB = myBluePrint.LocalizedName + " {Quest}";
-                                myBluePrint.LocalizedName.SetString(Utility.RemoveSlashesString(sNameBRB), BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
+                                sName = myBluePrint.LocalizedName + " {Quest}";
+                                myBluePrint.LocalizedName.SetString(Utility.RemoveSlashesString(sName), BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
                             }
 
 
@@ -1024,22 +1024,22 @@ namespace syvevia
 
                             if (myQuestConfig.QuestIDOnBluePrints == "TRUE")
                             {
-                                string sNameBCBR = Utility.StripQuotes(myBluePrint.FirstName.ToString());
-                                string sLastNameBCBR;
-                                sLastNameBCBR = Utility.StripQuotes(myBluePrint.LastName.ToString());
+                                string sFirstName = Utility.StripQuotes(myBluePrint.FirstName.ToString());
+                                string sLastName;
+                                sLastName = Utility.StripQuotes(myBluePrint.LastName.ToString());
                                 // The suffix goes on the last name when there is one; otherwise it
                                 // goes on the first name. Example: "Bob" and "Smith" become "Bob"
                                 // and "Smith {Quest}", while "Bob" with no last name becomes "Bob
                                 // {Quest}". There is no check for an existing suffix here.
-                                if (sLastNameBCBR != "")
+                                if (sLastName != "")
                                 {
-                                    sLastNameBCBR = sLastNameBCBR + " {Quest}";
-                                    myBluePrint.LastName.SetString(sLastNameBCBR, BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
+                                    sLastName = sLastName + " {Quest}";
+                                    myBluePrint.LastName.SetString(sLastName, BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
                                 }
                                 else
                                 {
-                                    sNameBCBR = sNameBCBR + " {Quest}";
-                                    myBluePrint.FirstName.SetString(sNameBCBR, BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
+                                    sFirstName = sFirstName + " {Quest}";
+                                    myBluePrint.FirstName.SetString(sFirstName, BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
                                 }
                             }    
 
@@ -1066,8 +1066,8 @@ namespace syvevia
                                     NWN2GameModule myMod = NWN2ToolsetMainForm.App.Module;
                                     // The same rule as in CreateCreature applies: only "1" selects
                                     // DoNotBump.
-                                    string sNoColBRT = ModAreaVars.GetModuleVariable(myMod.ModuleInfo, "LEG_SPAWN_NoCollide", "Integer");
-                                    if (sNoColBRT == "1")
+                                    string sNoCollide = ModAreaVars.GetModuleVariable(myMod.ModuleInfo, "LEG_SPAWN_NoCollide", "Integer");
+                                    if (sNoCollide == "1")
                                     {
                                         myBluePrint.BumpState = NWN2Toolset.NWN2.Data.Templates.CreatureBumpState.BS_DoNotBump; 
                                     }
@@ -1163,16 +1163,16 @@ namespace syvevia
                             }    
                             if (myQuestConfig.QuestIDOnExistingBluePrints == "TRUE")
                             {
-                                string sNameCBEIBPI = Utility.StripQuotes(myItemBluePrint.LocalizedName.ToString());
+                                string sName = Utility.StripQuotes(myItemBluePrint.LocalizedName.ToString());
 
                                 // Stops the suffix from being added twice on repeated runs. The
                                 // braces cannot form a valid quantifier, so .NET's Regex reads
                                 // them as literal characters and the pattern matches the literal
                                 // text " {Quest}".
-                                if (!System.Text.RegularExpressions.Regex.Match(sNameCBEIBPI, " {Quest}").Success)
+                                if (!System.Text.RegularExpressions.Regex.Match(sName, " {Quest}").Success)
                                 {
-                                    sNameCBEIBPI = sNameCBEIBPI + " {Quest}";
-                                    myItemBluePrint.LocalizedName.SetString(Utility.RemoveSlashesString(sNameCBEIBPI), BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
+                                    sName = sName + " {Quest}";
+                                    myItemBluePrint.LocalizedName.SetString(Utility.RemoveSlashesString(sName), BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
                                 }
                             }
                            break;
@@ -1218,7 +1218,7 @@ namespace syvevia
                 switch (sPlugin)
                 {
                         case "Quest": 
-                            string sNameBEBBP = "";
+                            string sOnUsedScript;
 
                             if (myQuestConfig.OrganizeExistingBlueprints == "TRUE")
                             {
@@ -1231,21 +1231,18 @@ namespace syvevia
                                  // The name is only suffixed when " {Quest}" is not already
                                  // present, so re-running on the same blueprint leaves the name
                                  // unchanged.
-                                 sNameBEBBP = Utility.StripQuotes(myBluePrint.LocalizedName.ToString());
+                                 string sName = Utility.StripQuotes(myBluePrint.LocalizedName.ToString());
 
-                                if (!System.Text.RegularExpressions.Regex.Match(sNameBEBBP, " {Quest}").Success)
+                                if (!System.Text.RegularExpressions.Regex.Match(sName, " {Quest}").Success)
                                 {
-                                    sNameBEBBP = sNameBEBBP + " {Quest}";
-                                    myBluePrint.LocalizedName.SetString(Utility.RemoveSlashesString(sNameBEBBP), BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
+                                    sName = sName + " {Quest}";
+                                    myBluePrint.LocalizedName.SetString(Utility.RemoveSlashesString(sName), BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
                                 }
                             }    
 
                             if (bNPC1)   
                             {
-                                // From here on, sNameBEBBP holds the OnUsed script name instead of
-                                // the display name. The name has already been written to the
-                                // blueprint above.
-                                sNameBEBBP = "leg_quest_openquestplaceable"; 
+                                sOnUsedScript = "leg_quest_openquestplaceable"; 
                                 //give proper data type to convo
                                 ushort data_type22 = BWResourceTypes.GetResourceType("dlg");
                                 OEIResRef conresref = new OEIResRef("leg_quest_mainconvo");
@@ -1265,12 +1262,12 @@ namespace syvevia
                             }
                             else
                             {
-                                sNameBEBBP =  "leg_quest_placeables";
+                                sOnUsedScript =  "leg_quest_placeables";
                             }
 
 
                             //give proper data type to oused
-                            OEIResRef new_resref2 = new OEIResRef(sNameBEBBP); 
+                            OEIResRef new_resref2 = new OEIResRef(sOnUsedScript); 
                             // For "Quest", the OnUsed script is always replaced. An existing
                             // OnUsed script is not kept.
                             ushort data_type2 = BWResourceTypes.GetResourceType("nss");
@@ -1318,32 +1315,32 @@ namespace syvevia
                                 myBluePrint.Classification = sClassification;
                             }    
 
-                            string sNameCBEIBI;
-                            string sLastNameCBEIBI;
+                            string sFirstName;
+                            string sLastName;
 
                             if (myQuestConfig.QuestIDOnExistingBluePrints == "TRUE")
                             {
-                                sNameCBEIBI = Utility.StripQuotes(myBluePrint.FirstName.ToString());
-                                sLastNameCBEIBI = Utility.StripQuotes(myBluePrint.LastName.ToString());
+                                sFirstName = Utility.StripQuotes(myBluePrint.FirstName.ToString());
+                                sLastName = Utility.StripQuotes(myBluePrint.LastName.ToString());
                                 // The suffix goes on the last name when there is one; otherwise it
                                 // goes on the first name.
-                                if (sLastNameCBEIBI != "")        
+                                if (sLastName != "")        
                                 {
                                     // This check looks for the bare word "Quest" anywhere in the
                                     // name. A name that already contains that word, with or
                                     // without braces, is left unchanged.
-                                    if (!System.Text.RegularExpressions.Regex.Match(sLastNameCBEIBI, "Quest").Success)
+                                    if (!System.Text.RegularExpressions.Regex.Match(sLastName, "Quest").Success)
                                     {
-                                        sLastNameCBEIBI = sLastNameCBEIBI + " {Quest}";
-                                        myBluePrint.LastName.SetString(sLastNameCBEIBI, BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
+                                        sLastName = sLastName + " {Quest}";
+                                        myBluePrint.LastName.SetString(sLastName, BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
                                     }
                                 }
                                 else
                                 {
-                                    if (!System.Text.RegularExpressions.Regex.Match(sNameCBEIBI, "Quest").Success)
+                                    if (!System.Text.RegularExpressions.Regex.Match(sFirstName, "Quest").Success)
                                     {
-                                        sNameCBEIBI = sNameCBEIBI + " {Quest}";
-                                        myBluePrint.FirstName.SetString(sNameCBEIBI, BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
+                                        sFirstName = sFirstName + " {Quest}";
+                                        myBluePrint.FirstName.SetString(sFirstName, BWLanguages.CurrentLanguage, BWLanguages.Gender.Masculine);
                                     }
                                 }
                             }
@@ -1374,8 +1371,8 @@ namespace syvevia
                                     NWN2GameModule myMod = NWN2ToolsetMainForm.App.Module;
                                     // Only the value "1" selects DoNotBump; anything else selects
                                     // NoCollision.
-                                    string sNoColBRT = ModAreaVars.GetModuleVariable(myMod.ModuleInfo, "LEG_SPAWN_NoCollide", "Integer");
-                                    if (sNoColBRT == "1")
+                                    string sNoCollide = ModAreaVars.GetModuleVariable(myMod.ModuleInfo, "LEG_SPAWN_NoCollide", "Integer");
+                                    if (sNoCollide == "1")
                                     {
                                         myBluePrint.BumpState = NWN2Toolset.NWN2.Data.Templates.CreatureBumpState.BS_DoNotBump; 
                                     }
