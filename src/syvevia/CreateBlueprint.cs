@@ -321,10 +321,10 @@ namespace syvevia
                 myBluePrint.Classification = sClassification;
 
                 //give proper data type to event os
-                OEIResRef new_resrefOS = new OEIResRef(OnEnterScript); 
+                OEIResRef onEnterResRef = new OEIResRef(OnEnterScript); 
                 // Resource lookups need both the resref and the numeric type, here the type for
                 // .nss script source.
-                ushort data_typeOS = BWResourceTypes.GetResourceType("nss");
+                ushort nssType = BWResourceTypes.GetResourceType("nss");
 
                 // CampaignLevel only chooses which repository the script is looked up in. It is
                 // independent of where CampaignObjectStore places the blueprint file.
@@ -333,12 +333,12 @@ namespace syvevia
                     NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                     // FindResource is called with a script name that may be "". The result,
                     // whatever it is, becomes OnEnter.
-                    myBluePrint.OnEnter = myCampaign.Repository.FindResource(new_resrefOS, data_typeOS);
+                    myBluePrint.OnEnter = myCampaign.Repository.FindResource(onEnterResRef, nssType);
                 }
                 else   //module level
                 {
                     
-                    myBluePrint.OnEnter = NWN2ToolsetMainForm.App.Module.Repository.FindResource(new_resrefOS, data_typeOS);
+                    myBluePrint.OnEnter = NWN2ToolsetMainForm.App.Module.Repository.FindResource(onEnterResRef, nssType);
                 }
 
                 if (!CreateBlueprint.CampaignObjectStore(sPlugin))  // store bps in module folder
@@ -379,19 +379,18 @@ namespace syvevia
                             }
 
                             //give proper data type to event os
-                            OEIResRef new_resrefOSd = new OEIResRef(OnEnterScript); 
-                            ushort data_typeOSd = BWResourceTypes.GetResourceType("nss");
+                            onEnterResRef = new OEIResRef(OnEnterScript); 
 
                             // This replaces the OnEnter value resolved earlier in the method.
                             if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                             {
                                 NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
-                                myBluePrint.OnEnter = myCampaign.Repository.FindResource(new_resrefOSd, data_typeOSd);
+                                myBluePrint.OnEnter = myCampaign.Repository.FindResource(onEnterResRef, nssType);
                             }
                             else   //module level
                             {
                                 
-                                myBluePrint.OnEnter = NWN2ToolsetMainForm.App.Module.Repository.FindResource(new_resrefOSd, data_typeOSd);
+                                myBluePrint.OnEnter = NWN2ToolsetMainForm.App.Module.Repository.FindResource(onEnterResRef, nssType);
                             }
 
 
@@ -506,18 +505,18 @@ namespace syvevia
                                         // conversation is attached.
                                         sOnUsedScript = "leg_quest_openquestplaceable";
                                         //give proper data type to convo
-                                        ushort data_type22 = BWResourceTypes.GetResourceType("dlg");
-                                        OEIResRef conresref = new OEIResRef("leg_quest_mainconvo");
+                                        ushort dlgType = BWResourceTypes.GetResourceType("dlg");
+                                        OEIResRef convoResRef = new OEIResRef("leg_quest_mainconvo");
 
                                         if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                         {
                                             NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
 
-                                            myBluePrint.Conversation = myCampaign.Repository.FindResource(conresref, data_type22);
+                                            myBluePrint.Conversation = myCampaign.Repository.FindResource(convoResRef, dlgType);
                                         }
                                         else
                                         {
-                                            myBluePrint.Conversation = NWN2ToolsetMainForm.App.Module.Repository.FindResource(conresref, data_type22);
+                                            myBluePrint.Conversation = NWN2ToolsetMainForm.App.Module.Repository.FindResource(convoResRef, dlgType);
 
                                         }          
 
@@ -541,16 +540,16 @@ namespace syvevia
                 if (sOnUsedScript != "")
                 {
                     //give proper data type to oused
-                    OEIResRef new_resref2 = new OEIResRef(sOnUsedScript); 
-                    ushort data_type2 = BWResourceTypes.GetResourceType("nss");
+                    OEIResRef onUsedResRef = new OEIResRef(sOnUsedScript); 
+                    ushort nssType = BWResourceTypes.GetResourceType("nss");
                     if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                     {
                         NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
-                        myBluePrint.OnUsed = myCampaign.Repository.FindResource(new_resref2, data_type2);
+                        myBluePrint.OnUsed = myCampaign.Repository.FindResource(onUsedResRef, nssType);
                     }
                     else
                     {
-                        myBluePrint.OnUsed = NWN2ToolsetMainForm.App.Module.Repository.FindResource(new_resref2, data_type2);
+                        myBluePrint.OnUsed = NWN2ToolsetMainForm.App.Module.Repository.FindResource(onUsedResRef, nssType);
                     }
                 }
 
@@ -625,17 +624,17 @@ namespace syvevia
                             if (bQuestConvo)
                             {
 
-                                ushort data_type22 = BWResourceTypes.GetResourceType("dlg");
-                                OEIResRef conresref = new OEIResRef("leg_quest_mainconvo");
+                                ushort dlgType = BWResourceTypes.GetResourceType("dlg");
+                                OEIResRef convoResRef = new OEIResRef("leg_quest_mainconvo");
                                 if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                 {
                                     NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
 
-                                    myBluePrint.Conversation = myCampaign.Repository.FindResource(conresref, data_type22);
+                                    myBluePrint.Conversation = myCampaign.Repository.FindResource(convoResRef, dlgType);
                                 }
                                 else
                                 {
-                                    myBluePrint.Conversation = NWN2ToolsetMainForm.App.Module.Repository.FindResource(conresref, data_type22);
+                                    myBluePrint.Conversation = NWN2ToolsetMainForm.App.Module.Repository.FindResource(convoResRef, dlgType);
 
                                 }   
 
@@ -897,18 +896,18 @@ namespace syvevia
                             }
                             
                             //give proper data type to oused
-                            OEIResRef new_resref2 = new OEIResRef(sOnUsedScript); 
-                            ushort data_type2 = BWResourceTypes.GetResourceType("nss");
+                            OEIResRef onUsedResRef = new OEIResRef(sOnUsedScript); 
+                            ushort nssType = BWResourceTypes.GetResourceType("nss");
                             IResourceEntry onUsedEntry;
                             if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                             {
                                 NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
-                                onUsedEntry = myCampaign.Repository.FindResource(new_resref2, data_type2);
+                                onUsedEntry = myCampaign.Repository.FindResource(onUsedResRef, nssType);
 
                             }
                             else
                             {
-                                onUsedEntry = NWN2ToolsetMainForm.App.Module.Repository.FindResource(new_resref2, data_type2);
+                                onUsedEntry = NWN2ToolsetMainForm.App.Module.Repository.FindResource(onUsedResRef, nssType);
 
                             }
 
@@ -1046,17 +1045,17 @@ namespace syvevia
                             if (bQuestConvo)
                             {
 
-                                ushort data_type22 = BWResourceTypes.GetResourceType("dlg");
-                                OEIResRef conresref = new OEIResRef("leg_quest_mainconvo");
+                                ushort dlgType = BWResourceTypes.GetResourceType("dlg");
+                                OEIResRef convoResRef = new OEIResRef("leg_quest_mainconvo");
                                 if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                 {
                                     NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
 
-                                    myBluePrint.Conversation = myCampaign.Repository.FindResource(conresref, data_type22);
+                                    myBluePrint.Conversation = myCampaign.Repository.FindResource(convoResRef, dlgType);
                                 }
                                 else
                                 {
-                                    myBluePrint.Conversation = NWN2ToolsetMainForm.App.Module.Repository.FindResource(conresref, data_type22);
+                                    myBluePrint.Conversation = NWN2ToolsetMainForm.App.Module.Repository.FindResource(convoResRef, dlgType);
 
                                 }   
 
@@ -1244,18 +1243,18 @@ namespace syvevia
                             {
                                 sOnUsedScript = "leg_quest_openquestplaceable"; 
                                 //give proper data type to convo
-                                ushort data_type22 = BWResourceTypes.GetResourceType("dlg");
-                                OEIResRef conresref = new OEIResRef("leg_quest_mainconvo");
+                                ushort dlgType = BWResourceTypes.GetResourceType("dlg");
+                                OEIResRef convoResRef = new OEIResRef("leg_quest_mainconvo");
 
                                 if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                 {
                                     NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
 
-                                    myBluePrint.Conversation = myCampaign.Repository.FindResource(conresref, data_type22);
+                                    myBluePrint.Conversation = myCampaign.Repository.FindResource(convoResRef, dlgType);
                                 }
                                 else
                                 {
-                                    myBluePrint.Conversation = NWN2ToolsetMainForm.App.Module.Repository.FindResource(conresref, data_type22);
+                                    myBluePrint.Conversation = NWN2ToolsetMainForm.App.Module.Repository.FindResource(convoResRef, dlgType);
 
                                 }          
 
@@ -1267,19 +1266,19 @@ namespace syvevia
 
 
                             //give proper data type to oused
-                            OEIResRef new_resref2 = new OEIResRef(sOnUsedScript); 
+                            OEIResRef onUsedResRef = new OEIResRef(sOnUsedScript); 
                             // For "Quest", the OnUsed script is always replaced. An existing
                             // OnUsed script is not kept.
-                            ushort data_type2 = BWResourceTypes.GetResourceType("nss");
+                            ushort nssType = BWResourceTypes.GetResourceType("nss");
 
                             if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                             {
                                 NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
-                                myBluePrint.OnUsed = myCampaign.Repository.FindResource(new_resref2, data_type2);
+                                myBluePrint.OnUsed = myCampaign.Repository.FindResource(onUsedResRef, nssType);
                             }
                             else
                             {
-                                myBluePrint.OnUsed = NWN2ToolsetMainForm.App.Module.Repository.FindResource(new_resref2, data_type2);
+                                myBluePrint.OnUsed = NWN2ToolsetMainForm.App.Module.Repository.FindResource(onUsedResRef, nssType);
                             }  
 
 
@@ -1348,22 +1347,22 @@ namespace syvevia
                             if (bQuestConvo)
                             {
                                 //give proper data type to convo
-                                ushort data_typeCBEIBI = BWResourceTypes.GetResourceType("dlg");
-                                OEIResRef convoResRefCBEIBI = new OEIResRef("leg_quest_mainconvo");
-                                IResourceEntry convoEntryCBEIBI;
+                                ushort dlgType = BWResourceTypes.GetResourceType("dlg");
+                                OEIResRef convoResRef = new OEIResRef("leg_quest_mainconvo");
+                                IResourceEntry convoEntry;
 
                                 if  (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                                 {
                                     NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
-                                    convoEntryCBEIBI = myCampaign.Repository.FindResource(convoResRefCBEIBI, data_typeCBEIBI);
+                                    convoEntry = myCampaign.Repository.FindResource(convoResRef, dlgType);
                                 }
                                 else
                                 {
-                                    convoEntryCBEIBI = NWN2ToolsetMainForm.App.Module.Repository.FindResource(convoResRefCBEIBI, data_typeCBEIBI);
+                                    convoEntry = NWN2ToolsetMainForm.App.Module.Repository.FindResource(convoResRef, dlgType);
 
                                 }          
 
-                                myBluePrint.Conversation = convoEntryCBEIBI;
+                                myBluePrint.Conversation = convoEntry;
 
                                 if (myQuestConfig.QuestIcons == "TRUE")
                                 {
