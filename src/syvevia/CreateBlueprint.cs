@@ -99,12 +99,12 @@ namespace syvevia
                     // iprp_chargecost row gives its cost value. The rows are fixed here, and the
                     // same rows are used in UseExistingItem.
                     TwoDAReference new2DAReferenceSpell = new TwoDAReference("iprp_spells", "Label", false, 335);
-                    TwoDAReference new2DAReferenceSerialNum = new TwoDAReference("iprp_chargecost", "Label", false, 13);
+                    TwoDAReference new2DAReferenceChargeCost = new TwoDAReference("iprp_chargecost", "Label", false, 13);
                     TwoDAReference new2DAReferenceCastSpell = new TwoDAReference("itemprops", "Label", false, 15);
                         
                     myCastProperty.PropertyName =  new2DAReferenceCastSpell;
                     myCastProperty.Subtype = new2DAReferenceSpell;
-                    myCastProperty.CostValue = new2DAReferenceSerialNum;
+                    myCastProperty.CostValue = new2DAReferenceChargeCost;
 
                     bool bCastSpellPropertyFound = false;   
                     Int32 iItempropsCount = myItemBluePrint.Properties.Count;
@@ -1113,12 +1113,12 @@ namespace syvevia
                     //add property for talk activation
                     NWN2ItemPropertyInfo myCastProperty = new NWN2ItemPropertyInfo();
                     TwoDAReference new2DAReferenceSpell = new TwoDAReference("iprp_spells", "Label", false, 335);
-                    TwoDAReference new2DAReferenceSerialNum = new TwoDAReference("iprp_chargecost", "Label", false, 13);
+                    TwoDAReference new2DAReferenceChargeCost = new TwoDAReference("iprp_chargecost", "Label", false, 13);
                     TwoDAReference new2DAReferenceCastSpell = new TwoDAReference("itemprops", "Label", false, 15);
                         
                     myCastProperty.PropertyName =  new2DAReferenceCastSpell;
                     myCastProperty.Subtype = new2DAReferenceSpell;
-                    myCastProperty.CostValue = new2DAReferenceSerialNum;
+                    myCastProperty.CostValue = new2DAReferenceChargeCost;
 
                     bool bCastSpellPropertyFound = false;   
                     Int32 iItempropsCount = myItemBluePrint.Properties.Count;
