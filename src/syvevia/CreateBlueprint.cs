@@ -71,11 +71,11 @@ namespace syvevia
 
             /// <summary>
             /// Creates a new item blueprint named by the tag, stores it, and applies quest naming
-            /// and classification when sPlugin is "Quest". When bNPC1 is set, a cast-spell property
+            /// and classification when sPlugin is "Quest". When bActsAsNPC is set, a cast-spell property
             /// is added so the item can start a conversation when used.
             /// </summary>
             public static NWN2ItemBlueprint CreateItem(string sItemName, string sItemTag, int iBaseType, string sClassification, 
-                                                        bool bNPC1, string sAppendClassification, string sPlugin)
+                                                        bool bActsAsNPC, string sAppendClassification, string sPlugin)
             {      
 
                 QuestConfig myQuestConfig = new QuestConfig();
@@ -90,7 +90,7 @@ namespace syvevia
                 // and ResourceName. The tag must therefore also work as a resource name.
                 myItemBluePrint.TemplateResRef = new OEIResRef(sItemTag); 
 
-                if (bNPC1)
+                if (bActsAsNPC)
                 {
                     //add property for talk activation
                     NWN2ItemPropertyInfo myCastProperty = new NWN2ItemPropertyInfo();
@@ -414,11 +414,11 @@ namespace syvevia
 
             /// <summary>
             /// Creates a usable plot placeable with fixed defaults and a black tint. For the
-            /// "Quest" plugin, it swaps in the quest OnUsed script and, for bNPC1, the main quest
+            /// "Quest" plugin, it swaps in the quest OnUsed script and, for bActsAsNPC, the main quest
             /// conversation.
             /// </summary>
             public static NWN2PlaceableBlueprint CreatePlaceable(string sName, string sTag, int iType, string sClassification, string sOnUsedScript,
-                                                                    bool bNPC1, string sAppendClassification, string  sPlugin)
+                                                                    bool bActsAsNPC, string sAppendClassification, string  sPlugin)
             {
                 MasterConfig myMasterConfig = new MasterConfig();
                 QuestConfig myQuestConfig = new QuestConfig();
@@ -498,9 +498,9 @@ namespace syvevia
                             if (sOnUsedScript != "")
                             {
      
-                                if (bNPC1)
+                                if (bActsAsNPC)
                                 {
-                                        // For a bNPC1 placeable, the caller's script name is
+                                        // For a bActsAsNPC placeable, the caller's script name is
                                         // always replaced by the fixed one and the shared
                                         // conversation is attached.
                                         sOnUsedScript = "leg_quest_openquestplaceable";
@@ -808,7 +808,7 @@ namespace syvevia
             /// quest variables for the new resref.
             /// </summary>
             public static NWN2PlaceableBlueprint CreatePlaceableCopy(string sResRef, string sClassification, string sOnUsedScript, 
-                bool bNPC1,  string sAppendClassification, string sPlugin)
+                bool bActsAsNPC,  string sAppendClassification, string sPlugin)
             {
 
                 MasterConfig myMasterConfig = new MasterConfig();
@@ -886,7 +886,7 @@ namespace syvevia
 
                             // Unlike CreatePlaceable, the quest script is always applied here,
                             // even when sOnUsedScript is empty.
-                            if (bNPC1)   
+                            if (bActsAsNPC)   
                             {
                                 sOnUsedScript = "leg_quest_openquestplaceable";
                             }
@@ -1097,7 +1097,7 @@ namespace syvevia
             /// Applies quest or talk settings to an existing item in place. Nothing is stored or
             /// serialized here.
             /// </summary>
-            public static void UseExistingItem(NWN2ItemBlueprint myItemBluePrint, bool bNPC1, string sClassification, string sAppendClassification,
+            public static void UseExistingItem(NWN2ItemBlueprint myItemBluePrint, bool bActsAsNPC, string sClassification, string sAppendClassification,
                                                string sPlugin)
             {
 
@@ -1108,7 +1108,7 @@ namespace syvevia
 
                 // The cast-spell property is added exactly as in CreateItem and only when missing,
                 // so calling this again does not stack properties.
-                if (bNPC1)
+                if (bActsAsNPC)
                 {
                     //add property for talk activation
                     NWN2ItemPropertyInfo myCastProperty = new NWN2ItemPropertyInfo();
@@ -1186,10 +1186,10 @@ namespace syvevia
 
             /// <summary>
             /// Resets an existing placeable to the fixed usable defaults. For "Quest", it sets the
-            /// quest OnUsed script and, for bNPC1, the main conversation. Unlike CreatePlaceable,
+            /// quest OnUsed script and, for bActsAsNPC, the main conversation. Unlike CreatePlaceable,
             /// its traps are left active and recoverable.
             /// </summary>
-            public static void UseExistingPlaceable(NWN2PlaceableBlueprint myBluePrint, bool bNPC1, string sClassification,
+            public static void UseExistingPlaceable(NWN2PlaceableBlueprint myBluePrint, bool bActsAsNPC, string sClassification,
                                                     string sAppendClassification, string sPlugin)
             {
                 QuestConfig myQuestConfig = new QuestConfig();
@@ -1239,7 +1239,7 @@ namespace syvevia
                                 }
                             }    
 
-                            if (bNPC1)   
+                            if (bActsAsNPC)   
                             {
                                 sOnUsedScript = "leg_quest_openquestplaceable"; 
                                 //give proper data type to convo
