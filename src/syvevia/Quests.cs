@@ -1350,16 +1350,15 @@ namespace syvevia
                 MySqlDataReader rdr = cmd.ExecuteReader();
                 while (rdr.Read())
                 {
-                    string strID = rdr.GetString(0);
-                    object objData = rdr.GetValue(1);
-                    string strData = objData.ToString();
+                    string sQuestID = rdr.GetString(0);
+                    string sTitle = rdr.GetValue(1).ToString();
                     // Quests with an empty title are skipped in all three lists at once, which
                     // keeps their indexes aligned.
-                    if (strData != "")
+                    if (sTitle != "")
                     {
-                        myQuestList.Add(strData);
-                        myQuestIDList.Add(strID);
-                        myCombo.Items.Add(strData);
+                        myQuestList.Add(sTitle);
+                        myQuestIDList.Add(sQuestID);
+                        myCombo.Items.Add(sTitle);
                     }
                 }
                 rdr.Close();
