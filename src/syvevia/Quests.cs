@@ -1164,14 +1164,14 @@ namespace syvevia
         /// </summary>
         public static string GetQuestName(string sQuestID)
         {
-            SQLConnect myConfig = new SQLConnect();
+            SQLConnect myConn = new SQLConnect();
             QuestConfig myQuestConfig = new QuestConfig();
             string sReturn = "";
             string strScript = "";
             // The quest ID is sent as a parameter. The table prefix comes from config and is
             // inserted into the query text as it is.
             strScript = @"SELECT `Title` FROM `" + myQuestConfig.QuestDBPrefix + @"_mainquests` WHERE `QuestID` = @QuestID;";
-            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConfig.ConString);
+            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConn.ConString);
             try
             {
                 MySqlCommand cmd = new MySqlCommand(strScript, myCon);
@@ -1217,13 +1217,13 @@ namespace syvevia
         /// </summary>
         public static string GetSQLDataField(string sTable, string sFieldName, string Parameter1, string Parameter1Value)
         {
-            SQLConnect myConfig = new SQLConnect();
+            SQLConnect myConn = new SQLConnect();
             QuestConfig myQuestConfig = new QuestConfig();
             string sReturn = "";
             string strScript = "";
             // The config prefix is not quoted, unlike the names passed in.
             strScript = @"SELECT `" + QuoteIdentifier(sFieldName) + @"` FROM `" + myQuestConfig.QuestDBPrefix + @"_" + QuoteIdentifier(sTable) + @"` WHERE `" + QuoteIdentifier(Parameter1) + @"` = @Value1;";
-            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConfig.ConString);
+            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConn.ConString);
             try
             {
                 MySqlCommand cmd = new MySqlCommand(strScript, myCon);
@@ -1257,12 +1257,12 @@ namespace syvevia
         /// </summary>
         public static string GetSQLDataField(string sTable, string sFieldName, string Parameter1, string Parameter1Value, string Parameter2, string Parameter2Value)
         {
-            SQLConnect myConfig = new SQLConnect();
+            SQLConnect myConn = new SQLConnect();
             QuestConfig myQuestConfig = new QuestConfig();
             string sReturn = "";
             string strScript = "";
             strScript = @"SELECT `" + QuoteIdentifier(sFieldName) + @"` FROM `" + myQuestConfig.QuestDBPrefix + @"_" + QuoteIdentifier(sTable) + @"` WHERE `" + QuoteIdentifier(Parameter1) + @"` = @Value1 AND `" + QuoteIdentifier(Parameter2) + @"` = @Value2;";
-            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConfig.ConString);
+            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConn.ConString);
             try
             {
                 MySqlCommand cmd = new MySqlCommand(strScript, myCon);
@@ -1295,12 +1295,12 @@ namespace syvevia
         /// </summary>
         public static string GetSQLDataField(string sTable, string sFieldName, string Parameter1, string Parameter1Value, string Parameter2, string Parameter2Value, string Parameter3, string Parameter3Value)
         {
-            SQLConnect myConfig = new SQLConnect();
+            SQLConnect myConn = new SQLConnect();
             QuestConfig myQuestConfig = new QuestConfig();
             string sReturn = "";
             string strScript = "";
             strScript = @"SELECT `" + QuoteIdentifier(sFieldName) + @"` FROM `" + myQuestConfig.QuestDBPrefix + @"_" + QuoteIdentifier(sTable) + @"` WHERE `" + QuoteIdentifier(Parameter1) + @"` = @Value1 AND `" + QuoteIdentifier(Parameter2) + @"` = @Value2 AND `" + QuoteIdentifier(Parameter3) + @"` = @Value3;";
-            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConfig.ConString);
+            MySql.Data.MySqlClient.MySqlConnection myCon = new MySqlConnection(myConn.ConString);
             try
             {
                 MySqlCommand cmd = new MySqlCommand(strScript, myCon);
