@@ -318,7 +318,7 @@ namespace syvevia
         /// </summary>
         public static void RemoveCreatureQuestVariable(NWN2CreatureBlueprint myBluePrint, string sQuestID, string sVarName, bool bDropQuestCount, string sTransfer, string sMode, string sType="Integer")
         {
-            NWN2ScriptVariable myVarTemp = new NWN2ScriptVariable();
+            NWN2ScriptVariable myVarTemp;
             string sTotalQuests = BlueprintVars.GetBluePrintVariable(myBluePrint, "LEG_QUEST_TotalQuests", "Integer","NPC");
             // A blueprint with no quest count is left untouched, even when sQuestID is "ALL".
             if (sTotalQuests == "")
@@ -462,7 +462,7 @@ namespace syvevia
         /// </summary>
         public static void RemovePlaceableQuestVariable(NWN2PlaceableBlueprint myBluePrint, string sQuestID, string sVarName, bool bDropQuestCount, string sTransfer, string sType="Integer")
         {
-            NWN2ScriptVariable myVarTemp = new NWN2ScriptVariable();
+            NWN2ScriptVariable myVarTemp;
             string sTotalQuests = BlueprintVars.GetBluePrintVariable(myBluePrint, "LEG_QUEST_TotalQuests", "Integer","Placeable");
             if (sTotalQuests == "")
             { return; }
@@ -538,7 +538,7 @@ namespace syvevia
         /// </summary>
         public static void RemoveItemQuestVariable(NWN2ItemBlueprint myBluePrint, string sQuestID, string sVarName, bool bDropQuestCount, string sTransfer, string sMode, string sType="Integer")
         {
-            NWN2ScriptVariable myVarTemp = new NWN2ScriptVariable();
+            NWN2ScriptVariable myVarTemp;
             string sTotalQuests = BlueprintVars.GetBluePrintVariable(myBluePrint, "LEG_QUEST_TotalQuests", "Integer","Item");
             if (sTotalQuests == "")
             { return; }
@@ -628,7 +628,7 @@ namespace syvevia
         /// </summary>
         public static void RemoveTriggerQuestVariable(NWN2TriggerBlueprint myBluePrint, string sQuestID, string sVarName, bool bDropQuestCount, string sTransfer, string sType="Integer")
         {
-            NWN2ScriptVariable myVarTemp = new NWN2ScriptVariable();
+            NWN2ScriptVariable myVarTemp;
             string sTotalQuests = BlueprintVars.GetBluePrintVariable(myBluePrint, "LEG_QUEST_TotalQuests", "Integer","Trigger");
             if (sTotalQuests == "")
             { return; }
