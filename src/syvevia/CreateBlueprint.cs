@@ -731,8 +731,7 @@ namespace syvevia
                      iSerial += 1;
                 }
 
-                string strResRef;
-                strResRef = sResRef + iSerial.ToString();
+                string sCopyResRef = sResRef + iSerial.ToString();
 
                 // The source is the unsuffixed sResRef, not the numbered name found above. If no
                 // blueprint has that resref, the result is handed straight to CopyFromTemplate.
@@ -740,14 +739,14 @@ namespace syvevia
                 myItemBluePrint.CopyFromTemplate(myTemplate);
                       
                 myItemBluePrint.BlueprintLocation = NWN2BlueprintLocationType.Custom;
-                myItemBluePrint.Tag =  strResRef;
-                myItemBluePrint.TemplateResRef = new OEIResRef(strResRef); 
+                myItemBluePrint.Tag =  sCopyResRef;
+                myItemBluePrint.TemplateResRef = new OEIResRef(sCopyResRef); 
 
                 if (!CreateBlueprint.CampaignObjectStore(sPlugin))  // store bps in module folder
                 {
                     //Save UTI
                     string sTempDirectory = NWN2ToolsetMainForm.App.Module.TempDirectory;
-                    myItemBluePrint.Resource = new DirectoryResourceEntry(strResRef + ".uti", new DirectoryResourceRepository(sTempDirectory));
+                    myItemBluePrint.Resource = new DirectoryResourceEntry(sCopyResRef + ".uti", new DirectoryResourceRepository(sTempDirectory));
                     NWN2ToolsetMainForm.App.Module.Items.Add(myItemBluePrint);
                 }
 
@@ -757,14 +756,14 @@ namespace syvevia
                     NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
                     string cRepository = myCampaign.Repository.DirectoryName;
                     //Save UTI
-                    myItemBluePrint.Resource = new DirectoryResourceEntry(strResRef +  ".uti", new DirectoryResourceRepository(cRepository));
+                    myItemBluePrint.Resource = new DirectoryResourceEntry(sCopyResRef +  ".uti", new DirectoryResourceRepository(cRepository));
                     NWN2ToolsetMainForm.App.Module.Items.Add(myItemBluePrint);
 
                 }
 
 
                 //ok NOW serialize...
-                myItemBluePrint.ResourceName = new OEIResRef(strResRef);
+                myItemBluePrint.ResourceName = new OEIResRef(sCopyResRef);
                 myItemBluePrint.OEISerialize();
 
                 
@@ -829,8 +828,7 @@ namespace syvevia
                      iSerial += 1;
                 }
 
-                string strResRef;
-                strResRef = sResRef + iSerial.ToString();
+                string sCopyResRef = sResRef + iSerial.ToString();
 
                 INWN2Template myTemplate = BlueprintSearch.FindPlaceableBlueprintByResRef(sResRef, true, true, true);
                 // Copying from the template can overwrite the Usable, HasInventory and Static
@@ -838,14 +836,14 @@ namespace syvevia
                 myBluePrint.CopyFromTemplate(myTemplate);
                       
                 myBluePrint.BlueprintLocation = NWN2BlueprintLocationType.Custom;
-                myBluePrint.Tag =  strResRef;
-                myBluePrint.TemplateResRef = new OEIResRef(strResRef); 
+                myBluePrint.Tag =  sCopyResRef;
+                myBluePrint.TemplateResRef = new OEIResRef(sCopyResRef); 
 
                 if (!CreateBlueprint.CampaignObjectStore(sPlugin))  // store bps in module folder
                 {
                     //Save UTP
                     string sTempDirectory = NWN2ToolsetMainForm.App.Module.TempDirectory;
-                    myBluePrint.Resource = new DirectoryResourceEntry(strResRef + ".utp", new DirectoryResourceRepository(sTempDirectory));
+                    myBluePrint.Resource = new DirectoryResourceEntry(sCopyResRef + ".utp", new DirectoryResourceRepository(sTempDirectory));
                     NWN2ToolsetMainForm.App.Module.Placeables.Add(myBluePrint);
                 }
 
@@ -855,14 +853,14 @@ namespace syvevia
                     NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
                     string cRepository = myCampaign.Repository.DirectoryName;
                     //Save UTP
-                    myBluePrint.Resource = new DirectoryResourceEntry(strResRef + ".utp", new DirectoryResourceRepository(cRepository));
+                    myBluePrint.Resource = new DirectoryResourceEntry(sCopyResRef + ".utp", new DirectoryResourceRepository(cRepository));
                     NWN2ToolsetMainForm.App.Module.Placeables.Add(myBluePrint);
 
                 }
 
 
                 //ok NOW serialize...
-                myBluePrint.ResourceName = new OEIResRef(strResRef);
+                myBluePrint.ResourceName = new OEIResRef(sCopyResRef);
 
  
                 switch (sPlugin)
@@ -913,7 +911,7 @@ namespace syvevia
 
                             // Quest variables are cleared on the new numbered resref before OnUsed
                             // is assigned. The arguments are passed through unchanged to Quests.
-                            Quests.RemoveBluePrintQuestVars(strResRef, BluePrintType.Placeable, "ALL", true, "", false);
+                            Quests.RemoveBluePrintQuestVars(sCopyResRef, BluePrintType.Placeable, "ALL", true, "", false);
                             
                             myBluePrint.OnUsed = onUsedEntry;
                             myBluePrint.Plot = true;
@@ -966,16 +964,15 @@ namespace syvevia
                      iRes += 1;
                 }
 
-                string strResRef;
-                strResRef = sResRef + iRes.ToString();
+                string sCopyResRef = sResRef + iRes.ToString();
 
                 // The template is looked up by the unsuffixed sResRef.
                 INWN2Template myTemplate = BlueprintSearch.FindCreatureBlueprintByResRef(sResRef, true, true, true);
                 myBluePrint.CopyFromTemplate(myTemplate);
                       
                 myBluePrint.BlueprintLocation = NWN2BlueprintLocationType.Custom;
-                myBluePrint.Tag =  strResRef;
-                myBluePrint.TemplateResRef = new OEIResRef(strResRef); 
+                myBluePrint.Tag =  sCopyResRef;
+                myBluePrint.TemplateResRef = new OEIResRef(sCopyResRef); 
 
                 //update creature scripts
                 Scripts.UpdateCreatureScripts(myBluePrint);
@@ -984,7 +981,7 @@ namespace syvevia
                 {
                     //Save UTC
                     string sTempDirectory = NWN2ToolsetMainForm.App.Module.TempDirectory;
-                    myBluePrint.Resource = new DirectoryResourceEntry(strResRef + ".utc", new DirectoryResourceRepository(sTempDirectory));
+                    myBluePrint.Resource = new DirectoryResourceEntry(sCopyResRef + ".utc", new DirectoryResourceRepository(sTempDirectory));
                     NWN2ToolsetMainForm.App.Module.Creatures.Add(myBluePrint);
                 }
 
@@ -994,13 +991,13 @@ namespace syvevia
                     NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;   
                     string cRepository = myCampaign.Repository.DirectoryName;
                     //Save UTC
-                    myBluePrint.Resource = new DirectoryResourceEntry(strResRef + ".utc", new DirectoryResourceRepository(cRepository));
+                    myBluePrint.Resource = new DirectoryResourceEntry(sCopyResRef + ".utc", new DirectoryResourceRepository(cRepository));
                     NWN2ToolsetMainForm.App.Module.Creatures.Add(myBluePrint);
 
                 }
 
                 //ok NOW serialize...
-                myBluePrint.ResourceName = new OEIResRef(strResRef);
+                myBluePrint.ResourceName = new OEIResRef(sCopyResRef);
                 myBluePrint.OEISerialize();
 
                 myBluePrint.Resource.Repository.Dispose();
@@ -1013,7 +1010,7 @@ namespace syvevia
                         case "Quest":  
                             // Quest variables are cleared on the new numbered resref before any
                             // quest settings are changed.
-                            Quests.RemoveBluePrintQuestVars(strResRef, BluePrintType.Creature, "ALL", true, "", false);
+                            Quests.RemoveBluePrintQuestVars(sCopyResRef, BluePrintType.Creature, "ALL", true, "", false);
 
                             if (myQuestConfig.OrganizeBlueprints == "TRUE")
                             {
