@@ -47,12 +47,10 @@ namespace syvevia
         private string _pre188;
         public MasterConfig()
         {
-            Utility _Utility = new Utility();
             NWN2GameModule item = NWN2ToolsetMainForm.App.Module;
             // The file in the module directory is preferred; otherwise leg_master_<moduletag>.ini
             // is looked up relative to the working directory.
             string str = Path.Combine(item.Repository.DirectoryName, "leg_master.ini");
-            string str1 = Path.Combine(item.Repository.DirectoryName, "leg_master.ini");
             if (!File.Exists(str))
             {
                 if (File.Exists("leg_master_" + ModuleInfo.GetModuleTag() + ".ini"))
@@ -120,17 +118,17 @@ namespace syvevia
                 // line: e.g. 23 lines (22 without it) yield CampaignLevel, Time and the four
                 // World/Auction/Housing/Faction values. A group cut short is not read.
                 long lLines = Utility.CountLinesInFile(str) + (Regex.Match(this.Version, "^[0-9]").Success ? 0 : 1);
-                if (lLines > (long)17)
+                if (lLines > 17)
                 {
                     str2 = arg.ReadLine();
                     this.CampaignLevel = Regex.Replace(str2, "^[^=]*=", "");
                 }
-                if (lLines > (long)18)
+                if (lLines > 18)
                 {
                     str2 = arg.ReadLine();
                     this.TimeActive = Regex.Replace(str2, "^[^=]*=", "");
                 }
-                if (lLines > (long)22)
+                if (lLines > 22)
                 {
                     str2 = arg.ReadLine();
                     this.WorldActive = Regex.Replace(str2, "^[^=]*=", "");
@@ -141,12 +139,12 @@ namespace syvevia
                     str2 = arg.ReadLine();
                     this.FactionsActive = Regex.Replace(str2, "^[^=]*=", "");
                 }
-                if (lLines > (long)23)
+                if (lLines > 23)
                 {
                     str2 = arg.ReadLine();
                     this.BankActive = Regex.Replace(str2, "^[^=]*=", "");
                 }
-                if (lLines > (long)24)
+                if (lLines > 24)
                 {
                     str2 = arg.ReadLine();
                     this.Pre188 = Regex.Replace(str2, "^[^=]*=", "");
