@@ -30,67 +30,67 @@ namespace syvevia
         private string _reorg;
         public CraftConfig()
         {
-            NWN2GameModule item = NWN2ToolsetMainForm.App.Module;
+            NWN2GameModule myModule = NWN2ToolsetMainForm.App.Module;
             // The file in the module directory is preferred; otherwise leg_craft_<moduletag>.ini
             // is looked up relative to the working directory.
-            string str = Path.Combine(item.Repository.DirectoryName, "leg_craft.ini");
-            if (!File.Exists(str))
+            string sConfigFile = Path.Combine(myModule.Repository.DirectoryName, "leg_craft.ini");
+            if (!File.Exists(sConfigFile))
             {
                 if (File.Exists("leg_craft_" + ModuleInfo.GetModuleTag() + ".ini"))
                 {
-                    str = "leg_craft_" + ModuleInfo.GetModuleTag() + ".ini";
+                    sConfigFile = "leg_craft_" + ModuleInfo.GetModuleTag() + ".ini";
                 }
                 else
                 {
-                    str = "";
+                    sConfigFile = "";
                 }
             }
             // When no file is found every property stays null.
-            if (str != "")
+            if (sConfigFile != "")
             {
-                TextReader arg = new StreamReader(str);
-                string str2 = arg.ReadLine();
-                this.Version = Regex.Replace(str2, ".*=", "");
+                TextReader myReader = new StreamReader(sConfigFile);
+                string sLine = myReader.ReadLine();
+                this.Version = Regex.Replace(sLine, ".*=", "");
                 // A first value starting with a digit is the version line, and the prefix comes
                 // from the next line. Otherwise the first line is the prefix.
                 if (Regex.Match(this.Version, "^[0-9]").Success)
                 {
-                    str2 = arg.ReadLine();
-                    this.CraftDBPrefix = Regex.Replace(str2, ".*=", "");
+                    sLine = myReader.ReadLine();
+                    this.CraftDBPrefix = Regex.Replace(sLine, ".*=", "");
                 }
                 else
                 {
                     this.CraftDBPrefix = this.Version;
                 }
-                str2 = arg.ReadLine();
-                this.MinLearnChance = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.MaxLearnChance = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.FailLearnChance = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.CheckAllClasses = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.SkillCountPerPC = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.SkillStartPoints = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.TrainingBooks = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.DestroyCorpse = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.SkillHarvestCount = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.MaxSkillLevels = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.MaxSuccess = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.ExcepLimit = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.CampaignBlue = Regex.Replace(str2, ".*=", "");
-                str2 = arg.ReadLine();
-                this.ReOrg = Regex.Replace(str2, ".*=", "");
-                arg.Close();
+                sLine = myReader.ReadLine();
+                this.MinLearnChance = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.MaxLearnChance = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.FailLearnChance = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.CheckAllClasses = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.SkillCountPerPC = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.SkillStartPoints = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.TrainingBooks = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.DestroyCorpse = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.SkillHarvestCount = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.MaxSkillLevels = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.MaxSuccess = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.ExcepLimit = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.CampaignBlue = Regex.Replace(sLine, ".*=", "");
+                sLine = myReader.ReadLine();
+                this.ReOrg = Regex.Replace(sLine, ".*=", "");
+                myReader.Close();
             }
         }
 

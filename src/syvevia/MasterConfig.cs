@@ -47,36 +47,36 @@ namespace syvevia
         private string _pre188;
         public MasterConfig()
         {
-            NWN2GameModule item = NWN2ToolsetMainForm.App.Module;
+            NWN2GameModule myModule = NWN2ToolsetMainForm.App.Module;
             // The file in the module directory is preferred; otherwise leg_master_<moduletag>.ini
             // is looked up relative to the working directory.
-            string str = Path.Combine(item.Repository.DirectoryName, "leg_master.ini");
-            if (!File.Exists(str))
+            string sConfigFile = Path.Combine(myModule.Repository.DirectoryName, "leg_master.ini");
+            if (!File.Exists(sConfigFile))
             {
                 if (File.Exists("leg_master_" + ModuleInfo.GetModuleTag() + ".ini"))
                 {
-                    str = "leg_master_" + ModuleInfo.GetModuleTag() + ".ini";
+                    sConfigFile = "leg_master_" + ModuleInfo.GetModuleTag() + ".ini";
                 }
                 else
                 {
-                    str = "";
+                    sConfigFile = "";
                 }
             }            
             // When no file is found every property stays null.
-            if (str != "")
+            if (sConfigFile != "")
             {
-                TextReader arg = new StreamReader(str);
-                string str2 = arg.ReadLine();
+                TextReader myReader = new StreamReader(sConfigFile);
+                string sLine = myReader.ReadLine();
                 // "^[^=]*=" removes everything up to the first '=', so a value that itself
                 // contains '=' is kept whole.
-                this.Version = Regex.Replace(str2, "^[^=]*=", "");
+                this.Version = Regex.Replace(sLine, "^[^=]*=", "");
                 // A first value starting with a digit is taken as a version line, and the server
                 // comes from the next line. Otherwise the first line is the server and Version
                 // holds the server name too.
                 if (Regex.Match(this.Version, "^[0-9]").Success)
                 {
-                    str2 = arg.ReadLine();
-                    this.Server = Regex.Replace(str2, "^[^=]*=", "");
+                    sLine = myReader.ReadLine();
+                    this.Server = Regex.Replace(sLine, "^[^=]*=", "");
                 }
                 else
                 {
@@ -84,73 +84,73 @@ namespace syvevia
                 }
                 // From here the order of fields in the file is fixed. A line that is missing
                 // earlier than this makes ReadLine return null and Regex.Replace throw.
-                str2 = arg.ReadLine();
-                this.Port = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.Database = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.Uid = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.Password = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.PCTablePrefix = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.InfoActive = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.LootActive = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.CraftActive = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.AIActive = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.BanterActive = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.QuestActive = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.RestActive = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.MiscActive = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.SpawnActive = Regex.Replace(str2, "^[^=]*=", "");
-                str2 = arg.ReadLine();
-                this.TeleportActive = Regex.Replace(str2, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.Port = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.Database = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.Uid = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.Password = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.PCTablePrefix = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.InfoActive = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.LootActive = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.CraftActive = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.AIActive = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.BanterActive = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.QuestActive = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.RestActive = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.MiscActive = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.SpawnActive = Regex.Replace(sLine, "^[^=]*=", "");
+                sLine = myReader.ReadLine();
+                this.TeleportActive = Regex.Replace(sLine, "^[^=]*=", "");
                 // Optional trailing fields depend on the total line count, counted as with a version
                 // line: e.g. 23 lines (22 without it) yield CampaignLevel, Time and the four
                 // World/Auction/Housing/Faction values. A group cut short is not read.
-                long lLines = Utility.CountLinesInFile(str) + (Regex.Match(this.Version, "^[0-9]").Success ? 0 : 1);
+                long lLines = Utility.CountLinesInFile(sConfigFile) + (Regex.Match(this.Version, "^[0-9]").Success ? 0 : 1);
                 if (lLines > 17)
                 {
-                    str2 = arg.ReadLine();
-                    this.CampaignLevel = Regex.Replace(str2, "^[^=]*=", "");
+                    sLine = myReader.ReadLine();
+                    this.CampaignLevel = Regex.Replace(sLine, "^[^=]*=", "");
                 }
                 if (lLines > 18)
                 {
-                    str2 = arg.ReadLine();
-                    this.TimeActive = Regex.Replace(str2, "^[^=]*=", "");
+                    sLine = myReader.ReadLine();
+                    this.TimeActive = Regex.Replace(sLine, "^[^=]*=", "");
                 }
                 if (lLines > 22)
                 {
-                    str2 = arg.ReadLine();
-                    this.WorldActive = Regex.Replace(str2, "^[^=]*=", "");
-                    str2 = arg.ReadLine();
-                    this.AuctionsActive = Regex.Replace(str2, "^[^=]*=", "");
-                    str2 = arg.ReadLine();
-                    this.HousingActive = Regex.Replace(str2, "^[^=]*=", "");
-                    str2 = arg.ReadLine();
-                    this.FactionsActive = Regex.Replace(str2, "^[^=]*=", "");
+                    sLine = myReader.ReadLine();
+                    this.WorldActive = Regex.Replace(sLine, "^[^=]*=", "");
+                    sLine = myReader.ReadLine();
+                    this.AuctionsActive = Regex.Replace(sLine, "^[^=]*=", "");
+                    sLine = myReader.ReadLine();
+                    this.HousingActive = Regex.Replace(sLine, "^[^=]*=", "");
+                    sLine = myReader.ReadLine();
+                    this.FactionsActive = Regex.Replace(sLine, "^[^=]*=", "");
                 }
                 if (lLines > 23)
                 {
-                    str2 = arg.ReadLine();
-                    this.BankActive = Regex.Replace(str2, "^[^=]*=", "");
+                    sLine = myReader.ReadLine();
+                    this.BankActive = Regex.Replace(sLine, "^[^=]*=", "");
                 }
                 if (lLines > 24)
                 {
-                    str2 = arg.ReadLine();
-                    this.Pre188 = Regex.Replace(str2, "^[^=]*=", "");
+                    sLine = myReader.ReadLine();
+                    this.Pre188 = Regex.Replace(sLine, "^[^=]*=", "");
                 }
                 // The reader is closed only on success; an exception while parsing leaves it open.
-                arg.Close();
+                myReader.Close();
             }
         }
 

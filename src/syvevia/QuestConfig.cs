@@ -21,28 +21,28 @@ namespace syvevia
         private string _questitemsnodrop;
         public QuestConfig()
         {
-            NWN2GameModule item = NWN2ToolsetMainForm.App.Module;
+            NWN2GameModule myModule = NWN2ToolsetMainForm.App.Module;
             // The file in the module directory is preferred; otherwise leg_quest_<moduletag>.ini
             // is looked up relative to the working directory.
-            string str = Path.Combine(item.Repository.DirectoryName, "leg_quest.ini");
-            if (!File.Exists(str))
+            string sConfigFile = Path.Combine(myModule.Repository.DirectoryName, "leg_quest.ini");
+            if (!File.Exists(sConfigFile))
             {
                 if (File.Exists("leg_quest_" + ModuleInfo.GetModuleTag() + ".ini"))
                 {
-                    str = "leg_quest_" + ModuleInfo.GetModuleTag() + ".ini";
+                    sConfigFile = "leg_quest_" + ModuleInfo.GetModuleTag() + ".ini";
                 }
                 else
                 {
-                    str = "";
+                    sConfigFile = "";
                 }
             }
             // When no file is found, or a key is missing, the property stays null.
-            if (str != "")
+            if (sConfigFile != "")
             {
-                foreach (string str2 in File.ReadAllLines(str))
+                foreach (string sLine in File.ReadAllLines(sConfigFile))
                 {
-                    string sValue = Regex.Replace(str2, ".*=", "");
-                    switch (Regex.Replace(str2, "=.*", "").Trim().ToUpper())
+                    string sValue = Regex.Replace(sLine, ".*=", "");
+                    switch (Regex.Replace(sLine, "=.*", "").Trim().ToUpper())
                     {
                         case "DBQUESTPREFIX":
                             this.QuestDBPrefix = sValue;
