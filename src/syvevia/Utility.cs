@@ -29,33 +29,28 @@ namespace syvevia
 
         public static string GetCleanTagString(string sText)
         {
-            string tmpString = sText;
             // Spaces go before lowercasing, then quotes and backslashes, so "Iron Sword's" becomes
             // "ironswords".
-            sText = tmpString.ToString().Replace(" ", "");
+            sText = sText.Replace(" ", "");
             sText = sText.ToLower();
-            tmpString = sText;
-            sText = tmpString.ToString().Replace("'", "");
-            tmpString = sText;
-            sText = tmpString.ToString().Replace("\\", "");
+            sText = sText.Replace("'", "");
+            sText = sText.Replace("\\", "");
             return sText;
         }
 
         public static string GetCleanString(string sText)
         {
-            string tmpString = sText;
             string theSlash = "\\";
             // Each ' becomes \' so the text can sit inside a quoted database string, e.g. O'Neil
             // becomes O\'Neil.
-            sText = tmpString.ToString().Replace("'", theSlash + "'");
+            sText = sText.Replace("'", theSlash + "'");
             return sText;
         }
 
         public static string RemoveSlashesString(string sText)
         {
-            string tmpString = sText;
             string theSlash = "\\";
-            sText = tmpString.ToString().Replace(theSlash, "");
+            sText = sText.Replace(theSlash, "");
             return sText;
         }
        
@@ -64,10 +59,8 @@ namespace syvevia
         /// </summary>
         public static int RandomNumber(int min, int max)
         {
-            // Reference the iRandom object
-            Random random = iRandom;
             // return the random number
-            return random.Next(min, max);
+            return iRandom.Next(min, max);
         }
 
         public static string StripQuotes(string text)
