@@ -55,19 +55,19 @@ namespace syvevia
         /// <returns></returns>
         public static DataView PopulatePlaceableDataView(bool bGlobal, bool bModule, bool bCamp)
         {
-            // The table is named Creatures but holds placeable blueprints; it keeps the same
+            // The table keeps the same
             // ResRef/Name layout as the creature view.
-            DataTable Creatures = new DataTable();
-            Creatures.Columns.Add("ResRef", typeof(string));
-            Creatures.Columns.Add("Name", typeof(string));
-            foreach (NWN2PlaceableBlueprint creature in NWN2GlobalBlueprintManager.GetBlueprintsOfType(NWN2ObjectType.Placeable, bGlobal, bModule, bCamp))
+            DataTable Placeables = new DataTable();
+            Placeables.Columns.Add("ResRef", typeof(string));
+            Placeables.Columns.Add("Name", typeof(string));
+            foreach (NWN2PlaceableBlueprint placeable in NWN2GlobalBlueprintManager.GetBlueprintsOfType(NWN2ObjectType.Placeable, bGlobal, bModule, bCamp))
             {
-                Creatures.Rows.Add(
-                Utility.StripQuotes(creature.ResourceName.ToString()),
-                Utility.StripQuotes(creature.LocalizedName.ToString()));
+                Placeables.Rows.Add(
+                Utility.StripQuotes(placeable.ResourceName.ToString()),
+                Utility.StripQuotes(placeable.LocalizedName.ToString()));
             }
-            Creatures.DefaultView.Sort = "Name";
-            DataView view = Creatures.DefaultView;
+            Placeables.DefaultView.Sort = "Name";
+            DataView view = Placeables.DefaultView;
             return view;
         }
         /// <summary>
@@ -85,11 +85,11 @@ namespace syvevia
             Items.Columns.Add("ResRef", typeof(string));
             Items.Columns.Add("Name", typeof(string));
            
-            foreach (NWN2ItemBlueprint creature in NWN2GlobalBlueprintManager.GetBlueprintsOfType(NWN2ObjectType.Item, bGlobal, bModule, bCamp))
+            foreach (NWN2ItemBlueprint itemBlueprint in NWN2GlobalBlueprintManager.GetBlueprintsOfType(NWN2ObjectType.Item, bGlobal, bModule, bCamp))
             {
                 Items.Rows.Add(
-                Utility.StripQuotes(creature.ResourceName.ToString()),
-                Utility.StripQuotes(creature.LocalizedName.ToString()));
+                Utility.StripQuotes(itemBlueprint.ResourceName.ToString()),
+                Utility.StripQuotes(itemBlueprint.LocalizedName.ToString()));
             }
             // Extra global items are appended after the blueprint rows only when bGlobals is set,
             // so myGlobalItems may be null when it is false. Nothing removes duplicates between
