@@ -114,13 +114,13 @@ namespace syvevia
         }
         private static void RemoveWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType)
         {
-            NWN2ScriptVariable myApp = new NWN2ScriptVariable();
+            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
             // The newly constructed variable is discarded; only the result of the lookup by name
             // is used.
-            myApp = myBluePrint.Variables.GetVariable(sVar);
-            if (myApp != null)
+            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            if (myScriptVar != null)
             {
-                myBluePrint.Variables.Remove(myApp);
+                myBluePrint.Variables.Remove(myScriptVar);
             }
         }
         /// <summary>
