@@ -179,7 +179,7 @@ namespace syvevia
                         myValue = thisVar.ValueString;
                         break;
                     case ("Integer"):
-                        myValue = Convert.ToString((int)thisVar.ValueInt);
+                        myValue = Convert.ToString(thisVar.ValueInt);
                         break;
                     case ("Float"):
                         // Formatted with the current culture, so the decimal separator can differ
@@ -254,7 +254,7 @@ namespace syvevia
                         myValue = thisVar.ValueString;
                         break;
                     case ("Integer"):
-                        myValue = Convert.ToString((int)thisVar.ValueInt);
+                        myValue = Convert.ToString(thisVar.ValueInt);
                         break;
                     case ("Float"):
                         myValue = Convert.ToString(thisVar.ValueFloat);
@@ -328,7 +328,7 @@ namespace syvevia
                         myValue = thisVar.ValueString;
                         break;
                     case ("Integer"):
-                        myValue = Convert.ToString((int)thisVar.ValueInt);
+                        myValue = Convert.ToString(thisVar.ValueInt);
                         break;
                     case ("Float"):
                         myValue = Convert.ToString(thisVar.ValueFloat);
@@ -405,7 +405,7 @@ namespace syvevia
                         myValue = thisVar.ValueString;
                         break;
                     case ("Integer"):
-                        myValue = Convert.ToString((int)thisVar.ValueInt);
+                        myValue = Convert.ToString(thisVar.ValueInt);
                         break;
                     case ("Float"):
                         myValue = Convert.ToString(thisVar.ValueFloat);
