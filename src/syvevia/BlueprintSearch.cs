@@ -43,8 +43,7 @@ namespace syvevia
             {
                 // Direct cast, so a non-item blueprint returned here would throw
                 // InvalidCastException instead of yielding null.
-                NWN2ItemBlueprint bOb = (NWN2ItemBlueprint)myBluePrint;
-                return bOb;
+                return (NWN2ItemBlueprint)myBluePrint;
             }
             else
             {
@@ -57,8 +56,7 @@ namespace syvevia
             INWN2Blueprint myBluePrint = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Placeable, new OEIShared.Utils.OEIResRef(sResRef), bGlobal, bModule, bCamp);
             if (myBluePrint != null)
             {
-                NWN2PlaceableBlueprint bOb = (NWN2PlaceableBlueprint)myBluePrint;
-                return bOb;
+                return (NWN2PlaceableBlueprint)myBluePrint;
             }
             else
             {
@@ -71,8 +69,7 @@ namespace syvevia
             INWN2Blueprint myBluePrint = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Trigger, new OEIShared.Utils.OEIResRef(sResRef), bGlobal, bModule, bCamp);
             if (myBluePrint != null)
             {
-                NWN2TriggerBlueprint bOb = (NWN2TriggerBlueprint)myBluePrint;
-                return bOb;
+                return (NWN2TriggerBlueprint)myBluePrint;
             }
             else
             {
@@ -85,8 +82,7 @@ namespace syvevia
             INWN2Blueprint myBluePrint = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Creature, new OEIShared.Utils.OEIResRef(sResRef), bGlobal, bModule, bCamp);
             if (myBluePrint != null)
             {
-                NWN2CreatureBlueprint bOb = (NWN2CreatureBlueprint)myBluePrint;
-                return bOb;
+                return (NWN2CreatureBlueprint)myBluePrint;
             }
             else
             {
