@@ -19,7 +19,7 @@ namespace syvevia
         }
         public static string GetPluginName()
         {
-            return Assembly.GetExecutingAssembly().GetName().Name.ToString();
+            return Assembly.GetExecutingAssembly().GetName().Name;
         }
         /// <summary>
         /// Switches a plugin on or off by an Integer module flag and, optionally, a hak pack. An
