@@ -834,8 +834,6 @@ namespace syvevia
 		public static bool CheckItemExistsWithMsg( string sResRef )
 		{
 			INWN2Blueprint NWBlueprint = NWN2GlobalBlueprintManager.FindBlueprint( NWN2ObjectType.Item, new OEIResRef( sResRef ) );
-			// Casting null gives null, so this cast is fine before the null check below.
-			NWN2ItemBlueprint item = (NWN2ItemBlueprint)NWBlueprint;
 
 			if ( NWBlueprint != null )
 			{
