@@ -274,12 +274,12 @@ namespace syvevia
             }
             // The new script is also added to the module's list even in campaign mode; a failure
             // there, such as a duplicate, is ignored.
-            IResourceEntry testscript = GetScriptResource(sNewScript);
+            IResourceEntry newScriptResource = GetScriptResource(sNewScript);
 
-            NWN2GameScript thisscript = new NWN2GameScript(testscript);
+            NWN2GameScript moduleScript = new NWN2GameScript(newScriptResource);
             try
             {
-                NWN2ToolsetMainForm.App.Module.Scripts.Add(thisscript);
+                NWN2ToolsetMainForm.App.Module.Scripts.Add(moduleScript);
             }
             catch (Exception)
             {
@@ -545,28 +545,28 @@ namespace syvevia
             {
                 LegendsEnterEventScript.Demand();
             }
-            NWN2GameScript testparam = null;
+            NWN2GameScript wrapperScript = null;
 
             IResourceEntry TargetScript = null;
 
 
-            string EventScript = "";
+            string EnterScriptName = "";
             TargetScript = area.OnClientEnterScript;
             if (TargetScript != null)
             {
-                EventScript = area.OnClientEnterScript.ToString();
+                EnterScriptName = area.OnClientEnterScript.ToString();
             }
-            if (EventScript == "")
+            if (EnterScriptName == "")
             {
                 myinfo.SetValue(area, LegendsEnterEventScript.Resource, null);
             }
-            else if (!Regex.Match(EventScript, "lg_coe").Success && !Regex.Match(EventScript, "leg_all_masteronenter").Success)
+            else if (!Regex.Match(EnterScriptName, "lg_coe").Success && !Regex.Match(EnterScriptName, "leg_all_masteronenter").Success)
             {
                 // The shared handler name is fixed here, not taken from LegendsEnterEventScript,
                 // which is used only for an empty slot.
                 string sNewScript = CreateLegendsScript(TargetScript, "leg_all_masteronenter", "coe");
-                testparam = GetGameScript(sNewScript);
-                myinfo.SetValue(area, testparam.Resource, null);
+                wrapperScript = GetGameScript(sNewScript);
+                myinfo.SetValue(area, wrapperScript.Resource, null);
             }
 
             myinfo = typeof(NWN2GameArea).GetProperty("OnExitScript");
@@ -574,24 +574,24 @@ namespace syvevia
             {
                 LegendsExitEventScript.Demand();
             }
-            testparam = null;
+            wrapperScript = null;
 
             TargetScript = null;
-            string EventScript2 = "";
+            string ExitScriptName = "";
             TargetScript = area.OnExitScript;
             if (TargetScript != null)
             {
-                EventScript2 = area.OnExitScript.ToString();
+                ExitScriptName = area.OnExitScript.ToString();
             }
-            if (EventScript2 == "")
+            if (ExitScriptName == "")
             {
                 myinfo.SetValue(area, LegendsExitEventScript.Resource, null);
             }
-            else if (!Regex.Match(EventScript2, "lg_cox").Success && !Regex.Match(EventScript2, "leg_all_masteronexit").Success)
+            else if (!Regex.Match(ExitScriptName, "lg_cox").Success && !Regex.Match(ExitScriptName, "leg_all_masteronexit").Success)
             {
                 string sNewScript = CreateLegendsScript(TargetScript, "leg_all_masteronexit", "cox");
-                testparam = GetGameScript(sNewScript);
-                myinfo.SetValue(area, testparam.Resource, null);
+                wrapperScript = GetGameScript(sNewScript);
+                myinfo.SetValue(area, wrapperScript.Resource, null);
             }
             INWN2Viewer viewer = NWN2ToolsetMainForm.App.GetViewerForResource(area);
             if (viewer != null)
