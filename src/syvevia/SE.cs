@@ -26,10 +26,10 @@ namespace syvevia
         // Returns the number of the special event flagged as "Death", or an empty string if there is none.
         public static string GetDeathFlagID(NWN2CreatureBlueprint oCreature)
         {
-            int iEventCount;
+            int iEvent;
             int iEvents;
             string sValue = "";
-            string sVarName;
+            string sEventNumber;
             // Events are numbered from 1 up to the "LEG_QUEST_SE_Events" count; each event's kind
             // is stored in "LEG_QUEST_SE_MyEvent_<n>".
             string sMyEventCount = BlueprintVars.GetBluePrintVariable(oCreature, "LEG_QUEST_SE_Events", "Integer", "NPC");
@@ -37,15 +37,15 @@ namespace syvevia
             {
                 // A count that is not numeric throws here; a count of zero or less finds nothing.
                 iEvents = Convert.ToInt32(sMyEventCount);
-                for (iEventCount = 1; iEventCount <= iEvents; iEventCount++)
+                for (iEvent = 1; iEvent <= iEvents; iEvent++)
                 {
-                    sVarName = iEventCount.ToString();
-                    string sEvent = BlueprintVars.GetBluePrintVariable(oCreature, "LEG_QUEST_SE_MyEvent_" + sVarName, "String", "NPC");
+                    sEventNumber = iEvent.ToString();
+                    string sEvent = BlueprintVars.GetBluePrintVariable(oCreature, "LEG_QUEST_SE_MyEvent_" + sEventNumber, "String", "NPC");
                     // The first event flagged "Death" wins; for example, with a count of 3 and
                     // event 2 flagged "Death", this returns "2".
                     if (sEvent == "Death")
                     {
-                        return sVarName;
+                        return sEventNumber;
                     }
                 }
             }
