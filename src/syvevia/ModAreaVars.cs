@@ -78,7 +78,7 @@ namespace syvevia
         /// Module variables support only Integer and String. An empty value with Integer throws
         /// during conversion.
         /// </summary>
-        public static void AddModuleVariable(NWN2ModuleInformation myBluePrint, string sVar, string sType, string sValue)
+        public static void AddModuleVariable(NWN2ModuleInformation myModuleInfo, string sVar, string sType, string sValue)
         {
             NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
             myScriptVar.Name = sVar;
@@ -91,38 +91,38 @@ namespace syvevia
                     myScriptVar.ValueString = sValue;
                     break;
             }
-            myBluePrint.Variables.Add(myScriptVar);
+            myModuleInfo.Variables.Add(myScriptVar);
         }
         /// <summary>
         /// Only the name is used; sType and sValue have no effect.
         /// </summary>
-        public static void RemoveModuleVariable(NWN2ModuleInformation myBluePrint, string sVar, string sType, string sValue)
+        public static void RemoveModuleVariable(NWN2ModuleInformation myModuleInfo, string sVar, string sType, string sValue)
         {
             NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            myScriptVar = myModuleInfo.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
-                myBluePrint.Variables.Remove(myScriptVar);
+                myModuleInfo.Variables.Remove(myScriptVar);
             }
         }
-        public static void UpdateModuleVariable(NWN2ModuleInformation myBluePrint, string sVar, string sType, string sValue)
+        public static void UpdateModuleVariable(NWN2ModuleInformation myModuleInfo, string sVar, string sType, string sValue)
         {
             NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            myScriptVar = myModuleInfo.Variables.GetVariable(sVar);
             if (sValue != "" && sValue != null)
             {
-                ModAreaVars.AddModuleVariable(myBluePrint, sVar, sType, sValue);
+                ModAreaVars.AddModuleVariable(myModuleInfo, sVar, sType, sValue);
             }
             if (myScriptVar != null)
             {
-                myBluePrint.Variables.Remove(myScriptVar);
+                myModuleInfo.Variables.Remove(myScriptVar);
             }
         }
-        public static string GetModuleVariable(NWN2ModuleInformation myBluePrint, string sVar, string sType)
+        public static string GetModuleVariable(NWN2ModuleInformation myModuleInfo, string sVar, string sType)
         {
             string mReturnValue = "";
             NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            myScriptVar = myModuleInfo.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 switch (sType)
