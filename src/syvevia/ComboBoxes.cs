@@ -158,7 +158,7 @@ namespace syvevia
         {
             TwoDAFile twoDA = TwoDAManager.Instance.Get(s2DAFile);
             string sName = "";
-            string sLine, sSpell;
+            string sLine;
             int iCount = twoDA.RowCount;
             List<string> myList = new List<string>();
             for (int i = 0; i < iCount; i++)
