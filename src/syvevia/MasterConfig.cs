@@ -24,7 +24,7 @@ namespace syvevia
         private string _dbserver;
         private string _database;
         private string _dbport;
-        private string dbuser;
+        private string _dbuser;
         private string _dbpass;
         private string _pctableprefix;
         private string _infoactive;
@@ -207,11 +207,11 @@ namespace syvevia
         {
             get
             {
-                return this.dbuser;
+                return this._dbuser;
             }
             private set
             {
-                this.dbuser = value;
+                this._dbuser = value;
             }
         }
 
