@@ -176,10 +176,10 @@ namespace ZaldeVio
 						{
 							// LEG_CRAFT_Skill stores the numeric SkillID, not the name. The ID is
 							// mapped back to a name here so the combobox can show it.
-							string vCMD = BlueprintVars.GetBluePrintVariable(myCreatureBP, "LEG_CRAFT_Skill", "Integer", "NPC");
+							string vSkillID = BlueprintVars.GetBluePrintVariable(myCreatureBP, "LEG_CRAFT_Skill", "Integer", "NPC");
 							string vQuery = "SELECT `SkillName` FROM `"+myConfig.CraftDBPrefix+"_skills` WHERE `SkillID` = @SkillID;";
 							MySqlCommand vCommand = new MySqlCommand(vQuery, vConnect);
-							vCommand.Parameters.AddWithValue("@SkillID", vCMD);
+							vCommand.Parameters.AddWithValue("@SkillID", vSkillID);
 							vConnect.Open();
 							MySqlDataReader dr = vCommand.ExecuteReader();
 					        while (dr.Read())
@@ -450,7 +450,7 @@ namespace ZaldeVio
 			}
 
 			// Get Tradeskill ID
-			string vCMD = "";
+			string vSkillID = "";
 			// The ID is looked up by the selected name before any item is created. On a database
 			// error the form stays open and nothing is created or written to the creature.
 			MySqlConnection vConnect = new MySqlConnection(mysConnect.ConString);
@@ -465,7 +465,7 @@ namespace ZaldeVio
 				object vData = dr.GetValue(0);
 				if ((vData != null) && (vData != System.DBNull.Value))
 				{
-					vCMD = vData.ToString();
+					vSkillID = vData.ToString();
 				}
 				dr.Close();
 				vConnect.Close();
@@ -522,7 +522,7 @@ namespace ZaldeVio
 			#region Update/Create Creature
 			// Variables are written straight onto the blueprint the form was opened on. The names
 			// must match those read in Creature_Load.
-			BlueprintVars.UpdateBluePrintVariable(myBluePrint, "LEG_CRAFT_Skill", "Integer", vCMD, "NPC");
+			BlueprintVars.UpdateBluePrintVariable(myBluePrint, "LEG_CRAFT_Skill", "Integer", vSkillID, "NPC");
 			BlueprintVars.UpdateBluePrintVariable(myBluePrint, "LEG_CRAFT_Skill_Method", "String", ResourceAnimation, "NPC");
 			BlueprintVars.UpdateBluePrintVariable(myBluePrint, "LEG_CRAFT_Skill_Tool", "String", ResourceToolResRef, "NPC");
 			BlueprintVars.UpdateBluePrintVariable(myBluePrint, "LEG_CRAFT_MinSkill", "Integer", ResourceMinSkill, "NPC");
