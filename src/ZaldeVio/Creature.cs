@@ -328,7 +328,6 @@ namespace ZaldeVio
 			}
 
 			// Fields
-			string ResourceName = textboxResourceName.Text;
 			string ResourceAnimation = comboboxAnimation.Text;
 			
 			string ResourceTool;
@@ -428,8 +427,6 @@ namespace ZaldeVio
 			string ResourceBonusMin = textboxBonusMinQty.Text;
 			string ResourceBonusMax = textboxBonusMaxQty.Text;
 			string ResourceBonusChance = textboxBonusChance.Text;
-			
-			string ResourceName_CleanString = Utility.GetCleanTagString(Utility.GetCleanString(ResourceName));
 
 			// Validate ResRefs
 			if ((comboboxTool.SelectedIndex == -1) && (ResourceTool != "") && (Craft.CheckItemExistsWithMsg(ResourceToolResRef) == true))
