@@ -598,16 +598,16 @@ namespace ZaldeVio
 			}
 
 			// Update OnUsed
-			NWN2PlaceableBlueprint MyBlueprint = new NWN2PlaceableBlueprint();
+			NWN2PlaceableBlueprint myCorpseBlueprint = new NWN2PlaceableBlueprint();
 			// This is the global leg_craft_sskinnablecorpse placeable, so its OnUsed changes for
 			// every skinnable creature, not only this one. If the blueprint is not found the step
 			// is skipped without a message.
 			INWN2Blueprint bp = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Placeable, new OEIResRef("leg_craft_sskinnablecorpse"));
 			if (bp != null)
 			{
-				MyBlueprint = (NWN2PlaceableBlueprint)bp;
+				myCorpseBlueprint = (NWN2PlaceableBlueprint)bp;
 				IResourceEntry OnUsedResRef = Scripts.GetScriptResource(ResourceInfo);
-				MyBlueprint.OnUsed = OnUsedResRef;
+				myCorpseBlueprint.OnUsed = OnUsedResRef;
 			}
 
 			// The form closes only after a full save. Every validation failure above returns with
