@@ -598,7 +598,7 @@ namespace ZaldeVio
 			}
 
 			// Update OnUsed
-			NWN2PlaceableBlueprint myCorpseBlueprint = new NWN2PlaceableBlueprint();
+			NWN2PlaceableBlueprint myCorpseBlueprint;
 			// This is the global leg_craft_sskinnablecorpse placeable, so its OnUsed changes for
 			// every skinnable creature, not only this one. If the blueprint is not found the step
 			// is skipped without a message.
