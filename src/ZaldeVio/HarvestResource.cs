@@ -32,7 +32,7 @@ namespace ZaldeVio
         /// True for pages 1 and 4. It decides whether Finish takes the tag from the name box or
         /// from the selected grid row.
         /// </summary>
-        bool iNewResource;
+        bool bNewResource;
         /// <summary>
         /// Replaced in Load only on page 4, by the selected creature blueprint, which Finish then
         /// updates in place.
@@ -169,7 +169,7 @@ namespace ZaldeVio
                 radioButtonCreature.Enabled = false;
                 radioButtonPlaceable.Enabled = false;
 
-                bool iFound = false;
+                bool bFound = false;
                 foreach (var oLoopItem in NWN2Toolset.NWN2ToolsetMainForm.App.BlueprintView.Selection)
                 {
                     NWN2Toolset.NWN2.Data.Blueprints.NWN2CreatureBlueprint oBlueprint1 = new NWN2Toolset.NWN2.Data.Blueprints.NWN2CreatureBlueprint();
@@ -187,7 +187,7 @@ namespace ZaldeVio
 
                             myObjectCreature = oBlueprint1;
                             textboxResourceName.Text = syvevia.Utility.StripQuotes(oBlueprint1.LocalizedName.ToString());
-                            iFound = true;
+                            bFound = true;
                             // The first creature in the selection is used; any others are ignored.
                             break;
                         }
@@ -196,7 +196,7 @@ namespace ZaldeVio
 
                 // Without a creature in the selection there is nothing to edit, so the form is
                 // closed.
-                if (!iFound)
+                if (!bFound)
                 {
                     MessageBox.Show("Select an Existing Creature from the Blueprints List", "No Creature", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     Hide();
@@ -254,11 +254,11 @@ namespace ZaldeVio
             //	flag new resource, or set up the edit table
             if (myPageFlag == 1 || myPageFlag == 4)
             {
-                iNewResource = true;
+                bNewResource = true;
             }
             else
             {
-                iNewResource = false;
+                bNewResource = false;
                 // Columns are addressed by their designer names, which must stay in step with the
                 // column definitions.
                 datagridEditHarvestResources.Columns["TableEditResourceResRef"].Width = 200;
@@ -472,7 +472,7 @@ namespace ZaldeVio
 
             //	assign variables
             //
-            if (iNewResource)
+            if (bNewResource)
             {
                 strTag = textboxResourceName.Text;
             }
@@ -704,7 +704,7 @@ namespace ZaldeVio
             // Three paths. A new resource from the add page gets a freshly created blueprint. An
             // edited one is looked up by its tag. Page 4 writes straight into the creature picked
             // in the blueprint view.
-            if (iNewResource && myPageFlag != 4)
+            if (bNewResource && myPageFlag != 4)
             {
                 switch (strType)
                 {
