@@ -172,21 +172,21 @@ namespace ZaldeVio
                 bool bFound = false;
                 foreach (var oLoopItem in NWN2Toolset.NWN2ToolsetMainForm.App.BlueprintView.Selection)
                 {
-                    NWN2Toolset.NWN2.Data.Blueprints.NWN2CreatureBlueprint oBlueprint1 = new NWN2Toolset.NWN2.Data.Blueprints.NWN2CreatureBlueprint();
+                    NWN2Toolset.NWN2.Data.Blueprints.NWN2CreatureBlueprint oSelectedCreature = new NWN2Toolset.NWN2.Data.Blueprints.NWN2CreatureBlueprint();
 
                     // Exact type comparison, so only items whose runtime type is
                     // NWN2CreatureBlueprint match. The new instance exists only to supply that
                     // type.
-                    if (oLoopItem.GetType() == oBlueprint1.GetType())
+                    if (oLoopItem.GetType() == oSelectedCreature.GetType())
                     {
-                        oBlueprint1 = (NWN2Toolset.NWN2.Data.Blueprints.NWN2CreatureBlueprint)oLoopItem;
-                        if (oBlueprint1 != null)
+                        oSelectedCreature = (NWN2Toolset.NWN2.Data.Blueprints.NWN2CreatureBlueprint)oLoopItem;
+                        if (oSelectedCreature != null)
                         {
                             panelHarvestResource.Show();
                             panelEditHarvestResource.Hide();
 
-                            myObjectCreature = oBlueprint1;
-                            textboxResourceName.Text = syvevia.Utility.StripQuotes(oBlueprint1.LocalizedName.ToString());
+                            myObjectCreature = oSelectedCreature;
+                            textboxResourceName.Text = syvevia.Utility.StripQuotes(oSelectedCreature.LocalizedName.ToString());
                             bFound = true;
                             // The first creature in the selection is used; any others are ignored.
                             break;
