@@ -711,10 +711,10 @@ namespace ZaldeVio
                     case "NPC":
                         // AIActive must be exactly "TRUE" to enable it; any other text counts as
                         // false.
-                        iObject = syvevia.Craft.CreateResourceCreature(strResource, strTag, 1108, myMasterConfig.AIActive == "TRUE" ? true : false, comboboxTradeSkills.Text);
+                        iObject = syvevia.Craft.CreateResourceCreature(strResource, strTag, 1108, myMasterConfig.AIActive == "TRUE", comboboxTradeSkills.Text);
                         break;
                     case "Placeable":
-                        iObject = syvevia.Craft.CreateResourcePlaceable(strResource, strTag, 1108, myMasterConfig.InfoActive == "TRUE" ? true : false, comboboxTradeSkills.Text);
+                        iObject = syvevia.Craft.CreateResourcePlaceable(strResource, strTag, 1108, myMasterConfig.InfoActive == "TRUE", comboboxTradeSkills.Text);
                         break;
                 }
             }
