@@ -176,10 +176,10 @@ namespace ZaldeVio
 						{
 							// LEG_CRAFT_Skill stores the numeric SkillID, not the name. The ID is
 							// mapped back to a name here so the combobox can show it.
-							string vCMD = BlueprintVars.GetBluePrintVariable(myCreatureBP, "LEG_CRAFT_Skill", "Integer", "NPC");
+							string vSkillID = BlueprintVars.GetBluePrintVariable(myCreatureBP, "LEG_CRAFT_Skill", "Integer", "NPC");
 							string vQuery = "SELECT `SkillName` FROM `"+myConfig.CraftDBPrefix+"_skills` WHERE `SkillID` = @SkillID;";
 							MySqlCommand vCommand = new MySqlCommand(vQuery, vConnect);
-							vCommand.Parameters.AddWithValue("@SkillID", vCMD);
+							vCommand.Parameters.AddWithValue("@SkillID", vSkillID);
 							vConnect.Open();
 							MySqlDataReader dr = vCommand.ExecuteReader();
 					        while (dr.Read())
@@ -328,7 +328,6 @@ namespace ZaldeVio
 			}
 
 			// Fields
-			string ResourceName = textboxResourceName.Text;
 			string ResourceAnimation = comboboxAnimation.Text;
 			
 			string ResourceTool;
@@ -428,8 +427,6 @@ namespace ZaldeVio
 			string ResourceBonusMin = textboxBonusMinQty.Text;
 			string ResourceBonusMax = textboxBonusMaxQty.Text;
 			string ResourceBonusChance = textboxBonusChance.Text;
-			
-			string ResourceName_CleanString = Utility.GetCleanTagString(Utility.GetCleanString(ResourceName));
 
 			// Validate ResRefs
 			if ((comboboxTool.SelectedIndex == -1) && (ResourceTool != "") && (Craft.CheckItemExistsWithMsg(ResourceToolResRef) == true))
@@ -450,7 +447,7 @@ namespace ZaldeVio
 			}
 
 			// Get Tradeskill ID
-			string vCMD = "";
+			string vSkillID = "";
 			// The ID is looked up by the selected name before any item is created. On a database
 			// error the form stays open and nothing is created or written to the creature.
 			MySqlConnection vConnect = new MySqlConnection(mysConnect.ConString);
@@ -465,7 +462,7 @@ namespace ZaldeVio
 				object vData = dr.GetValue(0);
 				if ((vData != null) && (vData != System.DBNull.Value))
 				{
-					vCMD = vData.ToString();
+					vSkillID = vData.ToString();
 				}
 				dr.Close();
 				vConnect.Close();
@@ -522,7 +519,7 @@ namespace ZaldeVio
 			#region Update/Create Creature
 			// Variables are written straight onto the blueprint the form was opened on. The names
 			// must match those read in Creature_Load.
-			BlueprintVars.UpdateBluePrintVariable(myBluePrint, "LEG_CRAFT_Skill", "Integer", vCMD, "NPC");
+			BlueprintVars.UpdateBluePrintVariable(myBluePrint, "LEG_CRAFT_Skill", "Integer", vSkillID, "NPC");
 			BlueprintVars.UpdateBluePrintVariable(myBluePrint, "LEG_CRAFT_Skill_Method", "String", ResourceAnimation, "NPC");
 			BlueprintVars.UpdateBluePrintVariable(myBluePrint, "LEG_CRAFT_Skill_Tool", "String", ResourceToolResRef, "NPC");
 			BlueprintVars.UpdateBluePrintVariable(myBluePrint, "LEG_CRAFT_MinSkill", "Integer", ResourceMinSkill, "NPC");
@@ -601,16 +598,16 @@ namespace ZaldeVio
 			}
 
 			// Update OnUsed
-			NWN2PlaceableBlueprint MyBlueprint = new NWN2PlaceableBlueprint();
+			NWN2PlaceableBlueprint myCorpseBlueprint;
 			// This is the global leg_craft_sskinnablecorpse placeable, so its OnUsed changes for
 			// every skinnable creature, not only this one. If the blueprint is not found the step
 			// is skipped without a message.
 			INWN2Blueprint bp = NWN2GlobalBlueprintManager.FindBlueprint(NWN2ObjectType.Placeable, new OEIResRef("leg_craft_sskinnablecorpse"));
 			if (bp != null)
 			{
-				MyBlueprint = (NWN2PlaceableBlueprint)bp;
+				myCorpseBlueprint = (NWN2PlaceableBlueprint)bp;
 				IResourceEntry OnUsedResRef = Scripts.GetScriptResource(ResourceInfo);
-				MyBlueprint.OnUsed = OnUsedResRef;
+				myCorpseBlueprint.OnUsed = OnUsedResRef;
 			}
 
 			// The form closes only after a full save. Every validation failure above returns with
