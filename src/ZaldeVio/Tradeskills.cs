@@ -191,25 +191,25 @@ namespace ZaldeVio
             if (myPanelPage == 1)
             {
                 //Determine the next free tradeskill ID to assign to this tradeskill.
-                MySqlConnection connection100 = new MySqlConnection(mysConnect.ConString);
+                MySqlConnection connection = new MySqlConnection(mysConnect.ConString);
                 try
                 {
                     // SkillID is compared as a number, not as text. As strings "99" sorts above
                     // "100", so the cast makes MAX of 99 and 100 return 100 and the next ID 101.
                     // DECIMAL(5) covers IDs up to 99999.
-                    string query100 = "SELECT MAX(CAST(`SkillID` AS DECIMAL(5))) FROM `" + myConfig.CraftDBPrefix + "_skills`";
-                    MySqlCommand cmd100 = new MySqlCommand(query100, connection100);
-                    connection100.Open();
+                    string query = "SELECT MAX(CAST(`SkillID` AS DECIMAL(5))) FROM `" + myConfig.CraftDBPrefix + "_skills`";
+                    MySqlCommand cmd = new MySqlCommand(query, connection);
+                    connection.Open();
 
-                    MySqlDataReader Reader100 = cmd100.ExecuteReader();
+                    MySqlDataReader Reader = cmd.ExecuteReader();
 
-                    while (Reader100.Read())
+                    while (Reader.Read())
                     {
-                        object obj = Reader100.GetValue(0);
+                        object oMaxID = Reader.GetValue(0);
 
-                        if (obj != null && obj != DBNull.Value)
+                        if (oMaxID != null && oMaxID != DBNull.Value)
                         {
-                            int iTradeskillID = int.Parse(obj.ToString()) + 1;
+                            int iTradeskillID = int.Parse(oMaxID.ToString()) + 1;
                             sTradeskillID = iTradeskillID.ToString();
                         }
                         else
@@ -219,8 +219,8 @@ namespace ZaldeVio
                             sTradeskillID = "100";
                         }
                     }
-                    Reader100.Close();
-                    connection100.Close();
+                    Reader.Close();
+                    connection.Close();
 
                     labelTradeSkillID.Text = sTradeskillID;
                     // The row is inserted at once with only its ID, which reserves the number.
@@ -235,7 +235,7 @@ namespace ZaldeVio
                 }
                 finally
                 {
-                    connection100.Close();
+                    connection.Close();
                 }
                 // This runs after the new ID is set, so the bonus queries find no rows and every
                 // entry starts in Available.
