@@ -675,7 +675,7 @@ namespace ZaldeVio
             this.buttonDelete.TabIndex = 69;
             this.buttonDelete.Text = "Delete";
             this.buttonDelete.UseVisualStyleBackColor = true;
-            this.buttonDelete.Click += new System.EventHandler(this.buttonEdit_Click);
+            this.buttonDelete.Click += new System.EventHandler(this.buttonDelete_Click);
             // 
             // buttonEdit
             // 
@@ -685,7 +685,7 @@ namespace ZaldeVio
             this.buttonEdit.TabIndex = 70;
             this.buttonEdit.Text = "Edit";
             this.buttonEdit.UseVisualStyleBackColor = true;
-            this.buttonEdit.Click += new System.EventHandler(this.buttonEdit_Click_1);
+            this.buttonEdit.Click += new System.EventHandler(this.buttonEdit_Click);
             // 
             // Tradeskills
             // 

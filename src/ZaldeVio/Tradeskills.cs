@@ -701,14 +701,12 @@ namespace ZaldeVio
             Close();
         }
 
-        private void buttonEdit_Click(object sender, EventArgs e)
+        private void buttonDelete_Click(object sender, EventArgs e)
         {
-            // This handler is wired to the Delete button. buttonEdit_Click_1 below is the Edit
-            // button's handler.
             datagridDeleteTradeskills_CellContentDoubleClick(null, null);
         }
 
-        private void buttonEdit_Click_1(object sender, EventArgs e)
+        private void buttonEdit_Click(object sender, EventArgs e)
         {
             datagridEditTradeskills_CellContentDoubleClick(null, null);
         }
