@@ -329,9 +329,9 @@ namespace ZaldeVio
             {
                 // Text is used instead of SelectedItem, and the Simple style lets the user type,
                 // so the entry added is whatever the box shows.
-                string sclassbonus = (comboboxTradeSkillAvailClasses.Text);
+                string sClass = comboboxTradeSkillAvailClasses.Text;
                 comboboxTradeSkillAvailClasses.Items.Remove(comboboxTradeSkillAvailClasses.SelectedItem);
-                comboboxTradeSkillPreferClasses.Items.Add(sclassbonus + " (" + sBonus + ")");
+                comboboxTradeSkillPreferClasses.Items.Add(sClass + " (" + sBonus + ")");
             }
         }
         private void buttonAddMultiClass_Click(object sender, EventArgs e)
@@ -391,9 +391,9 @@ namespace ZaldeVio
 
             if (PluginForm.InputBox("Choose Bonus", "Enter the Value To Offer as a Bonus for the Selected Races:", ref sBonus) == DialogResult.OK)
             {
-                string sBonustype = (comboboxTradeSkillAvailRaces.Text);
+                string sRace = comboboxTradeSkillAvailRaces.Text;
                 comboboxTradeSkillAvailRaces.Items.Remove(comboboxTradeSkillAvailRaces.SelectedItem);
-                comboboxTradeSkillPreferRaces.Items.Add(sBonustype + " (" + sBonus + ")");
+                comboboxTradeSkillPreferRaces.Items.Add(sRace + " (" + sBonus + ")");
             }
         }
         private void buttonAddOneFeat_Click(object sender, EventArgs e)
@@ -444,18 +444,18 @@ namespace ZaldeVio
         private void buttonRemoveOneClass_Click(object sender, EventArgs e)
         {
             //comboboxTradeSkillAvailClasses -- comboboxTradeSkillPreferClasses
-            string sclassbonus = (comboboxTradeSkillPreferClasses.Text);
-            sclassbonus = Regex.Replace(sclassbonus, @" \(.*", "");
+            string sClass = comboboxTradeSkillPreferClasses.Text;
+            sClass = Regex.Replace(sClass, @" \(.*", "");
             comboboxTradeSkillPreferClasses.Items.Remove(comboboxTradeSkillPreferClasses.SelectedItem);
-            comboboxTradeSkillAvailClasses.Items.Add(sclassbonus);
+            comboboxTradeSkillAvailClasses.Items.Add(sClass);
         }
         private void buttonRemoveOneRace_Click(object sender, EventArgs e)
         {
             //comboboxTradeSkillAvailRaces -- comboboxTradeSkillPreferRaces
-            string sBonustype = (comboboxTradeSkillPreferRaces.Text);
-            string sBonus = Regex.Replace(sBonustype, @" \(.*", "");
+            string sRaceEntry = comboboxTradeSkillPreferRaces.Text;
+            string sRace = Regex.Replace(sRaceEntry, @" \(.*", "");
             comboboxTradeSkillPreferRaces.Items.Remove(comboboxTradeSkillPreferRaces.SelectedItem);
-            comboboxTradeSkillAvailRaces.Items.Add(sBonus);
+            comboboxTradeSkillAvailRaces.Items.Add(sRace);
         }
         private void buttonRecipeFinish_Click(object sender, EventArgs e)
         {
