@@ -21,7 +21,7 @@ namespace ZaldeVio
         /// This is true only for page flag 1. It decides whether Finish creates a new placeable or
         /// updates the one picked from the grid.
         /// </summary>
-        bool iNewResource;
+        bool bNewStation;
 
         /// <summary>
         /// myPageFlag: is used to decide whether the one of the panels displayed is a new creation panel
@@ -45,7 +45,7 @@ namespace ZaldeVio
         }
         /// <summary>
         /// iPageFlag 1 shows the creation panel and 2 shows the edit list; Load also uses it to set
-        /// iNewResource.
+        /// bNewStation.
         /// </summary>
         public TradeStation(int iPageFlag)
         {
@@ -116,11 +116,11 @@ namespace ZaldeVio
 
             if (myPageFlag == 1)
             {
-                iNewResource = true;
+                bNewStation = true;
             }
             else
             {
-                iNewResource = false;
+                bNewStation = false;
                 // These columns are set up only in edit mode, before the grid is filled.
                 datagridEditTradeStations.Columns["TableEditStationResRef"].Width = 200;
                 datagridEditTradeStations.Columns["TableEditStationResRef"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -160,7 +160,7 @@ namespace ZaldeVio
                 return;
             }
             string myRef = "";
-            if (iNewResource)
+            if (bNewStation)
             {
                 myRef = textboxStationName.Text;
             }
@@ -255,7 +255,7 @@ namespace ZaldeVio
             }
 
             NWN2PlaceableBlueprint newPlaceable = new NWN2PlaceableBlueprint();
-            if(iNewResource)
+            if(bNewStation)
             {
                 newPlaceable = Craft.CreateStationPlaceable(myRef, sStationResRef, 1405, comboboxTradeSkills.Text);
 
@@ -315,7 +315,7 @@ namespace ZaldeVio
         }
 
         /// <summary>
-        /// Double-clicking loads the chosen station into the creation panel. iNewResource stays
+        /// Double-clicking loads the chosen station into the creation panel. bNewStation stays
         /// false, so Finish updates this placeable instead of creating one.
         /// </summary>
         private void datagridEditTradeStations_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
