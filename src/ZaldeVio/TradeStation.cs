@@ -173,19 +173,19 @@ namespace ZaldeVio
             // The name is cleaned and then made tag-safe before being used as the station resref.
             string sStationResRef = Utility.GetCleanTagString(Utility.GetCleanString(myRef));
 
-            string sToolResource;
-            string sTool;
+            string sToolName;
+            string sToolResRef;
             // A selected combo entry means an existing tool whose resref is in the label.
             // Otherwise the typed name and resref describe a new tool.
             if (comboboxTool.SelectedIndex != -1)
             {
-                sToolResource = comboboxTool.Text;
-                sTool = Utility.GetCleanTagString(labelToolResRef.Text);
+                sToolName = comboboxTool.Text;
+                sToolResRef = Utility.GetCleanTagString(labelToolResRef.Text);
             }
             else
             {
-                sToolResource = textboxTool.Text;
-                sTool = Utility.GetCleanTagString(textboxToolResRef.Text);
+                sToolName = textboxTool.Text;
+                sToolResRef = Utility.GetCleanTagString(textboxToolResRef.Text);
             }
 
             // The lookup comes before the tool is made. If it fails or finds nothing, the error is
@@ -227,22 +227,22 @@ namespace ZaldeVio
 
             // A new tool must not reuse an existing item resref; the helper shows its own message.
             // Nothing has been written yet, so returning here leaves no partial station.
-            if ((comboboxTool.SelectedIndex == -1) && (sToolResource != "")
-                    && (Craft.CheckItemExistsWithMsg(sTool) == true))
+            if ((comboboxTool.SelectedIndex == -1) && (sToolName != "")
+                    && (Craft.CheckItemExistsWithMsg(sToolResRef) == true))
             {
                 return;
             }
             else
             {
                 // This else branch is reached for a selected existing tool and also when no tool
-                // is given at all, with sTool taken from the resref box.
-                if ((comboboxTool.SelectedIndex == -1) && (sToolResource != ""))
+                // is given at all, with sToolResRef taken from the resref box.
+                if ((comboboxTool.SelectedIndex == -1) && (sToolName != ""))
                 {
-                    CreateBlueprint.CreateItem(sToolResource, sTool, 28, "Too", comboboxTradeSkills.Text, "Craft");
+                    CreateBlueprint.CreateItem(sToolName, sToolResRef, 28, "Too", comboboxTradeSkills.Text, "Craft");
                 }
                 else
                 {
-                    Craft.UpdateItemClassification(sTool, comboboxTradeSkills.Text, "Tools", true);
+                    Craft.UpdateItemClassification(sToolResRef, comboboxTradeSkills.Text, "Tools", true);
                 }
             }
 
@@ -263,10 +263,10 @@ namespace ZaldeVio
                 BlueprintVars.AddBluePrintVariable(newPlaceable, "LEG_CRAFT_Skill", "Integer", sSkillIndex, "Placeable");
                 // Both variables hold the same tool resref; neither is added when no tool name was
                 // given.
-                if(sToolResource != "")
+                if(sToolName != "")
                 {
-                    BlueprintVars.AddBluePrintVariable(newPlaceable, "LEG_CRAFT_Skill_Tool", "String", sTool, "Placeable");
-                    BlueprintVars.AddBluePrintVariable(newPlaceable, "LEG_INFO_ProgBarItem", "String", sTool, "Placeable");
+                    BlueprintVars.AddBluePrintVariable(newPlaceable, "LEG_CRAFT_Skill_Tool", "String", sToolResRef, "Placeable");
+                    BlueprintVars.AddBluePrintVariable(newPlaceable, "LEG_INFO_ProgBarItem", "String", sToolResRef, "Placeable");
                 }
                 if (sSound != "")
                 {
@@ -290,8 +290,8 @@ namespace ZaldeVio
                     // are left unchanged.
                     BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_CRAFT_Sounds", "String", sSound, "Placeable");
                     BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_CRAFT_Skill", "Integer", sSkillIndex, "Placeable");
-                    BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_CRAFT_Skill_Tool", "String", sTool, "Placeable");
-                    BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_INFO_ProgBarItem", "String", sTool, "Placeable");
+                    BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_CRAFT_Skill_Tool", "String", sToolResRef, "Placeable");
+                    BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_INFO_ProgBarItem", "String", sToolResRef, "Placeable");
                     BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_INFO_CanCancel", "Integer", "1", "Placeable");
 
                     // This is an exact match on "TRUE". The classification is a pipe-separated
@@ -354,13 +354,13 @@ namespace ZaldeVio
                 try
                 {
                     // The stored skill ID is turned back into its name for the combo.
-                    string secondaryTableIndex = BlueprintVars.GetBluePrintVariable(tradePlaceable, "LEG_CRAFT_Skill", "Integer", "Placeable");
+                    string sSkillID = BlueprintVars.GetBluePrintVariable(tradePlaceable, "LEG_CRAFT_Skill", "Integer", "Placeable");
 
                     string sSQL = "SELECT `SkillName` FROM `" + myConfig.CraftDBPrefix + "_skills`"
                                                             + " WHERE `SkillID` = @SkillID;";
 
                     MySqlCommand cmd = new MySqlCommand(sSQL, conn);
-                    cmd.Parameters.AddWithValue("@SkillID", secondaryTableIndex);
+                    cmd.Parameters.AddWithValue("@SkillID", sSkillID);
                     conn.Open();
                     MySqlDataReader myReader = cmd.ExecuteReader();
 
