@@ -189,16 +189,16 @@ namespace ZaldeVio
             string sNextID = "1";
             try
             {
-                string query100 = "SELECT MAX(CAST(`RecipeID` AS DECIMAL(5))) FROM `" + myConfig.CraftDBPrefix + "_recipes`";
-                MySqlConnection connection100 = new MySqlConnection(mysConnect.ConString);
-                MySqlCommand cmd100 = new MySqlCommand(query100, connection100);
-                connection100.Open();
-                object obj = cmd100.ExecuteScalar();
-                connection100.Close();
+                string query = "SELECT MAX(CAST(`RecipeID` AS DECIMAL(5))) FROM `" + myConfig.CraftDBPrefix + "_recipes`";
+                MySqlConnection connection = new MySqlConnection(mysConnect.ConString);
+                MySqlCommand cmd = new MySqlCommand(query, connection);
+                connection.Open();
+                object oMaxID = cmd.ExecuteScalar();
+                connection.Close();
 
-                if (obj != null && obj != DBNull.Value)
+                if (oMaxID != null && oMaxID != DBNull.Value)
                 {
-                    sNextID = (Convert.ToInt32(obj) + 1).ToString();
+                    sNextID = (Convert.ToInt32(oMaxID) + 1).ToString();
                 }
             }
             catch (MySqlException ex)
