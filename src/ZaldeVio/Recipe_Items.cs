@@ -41,13 +41,13 @@ namespace ZaldeVio
             InitializeComponent();
         }
 
-        public Recipe_Items(bool iNew)
+        public Recipe_Items(bool bNew)
         {
             InitializeComponent();
             // When true, Finish creates a new blueprint. When false, it edits the recipe item
             // selected in the blueprint view. The parameterless constructor leaves this false,
             // which means edit mode.
-            bNewItem = iNew;
+            bNewItem = bNew;
         }
         #endregion
 
@@ -114,9 +114,9 @@ namespace ZaldeVio
                             // An empty result means the blueprint has no recipe variable. It is
                             // not a recipe item, so the search moves on to the next selected
                             // object.
-                            string myStuff = BlueprintVars.GetBluePrintVariable(bp, "LEG_CRAFT_Recipe", "Integer", "Item");
+                            string sRecipeID = BlueprintVars.GetBluePrintVariable(bp, "LEG_CRAFT_Recipe", "Integer", "Item");
 
-                            if (myStuff != "")
+                            if (sRecipeID != "")
                             {
                                 textBoxItemName.Text = Utility.StripQuotes((bp.LocalizedName).ToString());
 
@@ -127,7 +127,7 @@ namespace ZaldeVio
                                 try
                                 {
                                     MySqlCommand cmd = new MySqlCommand(MyQuery, MyConn);
-                                    cmd.Parameters.AddWithValue("@RecipeID", myStuff);
+                                    cmd.Parameters.AddWithValue("@RecipeID", sRecipeID);
 
                                     MyConn.Open();
                                     MySqlDataReader MyReader = cmd.ExecuteReader();
