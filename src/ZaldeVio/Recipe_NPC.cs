@@ -129,9 +129,9 @@ namespace ZaldeVio
                                     myReaderSkill.Close();
                                     myConnectionSkill.Close();
                                 }
-                                catch (MySqlException exc)
+                                catch (MySqlException ex)
                                 {
-                                    MessageBox.Show("Error " + exc.Number + " has occurred: " + exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 finally
                                 {
@@ -159,9 +159,9 @@ namespace ZaldeVio
                                     myReaderRecipe.Close();
                                     myConnectionRecipe.Close();
                                 }
-                                catch (MySqlException exce)
+                                catch (MySqlException ex)
                                 {
-                                    MessageBox.Show("Error " + exce.Number + " has occurred: " + exce.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 finally
                                 {
@@ -265,9 +265,9 @@ namespace ZaldeVio
                 myReaderRecipe.Close();
                 myConnectionRecipe.Close();
             }
-            catch (MySqlException exc)
+            catch (MySqlException ex)
             {
-                MessageBox.Show("Error " + exc.Number + " has occurred: " + exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
