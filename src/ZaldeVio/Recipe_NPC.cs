@@ -174,12 +174,12 @@ namespace ZaldeVio
                                 // Recipe3. A count that isn't numeric throws FormatException here.
                                 for (int iRecipeCountAll = 1; iRecipeCountAll <= Convert.ToInt32(sRecipeCount); iRecipeCountAll++)
                                 {
-                                    String s = BlueprintVars.GetBluePrintVariable(mySelectedCreature, "LEG_CRAFT_Recipe" + Convert.ToString(iRecipeCountAll), "Integer", "NPC");
+                                    String sRecipeID = BlueprintVars.GetBluePrintVariable(mySelectedCreature, "LEG_CRAFT_Recipe" + Convert.ToString(iRecipeCountAll), "Integer", "NPC");
                                     for (int Z = 0; Z < dataGridRecipes.Rows.Count; Z++)
                                     {
                                         // Stored IDs and grid IDs are compared as text, not as
                                         // numbers.
-                                        if (dataGridRecipes.Rows[Z].Cells["RecipeID"].Value.ToString() == s)
+                                        if (dataGridRecipes.Rows[Z].Cells["RecipeID"].Value.ToString() == sRecipeID)
                                         {
                                             dataGridRecipes.Rows[Z].Cells["RecipeTrain"].Value = true;
                                         }
@@ -425,14 +425,14 @@ namespace ZaldeVio
 
                 NWN2ConditionalFunctor myScriptFunctor = new NWN2ConditionalFunctor();
                 myScriptFunctor.Script = Scripts.GetScriptResource("leg_craft_convo_checkgold");
-                NWN2ScriptParameter myParam25 = new NWN2ScriptParameter();
-                myParam25.ParameterType = NWN2ScriptParameterType.Int;
-                myParam25.ValueInt = 25;
-                NWN2ScriptParameter myParam0 = new NWN2ScriptParameter();
-                myParam0.ParameterType = NWN2ScriptParameterType.Int;
-                myParam0.ValueInt = 0;
-                myScriptFunctor.Parameters.Add(myParam25);
-                myScriptFunctor.Parameters.Add(myParam0);
+                NWN2ScriptParameter myGoldParam = new NWN2ScriptParameter();
+                myGoldParam.ParameterType = NWN2ScriptParameterType.Int;
+                myGoldParam.ValueInt = 25;
+                NWN2ScriptParameter mySecondParam = new NWN2ScriptParameter();
+                mySecondParam.ParameterType = NWN2ScriptParameterType.Int;
+                mySecondParam.ValueInt = 0;
+                myScriptFunctor.Parameters.Add(myGoldParam);
+                myScriptFunctor.Parameters.Add(mySecondParam);
                 // The 25 checked here must match the price in the greeting and the amount taken in
                 // each recipe reply.
                 myScriptFunctor.Not = true;
@@ -517,10 +517,10 @@ namespace ZaldeVio
 
                 // Once created retrieve the conversation:
                 ushort type = BWResourceTypes.GetResourceType("dlg");
-                OEIResRef NewNPC = new OEIResRef("leg_craft_" + Utility.GetCleanTagString(textBoxNPCName.Text));
+                OEIResRef myConversationRef = new OEIResRef("leg_craft_" + Utility.GetCleanTagString(textBoxNPCName.Text));
                 // This lookup always uses the module repository, even with CampaignLevel on,
                 // because the conversation was created in the module's repository.
-                IResourceEntry libraryConversation = NWN2ToolsetMainForm.App.Module.Repository.FindResource(NewNPC, type);
+                IResourceEntry libraryConversation = NWN2ToolsetMainForm.App.Module.Repository.FindResource(myConversationRef, type);
                 // Set Creatures Conversation
                 myObjectCreature.Conversation = libraryConversation;
                 // End Create Conversation
