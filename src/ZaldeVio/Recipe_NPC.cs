@@ -297,7 +297,7 @@ namespace ZaldeVio
 
                 myObjectCreature.LocalizedName = new OEIExoLocString();
                 // Replacing the whole localized string keeps only the current-language text.
-                myObjectCreature.LocalizedName.SetString(textBoxNPCName.Text, BWLanguages.CurrentLanguage, 0);
+                myObjectCreature.LocalizedName.SetString(textBoxNPCName.Text, BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
 
                 BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_Skill", "Integer", sSkillID, "NPC");
 
