@@ -302,8 +302,8 @@ namespace ZaldeVio
                 BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_Skill", "Integer", sSkillID, "NPC");
 
                 // Loop Through Recipe Check Boxes to Set All RecipeIDs
-                int Z = 0;
-                // Ticked rows are renumbered from 1 in grid order, so Recipe1..RecipeZ stay
+                int iTicked = 0;
+                // Ticked rows are renumbered from 1 in grid order, so Recipe1..RecipeN stay
                 // contiguous whichever rows are ticked. Ticking rows 2 and 5 stores their IDs as
                 // Recipe1 and Recipe2.
                 for (int X = 0; X < dataGridRecipes.Rows.Count; X++)
@@ -312,24 +312,24 @@ namespace ZaldeVio
                     // false.
                     if (Convert.ToBoolean(dataGridRecipes.Rows[X].Cells["RecipeTrain"].Value) == true)
                     {
-                        Z += 1;
+                        iTicked += 1;
 
-                        BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_Recipe" + Convert.ToString(Z), "Integer", dataGridRecipes.Rows[X].Cells["RecipeID"].Value.ToString(), "NPC");
+                        BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_Recipe" + Convert.ToString(iTicked), "Integer", dataGridRecipes.Rows[X].Cells["RecipeID"].Value.ToString(), "NPC");
 
                     }
                 }
                 // With nothing ticked the count is written as 0 whenever old entries exist, since
                 // the loop below removes them all.
-                if (Z > 0 || Z < Convert.ToInt32(sRecipeCount))
+                if (iTicked > 0 || iTicked < Convert.ToInt32(sRecipeCount))
                 {
-                    BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_RecipeCount", "Integer", Convert.ToString(Z), "NPC");
+                    BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_RecipeCount", "Integer", Convert.ToString(iTicked), "NPC");
                 }
 
                 // Old numbered entries above the new count are removed. With an old count of 5 and
-                // Z = 2, Recipe3, Recipe4 and Recipe5 are removed.
-                if (Z < Convert.ToInt32(sRecipeCount))
+                // iTicked = 2, Recipe3, Recipe4 and Recipe5 are removed.
+                if (iTicked < Convert.ToInt32(sRecipeCount))
                 {
-                    for (int X = Z + 1; X <= Convert.ToInt32(sRecipeCount); X++)
+                    for (int X = iTicked + 1; X <= Convert.ToInt32(sRecipeCount); X++)
                     {
                         BlueprintVars.RemoveBluePrintVariable(myObjectCreature, "LEG_CRAFT_Recipe" + Convert.ToString(X), "Integer", "NPC");
                     }
