@@ -129,9 +129,9 @@ namespace ZaldeVio
                                     myReaderSkill.Close();
                                     myConnectionSkill.Close();
                                 }
-                                catch (MySqlException exc)
+                                catch (MySqlException ex)
                                 {
-                                    MessageBox.Show("Error " + exc.Number + " has occurred: " + exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 finally
                                 {
@@ -159,9 +159,9 @@ namespace ZaldeVio
                                     myReaderRecipe.Close();
                                     myConnectionRecipe.Close();
                                 }
-                                catch (MySqlException exce)
+                                catch (MySqlException ex)
                                 {
-                                    MessageBox.Show("Error " + exce.Number + " has occurred: " + exce.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 finally
                                 {
@@ -174,12 +174,12 @@ namespace ZaldeVio
                                 // Recipe3. A count that isn't numeric throws FormatException here.
                                 for (int iRecipeCountAll = 1; iRecipeCountAll <= Convert.ToInt32(sRecipeCount); iRecipeCountAll++)
                                 {
-                                    String s = BlueprintVars.GetBluePrintVariable(mySelectedCreature, "LEG_CRAFT_Recipe" + Convert.ToString(iRecipeCountAll), "Integer", "NPC");
+                                    String sRecipeID = BlueprintVars.GetBluePrintVariable(mySelectedCreature, "LEG_CRAFT_Recipe" + Convert.ToString(iRecipeCountAll), "Integer", "NPC");
                                     for (int Z = 0; Z < dataGridRecipes.Rows.Count; Z++)
                                     {
                                         // Stored IDs and grid IDs are compared as text, not as
                                         // numbers.
-                                        if (dataGridRecipes.Rows[Z].Cells["RecipeID"].Value.ToString() == s)
+                                        if (dataGridRecipes.Rows[Z].Cells["RecipeID"].Value.ToString() == sRecipeID)
                                         {
                                             dataGridRecipes.Rows[Z].Cells["RecipeTrain"].Value = true;
                                         }
@@ -265,9 +265,9 @@ namespace ZaldeVio
                 myReaderRecipe.Close();
                 myConnectionRecipe.Close();
             }
-            catch (MySqlException exc)
+            catch (MySqlException ex)
             {
-                MessageBox.Show("Error " + exc.Number + " has occurred: " + exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -297,13 +297,13 @@ namespace ZaldeVio
 
                 myObjectCreature.LocalizedName = new OEIExoLocString();
                 // Replacing the whole localized string keeps only the current-language text.
-                myObjectCreature.LocalizedName.SetString(textBoxNPCName.Text, BWLanguages.CurrentLanguage, 0);
+                myObjectCreature.LocalizedName.SetString(textBoxNPCName.Text, BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
 
                 BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_Skill", "Integer", sSkillID, "NPC");
 
                 // Loop Through Recipe Check Boxes to Set All RecipeIDs
-                int Z = 0;
-                // Ticked rows are renumbered from 1 in grid order, so Recipe1..RecipeZ stay
+                int iTicked = 0;
+                // Ticked rows are renumbered from 1 in grid order, so Recipe1..RecipeN stay
                 // contiguous whichever rows are ticked. Ticking rows 2 and 5 stores their IDs as
                 // Recipe1 and Recipe2.
                 for (int X = 0; X < dataGridRecipes.Rows.Count; X++)
@@ -312,24 +312,24 @@ namespace ZaldeVio
                     // false.
                     if (Convert.ToBoolean(dataGridRecipes.Rows[X].Cells["RecipeTrain"].Value) == true)
                     {
-                        Z += 1;
+                        iTicked += 1;
 
-                        BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_Recipe" + Convert.ToString(Z), "Integer", dataGridRecipes.Rows[X].Cells["RecipeID"].Value.ToString(), "NPC");
+                        BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_Recipe" + Convert.ToString(iTicked), "Integer", dataGridRecipes.Rows[X].Cells["RecipeID"].Value.ToString(), "NPC");
 
                     }
                 }
                 // With nothing ticked the count is written as 0 whenever old entries exist, since
                 // the loop below removes them all.
-                if (Z > 0 || Z < Convert.ToInt32(sRecipeCount))
+                if (iTicked > 0 || iTicked < Convert.ToInt32(sRecipeCount))
                 {
-                    BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_RecipeCount", "Integer", Convert.ToString(Z), "NPC");
+                    BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_RecipeCount", "Integer", Convert.ToString(iTicked), "NPC");
                 }
 
                 // Old numbered entries above the new count are removed. With an old count of 5 and
-                // Z = 2, Recipe3, Recipe4 and Recipe5 are removed.
-                if (Z < Convert.ToInt32(sRecipeCount))
+                // iTicked = 2, Recipe3, Recipe4 and Recipe5 are removed.
+                if (iTicked < Convert.ToInt32(sRecipeCount))
                 {
-                    for (int X = Z + 1; X <= Convert.ToInt32(sRecipeCount); X++)
+                    for (int X = iTicked + 1; X <= Convert.ToInt32(sRecipeCount); X++)
                     {
                         BlueprintVars.RemoveBluePrintVariable(myObjectCreature, "LEG_CRAFT_Recipe" + Convert.ToString(X), "Integer", "NPC");
                     }
@@ -425,14 +425,14 @@ namespace ZaldeVio
 
                 NWN2ConditionalFunctor myScriptFunctor = new NWN2ConditionalFunctor();
                 myScriptFunctor.Script = Scripts.GetScriptResource("leg_craft_convo_checkgold");
-                NWN2ScriptParameter myParam25 = new NWN2ScriptParameter();
-                myParam25.ParameterType = NWN2ScriptParameterType.Int;
-                myParam25.ValueInt = 25;
-                NWN2ScriptParameter myParam0 = new NWN2ScriptParameter();
-                myParam0.ParameterType = NWN2ScriptParameterType.Int;
-                myParam0.ValueInt = 0;
-                myScriptFunctor.Parameters.Add(myParam25);
-                myScriptFunctor.Parameters.Add(myParam0);
+                NWN2ScriptParameter myGoldParam = new NWN2ScriptParameter();
+                myGoldParam.ParameterType = NWN2ScriptParameterType.Int;
+                myGoldParam.ValueInt = 25;
+                NWN2ScriptParameter mySecondParam = new NWN2ScriptParameter();
+                mySecondParam.ParameterType = NWN2ScriptParameterType.Int;
+                mySecondParam.ValueInt = 0;
+                myScriptFunctor.Parameters.Add(myGoldParam);
+                myScriptFunctor.Parameters.Add(mySecondParam);
                 // The 25 checked here must match the price in the greeting and the amount taken in
                 // each recipe reply.
                 myScriptFunctor.Not = true;
@@ -517,10 +517,10 @@ namespace ZaldeVio
 
                 // Once created retrieve the conversation:
                 ushort type = BWResourceTypes.GetResourceType("dlg");
-                OEIResRef NewNPC = new OEIResRef("leg_craft_" + Utility.GetCleanTagString(textBoxNPCName.Text));
+                OEIResRef myConversationRef = new OEIResRef("leg_craft_" + Utility.GetCleanTagString(textBoxNPCName.Text));
                 // This lookup always uses the module repository, even with CampaignLevel on,
                 // because the conversation was created in the module's repository.
-                IResourceEntry libraryConversation = NWN2ToolsetMainForm.App.Module.Repository.FindResource(NewNPC, type);
+                IResourceEntry libraryConversation = NWN2ToolsetMainForm.App.Module.Repository.FindResource(myConversationRef, type);
                 // Set Creatures Conversation
                 myObjectCreature.Conversation = libraryConversation;
                 // End Create Conversation

@@ -21,7 +21,7 @@ namespace ZaldeVio
         /// This is true only for page flag 1. It decides whether Finish creates a new placeable or
         /// updates the one picked from the grid.
         /// </summary>
-        bool iNewResource;
+        bool bNewStation;
 
         /// <summary>
         /// myPageFlag: is used to decide whether the one of the panels displayed is a new creation panel
@@ -45,7 +45,7 @@ namespace ZaldeVio
         }
         /// <summary>
         /// iPageFlag 1 shows the creation panel and 2 shows the edit list; Load also uses it to set
-        /// iNewResource.
+        /// bNewStation.
         /// </summary>
         public TradeStation(int iPageFlag)
         {
@@ -116,11 +116,11 @@ namespace ZaldeVio
 
             if (myPageFlag == 1)
             {
-                iNewResource = true;
+                bNewStation = true;
             }
             else
             {
-                iNewResource = false;
+                bNewStation = false;
                 // These columns are set up only in edit mode, before the grid is filled.
                 datagridEditTradeStations.Columns["TableEditStationResRef"].Width = 200;
                 datagridEditTradeStations.Columns["TableEditStationResRef"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -160,7 +160,7 @@ namespace ZaldeVio
                 return;
             }
             string myRef = "";
-            if (iNewResource)
+            if (bNewStation)
             {
                 myRef = textboxStationName.Text;
             }
@@ -173,19 +173,19 @@ namespace ZaldeVio
             // The name is cleaned and then made tag-safe before being used as the station resref.
             string sStationResRef = Utility.GetCleanTagString(Utility.GetCleanString(myRef));
 
-            string sToolResource;
-            string sTool;
+            string sToolName;
+            string sToolResRef;
             // A selected combo entry means an existing tool whose resref is in the label.
             // Otherwise the typed name and resref describe a new tool.
             if (comboboxTool.SelectedIndex != -1)
             {
-                sToolResource = comboboxTool.Text;
-                sTool = Utility.GetCleanTagString(labelToolResRef.Text);
+                sToolName = comboboxTool.Text;
+                sToolResRef = Utility.GetCleanTagString(labelToolResRef.Text);
             }
             else
             {
-                sToolResource = textboxTool.Text;
-                sTool = Utility.GetCleanTagString(textboxToolResRef.Text);
+                sToolName = textboxTool.Text;
+                sToolResRef = Utility.GetCleanTagString(textboxToolResRef.Text);
             }
 
             // The lookup comes before the tool is made. If it fails or finds nothing, the error is
@@ -227,22 +227,22 @@ namespace ZaldeVio
 
             // A new tool must not reuse an existing item resref; the helper shows its own message.
             // Nothing has been written yet, so returning here leaves no partial station.
-            if ((comboboxTool.SelectedIndex == -1) && (sToolResource != "")
-                    && (Craft.CheckItemExistsWithMsg(sTool) == true))
+            if ((comboboxTool.SelectedIndex == -1) && (sToolName != "")
+                    && (Craft.CheckItemExistsWithMsg(sToolResRef) == true))
             {
                 return;
             }
             else
             {
                 // This else branch is reached for a selected existing tool and also when no tool
-                // is given at all, with sTool taken from the resref box.
-                if ((comboboxTool.SelectedIndex == -1) && (sToolResource != ""))
+                // is given at all, with sToolResRef taken from the resref box.
+                if ((comboboxTool.SelectedIndex == -1) && (sToolName != ""))
                 {
-                    CreateBlueprint.CreateItem(sToolResource, sTool, 28, "Too", comboboxTradeSkills.Text, "Craft");
+                    CreateBlueprint.CreateItem(sToolName, sToolResRef, 28, "Too", comboboxTradeSkills.Text, "Craft");
                 }
                 else
                 {
-                    Craft.UpdateItemClassification(sTool, comboboxTradeSkills.Text, "Tools", true);
+                    Craft.UpdateItemClassification(sToolResRef, comboboxTradeSkills.Text, "Tools", true);
                 }
             }
 
@@ -255,7 +255,7 @@ namespace ZaldeVio
             }
 
             NWN2PlaceableBlueprint newPlaceable = new NWN2PlaceableBlueprint();
-            if(iNewResource)
+            if(bNewStation)
             {
                 newPlaceable = Craft.CreateStationPlaceable(myRef, sStationResRef, 1405, comboboxTradeSkills.Text);
 
@@ -263,10 +263,10 @@ namespace ZaldeVio
                 BlueprintVars.AddBluePrintVariable(newPlaceable, "LEG_CRAFT_Skill", "Integer", sSkillIndex, "Placeable");
                 // Both variables hold the same tool resref; neither is added when no tool name was
                 // given.
-                if(sToolResource != "")
+                if(sToolName != "")
                 {
-                    BlueprintVars.AddBluePrintVariable(newPlaceable, "LEG_CRAFT_Skill_Tool", "String", sTool, "Placeable");
-                    BlueprintVars.AddBluePrintVariable(newPlaceable, "LEG_INFO_ProgBarItem", "String", sTool, "Placeable");
+                    BlueprintVars.AddBluePrintVariable(newPlaceable, "LEG_CRAFT_Skill_Tool", "String", sToolResRef, "Placeable");
+                    BlueprintVars.AddBluePrintVariable(newPlaceable, "LEG_INFO_ProgBarItem", "String", sToolResRef, "Placeable");
                 }
                 if (sSound != "")
                 {
@@ -290,8 +290,8 @@ namespace ZaldeVio
                     // are left unchanged.
                     BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_CRAFT_Sounds", "String", sSound, "Placeable");
                     BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_CRAFT_Skill", "Integer", sSkillIndex, "Placeable");
-                    BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_CRAFT_Skill_Tool", "String", sTool, "Placeable");
-                    BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_INFO_ProgBarItem", "String", sTool, "Placeable");
+                    BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_CRAFT_Skill_Tool", "String", sToolResRef, "Placeable");
+                    BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_INFO_ProgBarItem", "String", sToolResRef, "Placeable");
                     BlueprintVars.UpdateBluePrintVariable(newPlaceable, "LEG_INFO_CanCancel", "Integer", "1", "Placeable");
 
                     // This is an exact match on "TRUE". The classification is a pipe-separated
@@ -315,7 +315,7 @@ namespace ZaldeVio
         }
 
         /// <summary>
-        /// Double-clicking loads the chosen station into the creation panel. iNewResource stays
+        /// Double-clicking loads the chosen station into the creation panel. bNewStation stays
         /// false, so Finish updates this placeable instead of creating one.
         /// </summary>
         private void datagridEditTradeStations_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -354,13 +354,13 @@ namespace ZaldeVio
                 try
                 {
                     // The stored skill ID is turned back into its name for the combo.
-                    string secondaryTableIndex = BlueprintVars.GetBluePrintVariable(tradePlaceable, "LEG_CRAFT_Skill", "Integer", "Placeable");
+                    string sSkillID = BlueprintVars.GetBluePrintVariable(tradePlaceable, "LEG_CRAFT_Skill", "Integer", "Placeable");
 
                     string sSQL = "SELECT `SkillName` FROM `" + myConfig.CraftDBPrefix + "_skills`"
                                                             + " WHERE `SkillID` = @SkillID;";
 
                     MySqlCommand cmd = new MySqlCommand(sSQL, conn);
-                    cmd.Parameters.AddWithValue("@SkillID", secondaryTableIndex);
+                    cmd.Parameters.AddWithValue("@SkillID", sSkillID);
                     conn.Open();
                     MySqlDataReader myReader = cmd.ExecuteReader();
 

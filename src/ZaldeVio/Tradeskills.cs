@@ -191,25 +191,25 @@ namespace ZaldeVio
             if (myPanelPage == 1)
             {
                 //Determine the next free tradeskill ID to assign to this tradeskill.
-                MySqlConnection connection100 = new MySqlConnection(mysConnect.ConString);
+                MySqlConnection connection = new MySqlConnection(mysConnect.ConString);
                 try
                 {
                     // SkillID is compared as a number, not as text. As strings "99" sorts above
                     // "100", so the cast makes MAX of 99 and 100 return 100 and the next ID 101.
                     // DECIMAL(5) covers IDs up to 99999.
-                    string query100 = "SELECT MAX(CAST(`SkillID` AS DECIMAL(5))) FROM `" + myConfig.CraftDBPrefix + "_skills`";
-                    MySqlCommand cmd100 = new MySqlCommand(query100, connection100);
-                    connection100.Open();
+                    string query = "SELECT MAX(CAST(`SkillID` AS DECIMAL(5))) FROM `" + myConfig.CraftDBPrefix + "_skills`";
+                    MySqlCommand cmd = new MySqlCommand(query, connection);
+                    connection.Open();
 
-                    MySqlDataReader Reader100 = cmd100.ExecuteReader();
+                    MySqlDataReader Reader = cmd.ExecuteReader();
 
-                    while (Reader100.Read())
+                    while (Reader.Read())
                     {
-                        object obj = Reader100.GetValue(0);
+                        object oMaxID = Reader.GetValue(0);
 
-                        if (obj != null && obj != DBNull.Value)
+                        if (oMaxID != null && oMaxID != DBNull.Value)
                         {
-                            int iTradeskillID = int.Parse(obj.ToString()) + 1;
+                            int iTradeskillID = int.Parse(oMaxID.ToString()) + 1;
                             sTradeskillID = iTradeskillID.ToString();
                         }
                         else
@@ -219,8 +219,8 @@ namespace ZaldeVio
                             sTradeskillID = "100";
                         }
                     }
-                    Reader100.Close();
-                    connection100.Close();
+                    Reader.Close();
+                    connection.Close();
 
                     labelTradeSkillID.Text = sTradeskillID;
                     // The row is inserted at once with only its ID, which reserves the number.
@@ -235,7 +235,7 @@ namespace ZaldeVio
                 }
                 finally
                 {
-                    connection100.Close();
+                    connection.Close();
                 }
                 // This runs after the new ID is set, so the bonus queries find no rows and every
                 // entry starts in Available.
@@ -329,9 +329,9 @@ namespace ZaldeVio
             {
                 // Text is used instead of SelectedItem, and the Simple style lets the user type,
                 // so the entry added is whatever the box shows.
-                string sclassbonus = (comboboxTradeSkillAvailClasses.Text);
+                string sClass = comboboxTradeSkillAvailClasses.Text;
                 comboboxTradeSkillAvailClasses.Items.Remove(comboboxTradeSkillAvailClasses.SelectedItem);
-                comboboxTradeSkillPreferClasses.Items.Add(sclassbonus + " (" + sBonus + ")");
+                comboboxTradeSkillPreferClasses.Items.Add(sClass + " (" + sBonus + ")");
             }
         }
         private void buttonAddMultiClass_Click(object sender, EventArgs e)
@@ -391,9 +391,9 @@ namespace ZaldeVio
 
             if (PluginForm.InputBox("Choose Bonus", "Enter the Value To Offer as a Bonus for the Selected Races:", ref sBonus) == DialogResult.OK)
             {
-                string sBonustype = (comboboxTradeSkillAvailRaces.Text);
+                string sRace = comboboxTradeSkillAvailRaces.Text;
                 comboboxTradeSkillAvailRaces.Items.Remove(comboboxTradeSkillAvailRaces.SelectedItem);
-                comboboxTradeSkillPreferRaces.Items.Add(sBonustype + " (" + sBonus + ")");
+                comboboxTradeSkillPreferRaces.Items.Add(sRace + " (" + sBonus + ")");
             }
         }
         private void buttonAddOneFeat_Click(object sender, EventArgs e)
@@ -444,18 +444,18 @@ namespace ZaldeVio
         private void buttonRemoveOneClass_Click(object sender, EventArgs e)
         {
             //comboboxTradeSkillAvailClasses -- comboboxTradeSkillPreferClasses
-            string sclassbonus = (comboboxTradeSkillPreferClasses.Text);
-            sclassbonus = Regex.Replace(sclassbonus, @" \(.*", "");
+            string sClass = comboboxTradeSkillPreferClasses.Text;
+            sClass = Regex.Replace(sClass, @" \(.*", "");
             comboboxTradeSkillPreferClasses.Items.Remove(comboboxTradeSkillPreferClasses.SelectedItem);
-            comboboxTradeSkillAvailClasses.Items.Add(sclassbonus);
+            comboboxTradeSkillAvailClasses.Items.Add(sClass);
         }
         private void buttonRemoveOneRace_Click(object sender, EventArgs e)
         {
             //comboboxTradeSkillAvailRaces -- comboboxTradeSkillPreferRaces
-            string sBonustype = (comboboxTradeSkillPreferRaces.Text);
-            string sBonus = Regex.Replace(sBonustype, @" \(.*", "");
+            string sRaceEntry = comboboxTradeSkillPreferRaces.Text;
+            string sRace = Regex.Replace(sRaceEntry, @" \(.*", "");
             comboboxTradeSkillPreferRaces.Items.Remove(comboboxTradeSkillPreferRaces.SelectedItem);
-            comboboxTradeSkillAvailRaces.Items.Add(sBonus);
+            comboboxTradeSkillAvailRaces.Items.Add(sRace);
         }
         private void buttonRecipeFinish_Click(object sender, EventArgs e)
         {
@@ -701,14 +701,12 @@ namespace ZaldeVio
             Close();
         }
 
-        private void buttonEdit_Click(object sender, EventArgs e)
+        private void buttonDelete_Click(object sender, EventArgs e)
         {
-            // This handler is wired to the Delete button. buttonEdit_Click_1 below is the Edit
-            // button's handler.
             datagridDeleteTradeskills_CellContentDoubleClick(null, null);
         }
 
-        private void buttonEdit_Click_1(object sender, EventArgs e)
+        private void buttonEdit_Click(object sender, EventArgs e)
         {
             datagridEditTradeskills_CellContentDoubleClick(null, null);
         }
