@@ -252,23 +252,23 @@ namespace ZaldeVio
             // matching row is read. With no row or a NULL value, sSkillID stays null and that is
             // what gets written as LEG_CRAFT_Skill.
             string querySkillID = "SELECT `SkillID` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillName` = @skillName;";
-            MySqlConnection connink = new MySqlConnection(mysConnect.ConString);
+            MySqlConnection connectionSkillID = new MySqlConnection(mysConnect.ConString);
             try
             {
-                MySqlCommand myquery = new MySqlCommand(querySkillID, connink);
-                myquery.Parameters.AddWithValue("@skillName", comboBoxSkill.Text);
-                connink.Open();
-                MySqlDataReader linkReader = myquery.ExecuteReader();
-                if (linkReader.Read())
+                MySqlCommand commandSkillID = new MySqlCommand(querySkillID, connectionSkillID);
+                commandSkillID.Parameters.AddWithValue("@skillName", comboBoxSkill.Text);
+                connectionSkillID.Open();
+                MySqlDataReader myReaderSkillID = commandSkillID.ExecuteReader();
+                if (myReaderSkillID.Read())
                 {
-                    object obj3 = linkReader.GetValue(0);
-                    if ((obj3 != null) && (obj3 != DBNull.Value))
+                    object objSkillID = myReaderSkillID.GetValue(0);
+                    if ((objSkillID != null) && (objSkillID != DBNull.Value))
                     {
-                        sSkillID = obj3.ToString();
+                        sSkillID = objSkillID.ToString();
                     }
                 }
-                linkReader.Close();
-                connink.Close();
+                myReaderSkillID.Close();
+                connectionSkillID.Close();
             }
             catch (MySqlException mysqle)
             {
@@ -279,7 +279,7 @@ namespace ZaldeVio
             }
             finally
             {
-                connink.Close();
+                connectionSkillID.Close();
             }
 
             string sTrainingBook = "";
