@@ -145,10 +145,10 @@ namespace ZaldeVio
                         nwn2Creature = ((NWN2CreatureBlueprint)(en.Current));
                         if (nwn2Creature != null)
                         {
-                            string SKillIndex = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_Skill", "Integer", "NPC");
+                            string sTrainerSkillID = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_Skill", "Integer", "NPC");
                             // An empty value means the creature has no skill variable and is not a
                             // trainer, so the loop moves on to the next selected blueprint.
-                            if (SKillIndex != "")
+                            if (sTrainerSkillID != "")
                             {
                                 textBoxTrainerName.Text = syvevia.Utility.StripQuotes((((NWN2CreatureTemplate)nwn2Creature).LocalizedName).ToString());
                                 //Collect Skill ID & Train Into String
@@ -158,7 +158,7 @@ namespace ZaldeVio
                                     string querySkillTrainName = "SELECT SkillName FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillID`=@skillID;";
 
                                     MySqlCommand commandSkillTrainName = new MySqlCommand(querySkillTrainName, connectionSkillTrainName);
-                                    commandSkillTrainName.Parameters.AddWithValue("@skillID", SKillIndex);
+                                    commandSkillTrainName.Parameters.AddWithValue("@skillID", sTrainerSkillID);
                                     connectionSkillTrainName.Open();
                                     MySqlDataReader myReaderSkillTrainName = commandSkillTrainName.ExecuteReader();
                                     // If several rows match, the last one wins. With none, the
@@ -181,22 +181,22 @@ namespace ZaldeVio
                                     connectionSkillTrainName.Close();
                                 }
                                 //Collect Training Price
-                                string dtprice = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_TrainingPrice", "Integer", "NPC");
-                                if (dtprice != "")
+                                string sTrainingPrice = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_TrainingPrice", "Integer", "NPC");
+                                if (sTrainingPrice != "")
                                 {
-                                    textBoxPrice.Text = dtprice;
+                                    textBoxPrice.Text = sTrainingPrice;
                                 }
                                 //Collect Book Blueprint Variable
                                 if (myConfig.TrainingBooks == "TRUE")
                                 {
-                                    string BookString = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_TrainingBook", "String", "NPC");
-                                    NWN2ItemBlueprint BookFinder = syvevia.BlueprintSearch.FindItemBlueprintByResRef(BookString, true, true, true);
-                                    if (BookFinder != null)
+                                    string sBookResRef = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_TrainingBook", "String", "NPC");
+                                    NWN2ItemBlueprint myBookBlueprint = syvevia.BlueprintSearch.FindItemBlueprintByResRef(sBookResRef, true, true, true);
+                                    if (myBookBlueprint != null)
                                     {
                                         // Setting Text to a listed name selects that entry, so
                                         // Finish treats a reopened trainer as using an existing
                                         // book.
-                                        comboBoxBookName.Text = syvevia.Utility.StripQuotes((((NWN2ItemTemplate)BookFinder).LocalizedName).ToString());
+                                        comboBoxBookName.Text = syvevia.Utility.StripQuotes((((NWN2ItemTemplate)myBookBlueprint).LocalizedName).ToString());
                                     }
                                 }
                                 // Keeps the edited blueprint so Finish writes back to it. The
