@@ -126,7 +126,7 @@ namespace ZaldeVio
                 // display name.
                 foreach (NWN2ItemBlueprint book in NWN2GlobalBlueprintManager.GetBlueprintsOfType(NWN2ObjectType.Item, false, true, true))
                 {
-                    comboBoxBookName.Items.Add(syvevia.Utility.StripQuotes((((NWN2ItemTemplate)book).LocalizedName).ToString()));
+                    comboBoxBookName.Items.Add(syvevia.Utility.StripQuotes(book.LocalizedName.ToString()));
                 }
             }
 
@@ -150,7 +150,7 @@ namespace ZaldeVio
                             // trainer, so the loop moves on to the next selected blueprint.
                             if (sTrainerSkillID != "")
                             {
-                                textBoxTrainerName.Text = syvevia.Utility.StripQuotes((((NWN2CreatureTemplate)nwn2Creature).LocalizedName).ToString());
+                                textBoxTrainerName.Text = syvevia.Utility.StripQuotes(nwn2Creature.LocalizedName.ToString());
                                 //Collect Skill ID & Train Into String
                                 MySqlConnection connectionSkillTrainName = new MySqlConnection(mysConnect.ConString);
                                 try
@@ -196,7 +196,7 @@ namespace ZaldeVio
                                         // Setting Text to a listed name selects that entry, so
                                         // Finish treats a reopened trainer as using an existing
                                         // book.
-                                        comboBoxBookName.Text = syvevia.Utility.StripQuotes((((NWN2ItemTemplate)myBookBlueprint).LocalizedName).ToString());
+                                        comboBoxBookName.Text = syvevia.Utility.StripQuotes(myBookBlueprint.LocalizedName.ToString());
                                     }
                                 }
                                 // Keeps the edited blueprint so Finish writes back to it. The
@@ -300,11 +300,11 @@ namespace ZaldeVio
                     {
                         if (comboBoxSkill.Text != "")
                         {
-                            ((NWN2ItemTemplate)myBookBlueprint).Classification = "Legends Craft|" + comboBoxSkill.Text + "|Training Books";
+                            myBookBlueprint.Classification = "Legends Craft|" + comboBoxSkill.Text + "|Training Books";
                         }
                         else
                         {
-                            ((NWN2ItemTemplate)myBookBlueprint).Classification = "Legends Craft|Training Books";
+                            myBookBlueprint.Classification = "Legends Craft|Training Books";
 
                         }
                     }
@@ -346,11 +346,11 @@ namespace ZaldeVio
                 {
                     if (comboBoxSkill.Text != "")
                     {
-                        ((NWN2CreatureTemplate)myObjectCreature).Classification = "Legends Craft|" + comboBoxSkill.Text + "|Basic Skill Trainers";
+                        myObjectCreature.Classification = "Legends Craft|" + comboBoxSkill.Text + "|Basic Skill Trainers";
                     }
                     else
                     {
-                        ((NWN2CreatureTemplate)myObjectCreature).Classification = "Legends Craft|Basic Skill Trainers";
+                        myObjectCreature.Classification = "Legends Craft|Basic Skill Trainers";
 
                     }
                 }
@@ -369,15 +369,15 @@ namespace ZaldeVio
                 // otherwise the module repository is used.
                 NWN2Campaign myCampaign = new NWN2Campaign();
                 myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
-                IResourceEntry ieItemRes = myCampaign.Repository.FindResource((OEIShared.Utils.OEIResRef)clItemResRef, DialogType);
-                ((NWN2CreatureTemplate)myObjectCreature).Conversation = ieItemRes;
+                IResourceEntry ieItemRes = myCampaign.Repository.FindResource(clItemResRef, DialogType);
+                myObjectCreature.Conversation = ieItemRes;
             }
             else
             {
-                IResourceEntry ieItemRes = NWN2ToolsetMainForm.App.Module.Repository.FindResource((OEIShared.Utils.OEIResRef)clItemResRef, DialogType);
-                ((NWN2CreatureTemplate)myObjectCreature).Conversation = ieItemRes;
+                IResourceEntry ieItemRes = NWN2ToolsetMainForm.App.Module.Repository.FindResource(clItemResRef, DialogType);
+                myObjectCreature.Conversation = ieItemRes;
             }
-            ((NWN2CreatureTemplate)myObjectCreature).LastName.SetString("<color=red>(Basic " + comboBoxSkill.Text + " Trainer)</color>", BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
+            myObjectCreature.LastName.SetString("<color=red>(Basic " + comboBoxSkill.Text + " Trainer)</color>", BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
 
             //Add Variable Data
             syvevia.BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_Skill", "Integer", sSkillID, "NPC");
