@@ -303,8 +303,7 @@ namespace ZaldeVio
 			// whichever one is searched.
 			if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
 			{
-				NWN2Campaign myCampaign = new NWN2Campaign();
-				myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+				NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
 				resEntry = myCampaign.Repository.FindResource(resRef, res_type);
 			}
 			else

@@ -367,8 +367,7 @@ namespace ZaldeVio
             {
                 // CampaignLevel "TRUE" with a campaign open looks the dialogue up in its repository;
                 // otherwise the module repository is used.
-                NWN2Campaign myCampaign = new NWN2Campaign();
-                myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                 IResourceEntry ieItemRes = myCampaign.Repository.FindResource(clItemResRef, DialogType);
                 myObjectCreature.Conversation = ieItemRes;
             }

@@ -183,8 +183,7 @@ namespace ZaldeVio
             // folder.
             if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
             {
-                NWN2Campaign campaign = new NWN2Campaign();
-                campaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                NWN2Campaign campaign = NWN2CampaignManager.Instance.ActiveCampaign;
                 // This registers the script resource before its text is written to the same folder
                 // below.
                 campaign.Repository.CreateResource(resRefConst, sType);
@@ -336,8 +335,7 @@ namespace ZaldeVio
             {
                 if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
-                    NWN2Campaign campaign = new NWN2Campaign();
-                    campaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                    NWN2Campaign campaign = NWN2CampaignManager.Instance.ActiveCampaign;
                     campaign.Scripts.Add(gameScriptInc);
                 }
                 else
