@@ -361,20 +361,20 @@ namespace ZaldeVio
             DialogType = BWResourceTypes.GetResourceType("dlg");
 
             // Every basic trainer gets the same dialogue resref.
-            OEIResRef clItemResRef = new OEIResRef("leg_craft_basictraining");
+            OEIResRef clDialogResRef = new OEIResRef("leg_craft_basictraining");
             //Determine if conversation should be saved to Campaign or Module
             if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
             {
                 // CampaignLevel "TRUE" with a campaign open looks the dialogue up in its repository;
                 // otherwise the module repository is used.
                 NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
-                IResourceEntry ieItemRes = myCampaign.Repository.FindResource(clItemResRef, DialogType);
-                myObjectCreature.Conversation = ieItemRes;
+                IResourceEntry ieDialogRes = myCampaign.Repository.FindResource(clDialogResRef, DialogType);
+                myObjectCreature.Conversation = ieDialogRes;
             }
             else
             {
-                IResourceEntry ieItemRes = NWN2ToolsetMainForm.App.Module.Repository.FindResource(clItemResRef, DialogType);
-                myObjectCreature.Conversation = ieItemRes;
+                IResourceEntry ieDialogRes = NWN2ToolsetMainForm.App.Module.Repository.FindResource(clDialogResRef, DialogType);
+                myObjectCreature.Conversation = ieDialogRes;
             }
             myObjectCreature.LastName.SetString("<color=red>(Basic " + comboBoxSkill.Text + " Trainer)</color>", BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
 
