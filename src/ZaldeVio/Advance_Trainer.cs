@@ -275,7 +275,7 @@ namespace ZaldeVio
 			{
 				myObjectCreature = Craft.CreateBasicTrainerCreature(textBoxTrainerName.Text, Utility.GetCleanTagString(textBoxTrainerName.Text), 595, comboBoxSkill.Text);
 				// With no skill chosen, the classification leaves out the skill segment.
-				if (!(comboBoxSkill.Text != ""))
+				if (comboBoxSkill.Text == "")
 				{
 					myObjectCreature.Classification = "Legends Craft|Advanced Skill Trainers";
 				}
@@ -286,7 +286,7 @@ namespace ZaldeVio
 			}
 			else if (myConfig.ReOrg == "TRUE")
 			{
-				if (!(comboBoxSkill.Text != ""))
+				if (comboBoxSkill.Text == "")
 				{
 					myObjectCreature.Classification = "Legends Craft|Advanced Skill Trainers";
 				}
