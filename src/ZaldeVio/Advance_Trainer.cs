@@ -166,18 +166,18 @@ namespace ZaldeVio
 									objReader.Close();
 									con.Close();
 								}
-								catch (MySqlException ex2)
+								catch (MySqlException ex)
 								{
-									MessageBox.Show("Error " + ex2.Number + " has occurred: " + ex2.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+									MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 								}
 								finally
 								{
 									con.Close();
 								}
-								string tmpSkillPrice = BlueprintVars.GetBluePrintVariable(myCreature, "LEG_CRAFT_TrainingPrice", "Integer", "NPC");
-								if (tmpSkillPrice != "")
+								string sTrainingPrice = BlueprintVars.GetBluePrintVariable(myCreature, "LEG_CRAFT_TrainingPrice", "Integer", "NPC");
+								if (sTrainingPrice != "")
 								{
-									textBoxPrice.Text = tmpSkillPrice;
+									textBoxPrice.Text = sTrainingPrice;
 								}
 								// Any value other than "0", including an empty string, ticks the
 								// box. The stored number itself is never read back.
