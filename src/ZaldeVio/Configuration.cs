@@ -170,7 +170,7 @@ namespace ZaldeVio
             string outFileConst = "leg_craft_constants.nss";
             string outResRefConst = "leg_craft_constants";
             OEIResRef resRefConst = new OEIResRef(outResRefConst);
-            ushort sType = BWResourceTypes.GetResourceType("nss");
+            ushort iScriptType = BWResourceTypes.GetResourceType("nss");
             // The settings file is opened only after the constants file below, so a failure
             // before that leaves it untouched and no writer open.
             TextWriter writeConfig = null;
@@ -186,13 +186,13 @@ namespace ZaldeVio
                 NWN2Campaign campaign = NWN2CampaignManager.Instance.ActiveCampaign;
                 // This registers the script resource before its text is written to the same folder
                 // below.
-                campaign.Repository.CreateResource(resRefConst, sType);
+                campaign.Repository.CreateResource(resRefConst, iScriptType);
                 pathConst = Path.Combine(campaign.Repository.DirectoryName, outFileConst);
             }
             else
             {
                 pathConst = Path.Combine(module.Repository.DirectoryName, outFileConst);
-                module.Repository.CreateResource(resRefConst, sType);
+                module.Repository.CreateResource(resRefConst, iScriptType);
             }
 
             // The "000" mask lets a field be left empty, which would write "const int MAXSUCCESS =
