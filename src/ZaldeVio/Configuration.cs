@@ -40,16 +40,16 @@ namespace ZaldeVio
             // Schema and table name go in as parameters, so the prefix needs no quoting here.
             sSQLQuery = "SELECT count(*) FROM information_schema.tables WHERE table_schema = @schema AND table_name = @table";
 
-            using (var sqlSQLConnection = new MySql.Data.MySqlClient.MySqlConnection(mysConnect.ConString))
+            using (var sqlConnection = new MySql.Data.MySqlClient.MySqlConnection(mysConnect.ConString))
             {
-                using (var sqlSQLCommand = new MySql.Data.MySqlClient.MySqlCommand(sSQLQuery, sqlSQLConnection))
+                using (var sqlCommand = new MySql.Data.MySqlClient.MySqlCommand(sSQLQuery, sqlConnection))
                 {
-                    sqlSQLCommand.Parameters.AddWithValue("@schema", myMasterConfig.Database);
-                    sqlSQLCommand.Parameters.AddWithValue("@table", sTableName);
-                    sqlSQLConnection.Open();
+                    sqlCommand.Parameters.AddWithValue("@schema", myMasterConfig.Database);
+                    sqlCommand.Parameters.AddWithValue("@table", sTableName);
+                    sqlConnection.Open();
                     // The schema and table name pair is unique in information_schema.tables, so
                     // the count is 0 or 1, and only 1 counts as present.
-                    if (System.Convert.ToInt32(sqlSQLCommand.ExecuteScalar()) == 1)
+                    if (System.Convert.ToInt32(sqlCommand.ExecuteScalar()) == 1)
                         return true;
                     else return false;
                 }
