@@ -350,14 +350,14 @@ namespace ZaldeVio
 
                 // The check looks under the prefix from the saved settings, not the one in the
                 // text box. The class bonus table alone stands for all five tables.
-                int tableExists = TableExists(this.myConfig.CraftDBPrefix + "_classbonuses") ? 1 : 0;
+                bool bTableExists = TableExists(this.myConfig.CraftDBPrefix + "_classbonuses");
                 // MySQL writes a literal backtick inside a quoted identifier by doubling it, so a
                 // prefix containing one still yields a single identifier. A null prefix becomes
                 // empty, giving names like "_recipes".
                 string sPrefix = (textboxTablePrefix.Text ?? "").Replace("`", "``");
                 string sOldPrefix = (this.myConfig.CraftDBPrefix ?? "").Replace("`", "``");
 
-                if (tableExists != 1)
+                if (!bTableExists)
                 {
                     // IF NOT EXISTS leaves any of the five tables that already exist untouched
                     // while the missing ones are created under the new prefix.
@@ -423,7 +423,7 @@ namespace ZaldeVio
                       "`Harvestskill` varchar(1) DEFAULT NULL" +
                     ") ENGINE=InnoDB DEFAULT CHARSET=utf8;", 0);
                 }
-                else if (tableExists == 1)
+                else if (bTableExists)
                 {
                     // When the saved prefix and the text box differ, all five tables are renamed
                     // from the saved prefix to the new one first, so the upgrade statements below
