@@ -166,18 +166,18 @@ namespace ZaldeVio
 									objReader.Close();
 									con.Close();
 								}
-								catch (MySqlException ex2)
+								catch (MySqlException ex)
 								{
-									MessageBox.Show("Error " + ex2.Number + " has occurred: " + ex2.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+									MessageBox.Show("Error " + ex.Number + " has occurred: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 								}
 								finally
 								{
 									con.Close();
 								}
-								string tmpSkillPrice = BlueprintVars.GetBluePrintVariable(myCreature, "LEG_CRAFT_TrainingPrice", "Integer", "NPC");
-								if (tmpSkillPrice != "")
+								string sTrainingPrice = BlueprintVars.GetBluePrintVariable(myCreature, "LEG_CRAFT_TrainingPrice", "Integer", "NPC");
+								if (sTrainingPrice != "")
 								{
-									textBoxPrice.Text = tmpSkillPrice;
+									textBoxPrice.Text = sTrainingPrice;
 								}
 								// Any value other than "0", including an empty string, ticks the
 								// box. The stored number itself is never read back.
@@ -275,7 +275,7 @@ namespace ZaldeVio
 			{
 				myObjectCreature = Craft.CreateBasicTrainerCreature(textBoxTrainerName.Text, Utility.GetCleanTagString(textBoxTrainerName.Text), 595, comboBoxSkill.Text);
 				// With no skill chosen, the classification leaves out the skill segment.
-				if (!(comboBoxSkill.Text != ""))
+				if (comboBoxSkill.Text == "")
 				{
 					myObjectCreature.Classification = "Legends Craft|Advanced Skill Trainers";
 				}
@@ -286,7 +286,7 @@ namespace ZaldeVio
 			}
 			else if (myConfig.ReOrg == "TRUE")
 			{
-				if (!(comboBoxSkill.Text != ""))
+				if (comboBoxSkill.Text == "")
 				{
 					myObjectCreature.Classification = "Legends Craft|Advanced Skill Trainers";
 				}
@@ -303,8 +303,7 @@ namespace ZaldeVio
 			// whichever one is searched.
 			if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
 			{
-				NWN2Campaign myCampaign = new NWN2Campaign();
-				myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+				NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
 				resEntry = myCampaign.Repository.FindResource(resRef, res_type);
 			}
 			else

@@ -126,7 +126,7 @@ namespace ZaldeVio
                 // display name.
                 foreach (NWN2ItemBlueprint book in NWN2GlobalBlueprintManager.GetBlueprintsOfType(NWN2ObjectType.Item, false, true, true))
                 {
-                    comboBoxBookName.Items.Add(syvevia.Utility.StripQuotes((((NWN2ItemTemplate)book).LocalizedName).ToString()));
+                    comboBoxBookName.Items.Add(syvevia.Utility.StripQuotes(book.LocalizedName.ToString()));
                 }
             }
 
@@ -145,12 +145,12 @@ namespace ZaldeVio
                         nwn2Creature = ((NWN2CreatureBlueprint)(en.Current));
                         if (nwn2Creature != null)
                         {
-                            string SKillIndex = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_Skill", "Integer", "NPC");
+                            string sTrainerSkillID = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_Skill", "Integer", "NPC");
                             // An empty value means the creature has no skill variable and is not a
                             // trainer, so the loop moves on to the next selected blueprint.
-                            if (SKillIndex != "")
+                            if (sTrainerSkillID != "")
                             {
-                                textBoxTrainerName.Text = syvevia.Utility.StripQuotes((((NWN2CreatureTemplate)nwn2Creature).LocalizedName).ToString());
+                                textBoxTrainerName.Text = syvevia.Utility.StripQuotes(nwn2Creature.LocalizedName.ToString());
                                 //Collect Skill ID & Train Into String
                                 MySqlConnection connectionSkillTrainName = new MySqlConnection(mysConnect.ConString);
                                 try
@@ -158,7 +158,7 @@ namespace ZaldeVio
                                     string querySkillTrainName = "SELECT SkillName FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillID`=@skillID;";
 
                                     MySqlCommand commandSkillTrainName = new MySqlCommand(querySkillTrainName, connectionSkillTrainName);
-                                    commandSkillTrainName.Parameters.AddWithValue("@skillID", SKillIndex);
+                                    commandSkillTrainName.Parameters.AddWithValue("@skillID", sTrainerSkillID);
                                     connectionSkillTrainName.Open();
                                     MySqlDataReader myReaderSkillTrainName = commandSkillTrainName.ExecuteReader();
                                     // If several rows match, the last one wins. With none, the
@@ -181,22 +181,22 @@ namespace ZaldeVio
                                     connectionSkillTrainName.Close();
                                 }
                                 //Collect Training Price
-                                string dtprice = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_TrainingPrice", "Integer", "NPC");
-                                if (dtprice != "")
+                                string sTrainingPrice = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_TrainingPrice", "Integer", "NPC");
+                                if (sTrainingPrice != "")
                                 {
-                                    textBoxPrice.Text = dtprice;
+                                    textBoxPrice.Text = sTrainingPrice;
                                 }
                                 //Collect Book Blueprint Variable
                                 if (myConfig.TrainingBooks == "TRUE")
                                 {
-                                    string BookString = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_TrainingBook", "String", "NPC");
-                                    NWN2ItemBlueprint BookFinder = syvevia.BlueprintSearch.FindItemBlueprintByResRef(BookString, true, true, true);
-                                    if (BookFinder != null)
+                                    string sBookResRef = syvevia.BlueprintVars.GetBluePrintVariable(nwn2Creature, "LEG_CRAFT_TrainingBook", "String", "NPC");
+                                    NWN2ItemBlueprint myBookBlueprint = syvevia.BlueprintSearch.FindItemBlueprintByResRef(sBookResRef, true, true, true);
+                                    if (myBookBlueprint != null)
                                     {
                                         // Setting Text to a listed name selects that entry, so
                                         // Finish treats a reopened trainer as using an existing
                                         // book.
-                                        comboBoxBookName.Text = syvevia.Utility.StripQuotes((((NWN2ItemTemplate)BookFinder).LocalizedName).ToString());
+                                        comboBoxBookName.Text = syvevia.Utility.StripQuotes(myBookBlueprint.LocalizedName.ToString());
                                     }
                                 }
                                 // Keeps the edited blueprint so Finish writes back to it. The
@@ -252,23 +252,23 @@ namespace ZaldeVio
             // matching row is read. With no row or a NULL value, sSkillID stays null and that is
             // what gets written as LEG_CRAFT_Skill.
             string querySkillID = "SELECT `SkillID` FROM `" + myConfig.CraftDBPrefix + "_skills` WHERE `SkillName` = @skillName;";
-            MySqlConnection connink = new MySqlConnection(mysConnect.ConString);
+            MySqlConnection connectionSkillID = new MySqlConnection(mysConnect.ConString);
             try
             {
-                MySqlCommand myquery = new MySqlCommand(querySkillID, connink);
-                myquery.Parameters.AddWithValue("@skillName", comboBoxSkill.Text);
-                connink.Open();
-                MySqlDataReader linkReader = myquery.ExecuteReader();
-                if (linkReader.Read())
+                MySqlCommand commandSkillID = new MySqlCommand(querySkillID, connectionSkillID);
+                commandSkillID.Parameters.AddWithValue("@skillName", comboBoxSkill.Text);
+                connectionSkillID.Open();
+                MySqlDataReader myReaderSkillID = commandSkillID.ExecuteReader();
+                if (myReaderSkillID.Read())
                 {
-                    object obj3 = linkReader.GetValue(0);
-                    if ((obj3 != null) && (obj3 != DBNull.Value))
+                    object objSkillID = myReaderSkillID.GetValue(0);
+                    if ((objSkillID != null) && (objSkillID != DBNull.Value))
                     {
-                        sSkillID = obj3.ToString();
+                        sSkillID = objSkillID.ToString();
                     }
                 }
-                linkReader.Close();
-                connink.Close();
+                myReaderSkillID.Close();
+                connectionSkillID.Close();
             }
             catch (MySqlException mysqle)
             {
@@ -279,7 +279,7 @@ namespace ZaldeVio
             }
             finally
             {
-                connink.Close();
+                connectionSkillID.Close();
             }
 
             string sTrainingBook = "";
@@ -300,11 +300,11 @@ namespace ZaldeVio
                     {
                         if (comboBoxSkill.Text != "")
                         {
-                            ((NWN2ItemTemplate)myBookBlueprint).Classification = "Legends Craft|" + comboBoxSkill.Text + "|Training Books";
+                            myBookBlueprint.Classification = "Legends Craft|" + comboBoxSkill.Text + "|Training Books";
                         }
                         else
                         {
-                            ((NWN2ItemTemplate)myBookBlueprint).Classification = "Legends Craft|Training Books";
+                            myBookBlueprint.Classification = "Legends Craft|Training Books";
 
                         }
                     }
@@ -346,11 +346,11 @@ namespace ZaldeVio
                 {
                     if (comboBoxSkill.Text != "")
                     {
-                        ((NWN2CreatureTemplate)myObjectCreature).Classification = "Legends Craft|" + comboBoxSkill.Text + "|Basic Skill Trainers";
+                        myObjectCreature.Classification = "Legends Craft|" + comboBoxSkill.Text + "|Basic Skill Trainers";
                     }
                     else
                     {
-                        ((NWN2CreatureTemplate)myObjectCreature).Classification = "Legends Craft|Basic Skill Trainers";
+                        myObjectCreature.Classification = "Legends Craft|Basic Skill Trainers";
 
                     }
                 }
@@ -361,23 +361,22 @@ namespace ZaldeVio
             DialogType = BWResourceTypes.GetResourceType("dlg");
 
             // Every basic trainer gets the same dialogue resref.
-            OEIResRef clItemResRef = new OEIResRef("leg_craft_basictraining");
+            OEIResRef clDialogResRef = new OEIResRef("leg_craft_basictraining");
             //Determine if conversation should be saved to Campaign or Module
             if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
             {
                 // CampaignLevel "TRUE" with a campaign open looks the dialogue up in its repository;
                 // otherwise the module repository is used.
-                NWN2Campaign myCampaign = new NWN2Campaign();
-                myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
-                IResourceEntry ieItemRes = myCampaign.Repository.FindResource((OEIShared.Utils.OEIResRef)clItemResRef, DialogType);
-                ((NWN2CreatureTemplate)myObjectCreature).Conversation = ieItemRes;
+                NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                IResourceEntry ieDialogRes = myCampaign.Repository.FindResource(clDialogResRef, DialogType);
+                myObjectCreature.Conversation = ieDialogRes;
             }
             else
             {
-                IResourceEntry ieItemRes = NWN2ToolsetMainForm.App.Module.Repository.FindResource((OEIShared.Utils.OEIResRef)clItemResRef, DialogType);
-                ((NWN2CreatureTemplate)myObjectCreature).Conversation = ieItemRes;
+                IResourceEntry ieDialogRes = NWN2ToolsetMainForm.App.Module.Repository.FindResource(clDialogResRef, DialogType);
+                myObjectCreature.Conversation = ieDialogRes;
             }
-            ((NWN2CreatureTemplate)myObjectCreature).LastName.SetString("<color=red>(Basic " + comboBoxSkill.Text + " Trainer)</color>", BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
+            myObjectCreature.LastName.SetString("<color=red>(Basic " + comboBoxSkill.Text + " Trainer)</color>", BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
 
             //Add Variable Data
             syvevia.BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_Skill", "Integer", sSkillID, "NPC");

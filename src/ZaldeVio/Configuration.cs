@@ -40,16 +40,16 @@ namespace ZaldeVio
             // Schema and table name go in as parameters, so the prefix needs no quoting here.
             sSQLQuery = "SELECT count(*) FROM information_schema.tables WHERE table_schema = @schema AND table_name = @table";
 
-            using (var sqlSQLConnection = new MySql.Data.MySqlClient.MySqlConnection(mysConnect.ConString))
+            using (var sqlConnection = new MySql.Data.MySqlClient.MySqlConnection(mysConnect.ConString))
             {
-                using (var sqlSQLCommand = new MySql.Data.MySqlClient.MySqlCommand(sSQLQuery, sqlSQLConnection))
+                using (var sqlCommand = new MySql.Data.MySqlClient.MySqlCommand(sSQLQuery, sqlConnection))
                 {
-                    sqlSQLCommand.Parameters.AddWithValue("@schema", myMasterConfig.Database);
-                    sqlSQLCommand.Parameters.AddWithValue("@table", sTableName);
-                    sqlSQLConnection.Open();
+                    sqlCommand.Parameters.AddWithValue("@schema", myMasterConfig.Database);
+                    sqlCommand.Parameters.AddWithValue("@table", sTableName);
+                    sqlConnection.Open();
                     // The schema and table name pair is unique in information_schema.tables, so
                     // the count is 0 or 1, and only 1 counts as present.
-                    if (System.Convert.ToInt32(sqlSQLCommand.ExecuteScalar()) == 1)
+                    if (System.Convert.ToInt32(sqlCommand.ExecuteScalar()) == 1)
                         return true;
                     else return false;
                 }
@@ -170,7 +170,7 @@ namespace ZaldeVio
             string outFileConst = "leg_craft_constants.nss";
             string outResRefConst = "leg_craft_constants";
             OEIResRef resRefConst = new OEIResRef(outResRefConst);
-            ushort sType = BWResourceTypes.GetResourceType("nss");
+            ushort iScriptType = BWResourceTypes.GetResourceType("nss");
             // The settings file is opened only after the constants file below, so a failure
             // before that leaves it untouched and no writer open.
             TextWriter writeConfig = null;
@@ -183,17 +183,16 @@ namespace ZaldeVio
             // folder.
             if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
             {
-                NWN2Campaign campaign = new NWN2Campaign();
-                campaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                NWN2Campaign campaign = NWN2CampaignManager.Instance.ActiveCampaign;
                 // This registers the script resource before its text is written to the same folder
                 // below.
-                campaign.Repository.CreateResource(resRefConst, sType);
+                campaign.Repository.CreateResource(resRefConst, iScriptType);
                 pathConst = Path.Combine(campaign.Repository.DirectoryName, outFileConst);
             }
             else
             {
                 pathConst = Path.Combine(module.Repository.DirectoryName, outFileConst);
-                module.Repository.CreateResource(resRefConst, sType);
+                module.Repository.CreateResource(resRefConst, iScriptType);
             }
 
             // The "000" mask lets a field be left empty, which would write "const int MAXSUCCESS =
@@ -336,8 +335,7 @@ namespace ZaldeVio
             {
                 if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
-                    NWN2Campaign campaign = new NWN2Campaign();
-                    campaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                    NWN2Campaign campaign = NWN2CampaignManager.Instance.ActiveCampaign;
                     campaign.Scripts.Add(gameScriptInc);
                 }
                 else
@@ -352,14 +350,14 @@ namespace ZaldeVio
 
                 // The check looks under the prefix from the saved settings, not the one in the
                 // text box. The class bonus table alone stands for all five tables.
-                int tableExists = TableExists(this.myConfig.CraftDBPrefix + "_classbonuses") ? 1 : 0;
+                bool bTableExists = TableExists(this.myConfig.CraftDBPrefix + "_classbonuses");
                 // MySQL writes a literal backtick inside a quoted identifier by doubling it, so a
                 // prefix containing one still yields a single identifier. A null prefix becomes
                 // empty, giving names like "_recipes".
                 string sPrefix = (textboxTablePrefix.Text ?? "").Replace("`", "``");
                 string sOldPrefix = (this.myConfig.CraftDBPrefix ?? "").Replace("`", "``");
 
-                if (tableExists != 1)
+                if (!bTableExists)
                 {
                     // IF NOT EXISTS leaves any of the five tables that already exist untouched
                     // while the missing ones are created under the new prefix.
@@ -425,7 +423,7 @@ namespace ZaldeVio
                       "`Harvestskill` varchar(1) DEFAULT NULL" +
                     ") ENGINE=InnoDB DEFAULT CHARSET=utf8;", 0);
                 }
-                else if (tableExists == 1)
+                else if (bTableExists)
                 {
                     // When the saved prefix and the text box differ, all five tables are renamed
                     // from the saved prefix to the new one first, so the upgrade statements below
