@@ -126,7 +126,7 @@ namespace ZaldeVio
                 // display name.
                 foreach (NWN2ItemBlueprint book in NWN2GlobalBlueprintManager.GetBlueprintsOfType(NWN2ObjectType.Item, false, true, true))
                 {
-                    comboBoxBookName.Items.Add(syvevia.Utility.StripQuotes(book.LocalizedName.ToString()));
+                    comboBoxBookName.Items.Add(syvevia.Utility.StripQuotes((((NWN2ItemTemplate)book).LocalizedName).ToString()));
                 }
             }
 
@@ -150,7 +150,7 @@ namespace ZaldeVio
                             // trainer, so the loop moves on to the next selected blueprint.
                             if (sTrainerSkillID != "")
                             {
-                                textBoxTrainerName.Text = syvevia.Utility.StripQuotes(nwn2Creature.LocalizedName.ToString());
+                                textBoxTrainerName.Text = syvevia.Utility.StripQuotes((((NWN2CreatureTemplate)nwn2Creature).LocalizedName).ToString());
                                 //Collect Skill ID & Train Into String
                                 MySqlConnection connectionSkillTrainName = new MySqlConnection(mysConnect.ConString);
                                 try
@@ -196,7 +196,7 @@ namespace ZaldeVio
                                         // Setting Text to a listed name selects that entry, so
                                         // Finish treats a reopened trainer as using an existing
                                         // book.
-                                        comboBoxBookName.Text = syvevia.Utility.StripQuotes(myBookBlueprint.LocalizedName.ToString());
+                                        comboBoxBookName.Text = syvevia.Utility.StripQuotes((((NWN2ItemTemplate)myBookBlueprint).LocalizedName).ToString());
                                     }
                                 }
                                 // Keeps the edited blueprint so Finish writes back to it. The
@@ -300,11 +300,11 @@ namespace ZaldeVio
                     {
                         if (comboBoxSkill.Text != "")
                         {
-                            myBookBlueprint.Classification = "Legends Craft|" + comboBoxSkill.Text + "|Training Books";
+                            ((NWN2ItemTemplate)myBookBlueprint).Classification = "Legends Craft|" + comboBoxSkill.Text + "|Training Books";
                         }
                         else
                         {
-                            myBookBlueprint.Classification = "Legends Craft|Training Books";
+                            ((NWN2ItemTemplate)myBookBlueprint).Classification = "Legends Craft|Training Books";
 
                         }
                     }
@@ -346,11 +346,11 @@ namespace ZaldeVio
                 {
                     if (comboBoxSkill.Text != "")
                     {
-                        myObjectCreature.Classification = "Legends Craft|" + comboBoxSkill.Text + "|Basic Skill Trainers";
+                        ((NWN2CreatureTemplate)myObjectCreature).Classification = "Legends Craft|" + comboBoxSkill.Text + "|Basic Skill Trainers";
                     }
                     else
                     {
-                        myObjectCreature.Classification = "Legends Craft|Basic Skill Trainers";
+                        ((NWN2CreatureTemplate)myObjectCreature).Classification = "Legends Craft|Basic Skill Trainers";
 
                     }
                 }
@@ -369,14 +369,14 @@ namespace ZaldeVio
                 // otherwise the module repository is used.
                 NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                 IResourceEntry ieDialogRes = myCampaign.Repository.FindResource(clDialogResRef, DialogType);
-                myObjectCreature.Conversation = ieDialogRes;
+                ((NWN2CreatureTemplate)myObjectCreature).Conversation = ieDialogRes;
             }
             else
             {
                 IResourceEntry ieDialogRes = NWN2ToolsetMainForm.App.Module.Repository.FindResource(clDialogResRef, DialogType);
-                myObjectCreature.Conversation = ieDialogRes;
+                ((NWN2CreatureTemplate)myObjectCreature).Conversation = ieDialogRes;
             }
-            myObjectCreature.LastName.SetString("<color=red>(Basic " + comboBoxSkill.Text + " Trainer)</color>", BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
+            ((NWN2CreatureTemplate)myObjectCreature).LastName.SetString("<color=red>(Basic " + comboBoxSkill.Text + " Trainer)</color>", BWLanguages.CurrentLanguage, BWLanguages.Gender.Male);
 
             //Add Variable Data
             syvevia.BlueprintVars.UpdateBluePrintVariable(myObjectCreature, "LEG_CRAFT_Skill", "Integer", sSkillID, "NPC");
