@@ -363,8 +363,7 @@ namespace ZaldeVio
                 // CampaignLevel and ReOrg count as on only when they equal exactly "TRUE".
                 if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
-                    NWN2Campaign myCampaign = new NWN2Campaign();
-                    myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                     libraryConversation = myCampaign.Repository.FindResource(oeiResRef, type);
                 }
                 else
@@ -406,8 +405,7 @@ namespace ZaldeVio
 
                 if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
-                    NWN2Campaign myCampaign = new NWN2Campaign();
-                    myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                     myScript = myCampaign.Repository.FindResource(referenceCheckSkill, typeNSS);
                 }
                 else

@@ -137,11 +137,8 @@ namespace syvevia
         }
         private static void RemoveCreatureVariable(NWN2CreatureBlueprint myBluePrint, string sVar, string sType)
         {
-            // The new instance is replaced at once by the lookup result; only the null check
-            // matters.
-            NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
             // Lookup is by name only, so sType does not affect removal.
-            thisVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable thisVar = myBluePrint.Variables.GetVariable(sVar);
             if (thisVar != null)
             {
                 myBluePrint.Variables.Remove(thisVar);
@@ -149,10 +146,9 @@ namespace syvevia
         }
         private static void UpdateCreatureVariable(NWN2CreatureBlueprint myBluePrint, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
             // The new value is added before the existing variable is removed, so a value that does
             // not parse leaves the old one in place, and one name never ends up with two entries.
-            thisVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable thisVar = myBluePrint.Variables.GetVariable(sVar);
             // Empty or null input adds nothing, so the removal below makes update double as delete.
             if ((sValue != "") && (sValue != null))
             {
@@ -167,8 +163,7 @@ namespace syvevia
         private static string GetCreatureVariable(NWN2CreatureBlueprint myBluePrint, string sVar, string sType)
         {
             string myValue = "";
-            NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
-            thisVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable thisVar = myBluePrint.Variables.GetVariable(sVar);
             if (thisVar != null)
             {
                 // Reads only the field for the requested type; asking for the wrong type returns
@@ -214,8 +209,7 @@ namespace syvevia
         }
         private static void RemovePlaceableVariable(NWN2PlaceableBlueprint myBluePrint, string sVar, string sType)
         {
-            NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
-            thisVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable thisVar = myBluePrint.Variables.GetVariable(sVar);
             if (thisVar != null)
             {
                 myBluePrint.Variables.Remove(thisVar);
@@ -226,8 +220,7 @@ namespace syvevia
         /// </summary>
         private static void UpdatePlaceableVariable(NWN2PlaceableBlueprint myBluePrint, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
-            thisVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable thisVar = myBluePrint.Variables.GetVariable(sVar);
             if ((sValue != "") && (sValue != null))
             {
                 AddPlaceableVariable(myBluePrint, sVar, sType, sValue);
@@ -244,8 +237,7 @@ namespace syvevia
         private static string GetPlaceableVariable(NWN2PlaceableBlueprint myBluePrint, string sVar, string sType)
         {
             string myValue = "";
-            NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
-            thisVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable thisVar = myBluePrint.Variables.GetVariable(sVar);
             if (thisVar != null)
             {
                 switch (sType)
@@ -288,8 +280,7 @@ namespace syvevia
         }
          private static void RemoveItemVariable(NWN2ItemBlueprint myBluePrint, string sVar, string sType)
         {
-            NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
-            thisVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable thisVar = myBluePrint.Variables.GetVariable(sVar);
             if (thisVar != null)
             {
                 myBluePrint.Variables.Remove(thisVar);
@@ -300,8 +291,7 @@ namespace syvevia
          /// </summary>
          private static void UpdateItemVariable(NWN2ItemBlueprint myBluePrint, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
-            thisVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable thisVar = myBluePrint.Variables.GetVariable(sVar);
             if ((sValue != "") && (sValue != null))
             {
                 AddItemVariable(myBluePrint, sVar, sType, sValue);
@@ -318,8 +308,7 @@ namespace syvevia
          private static string GetItemVariable(NWN2ItemBlueprint myBluePrint, string sVar, string sType)
         {
             string myValue = "";
-            NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
-            thisVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable thisVar = myBluePrint.Variables.GetVariable(sVar);
             if (thisVar != null)
             {
                 switch (sType)
@@ -365,8 +354,7 @@ namespace syvevia
         /// </summary>
         public static void RemoveTriggerVariable(NWN2TriggerBlueprint myBluePrint, string sVar, string sType)
         {
-            NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
-            thisVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable thisVar = myBluePrint.Variables.GetVariable(sVar);
             if (thisVar != null)
             {
                 myBluePrint.Variables.Remove(thisVar);
@@ -377,8 +365,7 @@ namespace syvevia
         /// </summary>
         private static void UpdateTriggerVariable(NWN2TriggerBlueprint myBluePrint, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
-            thisVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable thisVar = myBluePrint.Variables.GetVariable(sVar);
             if ((sValue != "") && (sValue != null))
             {
                 AddTriggerVariable(myBluePrint, sVar, sType, sValue);
@@ -395,8 +382,7 @@ namespace syvevia
          private static string GetTriggerVariable(NWN2TriggerBlueprint myBluePrint, string sVar, string sType)
         {
             string myValue = "";
-            NWN2ScriptVariable thisVar = new NWN2ScriptVariable();
-            thisVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable thisVar = myBluePrint.Variables.GetVariable(sVar);
             if (thisVar != null)
             {
                 switch (sType)

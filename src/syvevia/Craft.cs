@@ -495,8 +495,7 @@ namespace syvevia
 			NWBlueprint.TrapRecoverable = true;
 			NWBlueprint.Classification = "Legends Craft" + sSkill + "|Stations";
 
-			OEIResRef sOnUsed = new OEIResRef();
-			sOnUsed = new OEIResRef( "leg_craft_openstation" );
+			OEIResRef sOnUsed = new OEIResRef( "leg_craft_openstation" );
 			ushort nssResType = BWResourceTypes.GetResourceType( "nss" );
 			IResourceEntry nssRes;
 
@@ -581,8 +580,7 @@ namespace syvevia
 			NWBlueprint.TrapRecoverable = true;
 			NWBlueprint.Classification = "Legends Craft" + sSkill + "|Training";
 
-			OEIResRef sOnUsed = new OEIResRef();
-			sOnUsed = new OEIResRef( "leg_craft_recipetraining" );
+			OEIResRef sOnUsed = new OEIResRef( "leg_craft_recipetraining" );
 			ushort nssResType = BWResourceTypes.GetResourceType( "nss" );
 			IResourceEntry nssRes;
 

@@ -114,10 +114,9 @@ namespace syvevia
         }
         private static void RemoveWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType)
         {
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
             // The newly constructed variable is discarded; only the result of the lookup by name
             // is used.
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 myBluePrint.Variables.Remove(myScriptVar);
@@ -130,8 +129,7 @@ namespace syvevia
         /// </summary>
         private static void UpdateWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
             if (sValue != "" && sValue != null)
             {
                 InstanceVars.AddWPInstanceVariable(myBluePrint, sVar, sType, sValue);
@@ -148,8 +146,7 @@ namespace syvevia
         private static string GetWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType)
         {
             string mReturnValue = "";
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 switch (sType)
@@ -195,8 +192,7 @@ namespace syvevia
         }
         private static void RemoveDoorInstanceVariable(NWN2DoorInstance myBluePrint, string sVar, string sType)
         {
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 myBluePrint.Variables.Remove(myScriptVar);
@@ -204,8 +200,7 @@ namespace syvevia
         }
         private static void UpdateDoorInstanceVariable(NWN2DoorInstance myBluePrint, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
             if (sValue != "" && sValue != null)
             {
                 InstanceVars.AddDoorInstanceVariable(myBluePrint, sVar, sType, sValue);
@@ -218,8 +213,7 @@ namespace syvevia
         private static string GetDoorInstanceVariable(NWN2DoorInstance myBluePrint, string sVar, string sType)
         {
             string mReturnValue = "";
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 switch (sType)
@@ -262,8 +256,7 @@ namespace syvevia
         }
         private static void RemoveTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType)
         {
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 myBluePrint.Variables.Remove(myScriptVar);
@@ -271,8 +264,7 @@ namespace syvevia
         }
         private static void UpdateTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
             if (sValue != "" && sValue != null)
             {
                 InstanceVars.AddTriggerInstanceVariable(myBluePrint, sVar, sType, sValue);
@@ -285,8 +277,7 @@ namespace syvevia
         private static string GetTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType)
         {
             string mReturnValue = "";
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 switch (sType)
@@ -329,8 +320,7 @@ namespace syvevia
         }
         private static void RemovePlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType)
         {
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 myBluePrint.Variables.Remove(myScriptVar);
@@ -338,8 +328,7 @@ namespace syvevia
         }
         private static void UpdatePlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
             if (sValue != "" && sValue != null)
             {
                 InstanceVars.AddPlaceableInstanceVariable(myBluePrint, sVar, sType, sValue);
@@ -352,8 +341,7 @@ namespace syvevia
         private static string GetPlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType)
         {
             string mReturnValue = "";
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 switch (sType)

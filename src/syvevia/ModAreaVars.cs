@@ -31,8 +31,7 @@ namespace syvevia
         /// </summary>
         public static void RemoveAreaVariable(NWN2GameArea myArea, string sVar, string sType)
         {
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myArea.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myArea.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 myArea.Variables.Remove(myScriptVar);
@@ -40,8 +39,7 @@ namespace syvevia
         }
         public static void UpdateAreaVariable(NWN2GameArea myArea, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myArea.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myArea.Variables.GetVariable(sVar);
             if (sValue != "" && sValue != null)
             {
                 ModAreaVars.AddAreaVariable(myArea, sVar, sType, sValue);
@@ -54,8 +52,7 @@ namespace syvevia
         public static string GetAreaVariable(NWN2GameArea myArea, string sVar, string sType)
         {
             string mReturnValue = "";
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myArea.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myArea.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 switch (sType)
@@ -98,8 +95,7 @@ namespace syvevia
         /// </summary>
         public static void RemoveModuleVariable(NWN2ModuleInformation myModuleInfo, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myModuleInfo.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myModuleInfo.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 myModuleInfo.Variables.Remove(myScriptVar);
@@ -107,8 +103,7 @@ namespace syvevia
         }
         public static void UpdateModuleVariable(NWN2ModuleInformation myModuleInfo, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myModuleInfo.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myModuleInfo.Variables.GetVariable(sVar);
             if (sValue != "" && sValue != null)
             {
                 ModAreaVars.AddModuleVariable(myModuleInfo, sVar, sType, sValue);
@@ -121,8 +116,7 @@ namespace syvevia
         public static string GetModuleVariable(NWN2ModuleInformation myModuleInfo, string sVar, string sType)
         {
             string mReturnValue = "";
-            NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
-            myScriptVar = myModuleInfo.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myModuleInfo.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 switch (sType)

@@ -67,8 +67,7 @@ namespace syvevia
         public static IResourceEntry GetScriptResource(string sScriptName)
         {
             MasterConfig MyConfig = new MasterConfig();
-            OEIResRef scriptresref = new OEIResRef();
-            scriptresref = new OEIResRef(sScriptName);
+            OEIResRef scriptresref = new OEIResRef(sScriptName);
             ushort id = BWResourceTypes.GetResourceType("nss");
             NWN2GameModule activeModule = NWN2ToolsetMainForm.App.Module;
             IResourceEntry objfind;
@@ -76,8 +75,7 @@ namespace syvevia
             // module mode.
             if (MyConfig.CampaignLevel == "TRUE")
             {
-                NWN2Campaign activeCampaign = new NWN2Campaign();
-                activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                NWN2Campaign activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                 // With campaign mode on but no active campaign, the lookup falls back to the
                 // module alone.
                 if (activeCampaign != null)
@@ -134,8 +132,7 @@ namespace syvevia
             {
                 if (MyConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
-                    NWN2Campaign activeCampaign = new NWN2Campaign();
-                    activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                    NWN2Campaign activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                     activeCampaign.Repository.CreateResource(tempresref, id);
                     activeCampaign.Repository.CopyResource(OriginalScript, tempresref);
                     FileName = System.IO.Path.Combine(activeCampaign.Repository.DirectoryName, "tempscript.nss");
@@ -197,8 +194,7 @@ namespace syvevia
             if (MyConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
             {
                 // Create the copy/new script in the campaign repository
-                NWN2Campaign activeCampaign = new NWN2Campaign();
-                activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                NWN2Campaign activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                 // The new resource is registered before its file is written, so the name exists in
                 // the repository when the file is created at NewFileName.
                 activeCampaign.Repository.CreateResource(newresref, id);
@@ -261,8 +257,7 @@ namespace syvevia
             {
                 if (MyConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
-                    NWN2Campaign activeCampaign = new NWN2Campaign();
-                    activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                    NWN2Campaign activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                     activeCampaign.Scripts.Add(newScript);
                 }
                 else
@@ -302,8 +297,7 @@ namespace syvevia
 
             if (MyConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
             {
-                NWN2Campaign activeCampaign = new NWN2Campaign();
-                activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                NWN2Campaign activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                 if (activeCampaign.Scripts.Contains(ScriptToCheck))
                 {
                     return true;
@@ -328,15 +322,13 @@ namespace syvevia
         public static NWN2GameScript GetGameScript(string sScriptName)
         {
             MasterConfig MyConfig = new MasterConfig();
-            OEIResRef scriptresref = new OEIResRef();
-            scriptresref = new OEIResRef(sScriptName);
+            OEIResRef scriptresref = new OEIResRef(sScriptName);
             ushort id = BWResourceTypes.GetResourceType("nss");
             NWN2GameModule activeModule = NWN2ToolsetMainForm.App.Module;
             IResourceEntry objfind;
             if (MyConfig.CampaignLevel == "TRUE")
             {
-                NWN2Campaign activeCampaign = new NWN2Campaign();
-                activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                NWN2Campaign activeCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                 if (activeCampaign != null)
                 {
                     objfind = activeCampaign.Repository.FindResource(scriptresref, id);
