@@ -19,6 +19,7 @@ namespace ZaldeVio
     {
         private bool bRunDone;
         SQLConnect mysConnect = new SQLConnect();
+        MasterConfig myMasterConfig = new MasterConfig();
         CraftConfig myConfig = new CraftConfig();
         string sRecipeCount = "";
 
