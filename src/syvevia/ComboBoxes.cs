@@ -55,8 +55,7 @@ namespace syvevia
         /// <returns></returns>
         public static DataView PopulatePlaceableDataView(bool bGlobal, bool bModule, bool bCamp)
         {
-            // The table keeps the same
-            // ResRef/Name layout as the creature view.
+            // The table keeps the same ResRef/Name layout as the creature view.
             DataTable Placeables = new DataTable();
             Placeables.Columns.Add("ResRef", typeof(string));
             Placeables.Columns.Add("Name", typeof(string));
