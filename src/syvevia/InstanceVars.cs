@@ -10,78 +10,78 @@ namespace syvevia
     /// </summary>
     public class InstanceVars
     {
-        public static void AddInstanceVariable(INWN2Instance myBluePrint, string sVar, string sType, string sValue, string myInstanceType)
+        public static void AddInstanceVariable(INWN2Instance myInstance, string sVar, string sType, string sValue, string myInstanceType)
         {
             switch (myInstanceType)
             {
                 case "Placeable":
                     // The cast yields null when the instance is not of the named type, so the type
                     // name must match the object actually passed.
-                    AddPlaceableInstanceVariable(myBluePrint as NWN2PlaceableInstance, sVar, sType, sValue);
+                    AddPlaceableInstanceVariable(myInstance as NWN2PlaceableInstance, sVar, sType, sValue);
                     break;
                 case "WP":
-                    AddWPInstanceVariable(myBluePrint as NWN2WaypointInstance, sVar, sType, sValue);
+                    AddWPInstanceVariable(myInstance as NWN2WaypointInstance, sVar, sType, sValue);
                     break;
                 case "Door":
-                    AddDoorInstanceVariable(myBluePrint as NWN2DoorInstance, sVar, sType, sValue);
+                    AddDoorInstanceVariable(myInstance as NWN2DoorInstance, sVar, sType, sValue);
                     break;
                 case "Trigger":
-                    AddTriggerInstanceVariable(myBluePrint as NWN2TriggerInstance, sVar, sType, sValue);
+                    AddTriggerInstanceVariable(myInstance as NWN2TriggerInstance, sVar, sType, sValue);
                     break;
             }
         }
-        public static void RemoveInstanceVariable(INWN2Instance myBluePrint, string sVar, string sType, string myInstanceType)
+        public static void RemoveInstanceVariable(INWN2Instance myInstance, string sVar, string sType, string myInstanceType)
         {
             switch (myInstanceType)
             {
                 case "Placeable":
-                    RemovePlaceableInstanceVariable(myBluePrint as NWN2PlaceableInstance, sVar, sType);
+                    RemovePlaceableInstanceVariable(myInstance as NWN2PlaceableInstance, sVar, sType);
                     break;
                 case "WP":
-                    RemoveWPInstanceVariable(myBluePrint as NWN2WaypointInstance, sVar, sType);
+                    RemoveWPInstanceVariable(myInstance as NWN2WaypointInstance, sVar, sType);
                     break;
                 case "Door":
-                    RemoveDoorInstanceVariable(myBluePrint as NWN2DoorInstance, sVar, sType);
+                    RemoveDoorInstanceVariable(myInstance as NWN2DoorInstance, sVar, sType);
                     break;
                 case "Trigger":
-                    RemoveTriggerInstanceVariable(myBluePrint as NWN2TriggerInstance, sVar, sType);
+                    RemoveTriggerInstanceVariable(myInstance as NWN2TriggerInstance, sVar, sType);
                     break;
             }
         }
-        public static void UpdateInstanceVariable(INWN2Instance myBluePrint, string sVar, string sType, string sValue, string myInstanceType)
+        public static void UpdateInstanceVariable(INWN2Instance myInstance, string sVar, string sType, string sValue, string myInstanceType)
         {
             switch (myInstanceType)
             {
                 case "Placeable":
-                    UpdatePlaceableInstanceVariable(myBluePrint as NWN2PlaceableInstance, sVar, sType, sValue);
+                    UpdatePlaceableInstanceVariable(myInstance as NWN2PlaceableInstance, sVar, sType, sValue);
                     break;
                 case "WP":
-                    UpdateWPInstanceVariable(myBluePrint as NWN2WaypointInstance, sVar, sType, sValue);
+                    UpdateWPInstanceVariable(myInstance as NWN2WaypointInstance, sVar, sType, sValue);
                     break;
                 case "Door":
-                    UpdateDoorInstanceVariable(myBluePrint as NWN2DoorInstance, sVar, sType, sValue);
+                    UpdateDoorInstanceVariable(myInstance as NWN2DoorInstance, sVar, sType, sValue);
                     break;
                 case "Trigger":
-                    UpdateTriggerInstanceVariable(myBluePrint as NWN2TriggerInstance, sVar, sType, sValue);
+                    UpdateTriggerInstanceVariable(myInstance as NWN2TriggerInstance, sVar, sType, sValue);
                     break;
             }
         }
-        public static string GetInstanceVariable(INWN2Instance myBluePrint, string sVar, string sType, string myInstanceType)
+        public static string GetInstanceVariable(INWN2Instance myInstance, string sVar, string sType, string myInstanceType)
         {
             string mReturn = "";
             switch (myInstanceType)
             {
                 case "Placeable":
-                    mReturn = GetPlaceableInstanceVariable(myBluePrint as NWN2PlaceableInstance, sVar, sType);
+                    mReturn = GetPlaceableInstanceVariable(myInstance as NWN2PlaceableInstance, sVar, sType);
                     break;
                 case "WP":
-                    mReturn = GetWPInstanceVariable(myBluePrint as NWN2WaypointInstance, sVar, sType);
+                    mReturn = GetWPInstanceVariable(myInstance as NWN2WaypointInstance, sVar, sType);
                     break;
                 case "Door":
-                    mReturn = GetDoorInstanceVariable(myBluePrint as NWN2DoorInstance, sVar, sType);
+                    mReturn = GetDoorInstanceVariable(myInstance as NWN2DoorInstance, sVar, sType);
                     break;
                 case "Trigger":
-                    mReturn = GetTriggerInstanceVariable(myBluePrint as NWN2TriggerInstance, sVar, sType);
+                    mReturn = GetTriggerInstanceVariable(myInstance as NWN2TriggerInstance, sVar, sType);
                     break;
             }
             return mReturn;
@@ -91,7 +91,7 @@ namespace syvevia
         /// An empty value adds nothing. An unrecognised sType still adds a variable that has only
         /// its name set.
         /// </summary>
-        private static void AddWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType, string sValue)
+        private static void AddWPInstanceVariable(NWN2WaypointInstance myInstance, string sVar, string sType, string sValue)
         {
             if (sValue != "")
             {
@@ -109,17 +109,17 @@ namespace syvevia
                         myScriptVar.ValueFloat = (float)System.Convert.ToDouble(sValue);
                         break;
                 }
-                myBluePrint.Variables.Add(myScriptVar);
+                myInstance.Variables.Add(myScriptVar);
             }
         }
-        private static void RemoveWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType)
+        private static void RemoveWPInstanceVariable(NWN2WaypointInstance myInstance, string sVar, string sType)
         {
             // The newly constructed variable is discarded; only the result of the lookup by name
             // is used.
-            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myInstance.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
-                myBluePrint.Variables.Remove(myScriptVar);
+                myInstance.Variables.Remove(myScriptVar);
             }
         }
         /// <summary>
@@ -127,26 +127,26 @@ namespace syvevia
         /// the variable and a value that does not parse keeps the old one. The new variable goes to
         /// the end of the collection.
         /// </summary>
-        private static void UpdateWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType, string sValue)
+        private static void UpdateWPInstanceVariable(NWN2WaypointInstance myInstance, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myInstance.Variables.GetVariable(sVar);
             if (sValue != "" && sValue != null)
             {
-                InstanceVars.AddWPInstanceVariable(myBluePrint, sVar, sType, sValue);
+                InstanceVars.AddWPInstanceVariable(myInstance, sVar, sType, sValue);
             }
             if (myScriptVar != null)
             {
-                myBluePrint.Variables.Remove(myScriptVar);
+                myInstance.Variables.Remove(myScriptVar);
             }
         }
         /// <summary>
         /// Returns an empty string both when the variable is missing and when sType is
         /// unrecognised, so callers cannot tell those cases apart.
         /// </summary>
-        private static string GetWPInstanceVariable(NWN2WaypointInstance myBluePrint, string sVar, string sType)
+        private static string GetWPInstanceVariable(NWN2WaypointInstance myInstance, string sVar, string sType)
         {
             string mReturnValue = "";
-            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myInstance.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 switch (sType)
@@ -169,7 +169,7 @@ namespace syvevia
         /// Same rules as the waypoint version: an empty value adds nothing, and Integer, String and
         /// Float are accepted.
         /// </summary>
-        private static void AddDoorInstanceVariable(NWN2DoorInstance myBluePrint, string sVar, string sType, string sValue)
+        private static void AddDoorInstanceVariable(NWN2DoorInstance myInstance, string sVar, string sType, string sValue)
         {
             if (sValue != "")
             {
@@ -187,33 +187,33 @@ namespace syvevia
                         myScriptVar.ValueFloat = (float)System.Convert.ToDouble(sValue);
                         break;
                 }
-                myBluePrint.Variables.Add(myScriptVar);
+                myInstance.Variables.Add(myScriptVar);
             }
         }
-        private static void RemoveDoorInstanceVariable(NWN2DoorInstance myBluePrint, string sVar, string sType)
+        private static void RemoveDoorInstanceVariable(NWN2DoorInstance myInstance, string sVar, string sType)
         {
-            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myInstance.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
-                myBluePrint.Variables.Remove(myScriptVar);
+                myInstance.Variables.Remove(myScriptVar);
             }
         }
-        private static void UpdateDoorInstanceVariable(NWN2DoorInstance myBluePrint, string sVar, string sType, string sValue)
+        private static void UpdateDoorInstanceVariable(NWN2DoorInstance myInstance, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myInstance.Variables.GetVariable(sVar);
             if (sValue != "" && sValue != null)
             {
-                InstanceVars.AddDoorInstanceVariable(myBluePrint, sVar, sType, sValue);
+                InstanceVars.AddDoorInstanceVariable(myInstance, sVar, sType, sValue);
             }
             if (myScriptVar != null)
             {
-                myBluePrint.Variables.Remove(myScriptVar);
+                myInstance.Variables.Remove(myScriptVar);
             }
         }
-        private static string GetDoorInstanceVariable(NWN2DoorInstance myBluePrint, string sVar, string sType)
+        private static string GetDoorInstanceVariable(NWN2DoorInstance myInstance, string sVar, string sType)
         {
             string mReturnValue = "";
-            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myInstance.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 switch (sType)
@@ -236,7 +236,7 @@ namespace syvevia
         /// Integer, String and Float are handled here, and there is no empty-value check, so "" with
         /// Integer or Float throws during conversion.
         /// </summary>
-        private static void AddTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType, string sValue)
+        private static void AddTriggerInstanceVariable(NWN2TriggerInstance myInstance, string sVar, string sType, string sValue)
         {
             NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
             myScriptVar.Name = sVar;
@@ -252,32 +252,32 @@ namespace syvevia
                     myScriptVar.ValueFloat = (float)System.Convert.ToDouble(sValue);
                     break;
             }
-            myBluePrint.Variables.Add(myScriptVar);
+            myInstance.Variables.Add(myScriptVar);
         }
-        private static void RemoveTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType)
+        private static void RemoveTriggerInstanceVariable(NWN2TriggerInstance myInstance, string sVar, string sType)
         {
-            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myInstance.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
-                myBluePrint.Variables.Remove(myScriptVar);
+                myInstance.Variables.Remove(myScriptVar);
             }
         }
-        private static void UpdateTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType, string sValue)
+        private static void UpdateTriggerInstanceVariable(NWN2TriggerInstance myInstance, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myInstance.Variables.GetVariable(sVar);
             if (sValue != "" && sValue != null)
             {
-                InstanceVars.AddTriggerInstanceVariable(myBluePrint, sVar, sType, sValue);
+                InstanceVars.AddTriggerInstanceVariable(myInstance, sVar, sType, sValue);
             }
             if (myScriptVar != null)
             {
-                myBluePrint.Variables.Remove(myScriptVar);
+                myInstance.Variables.Remove(myScriptVar);
             }
         }
-        private static string GetTriggerInstanceVariable(NWN2TriggerInstance myBluePrint, string sVar, string sType)
+        private static string GetTriggerInstanceVariable(NWN2TriggerInstance myInstance, string sVar, string sType)
         {
             string mReturnValue = "";
-            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myInstance.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 switch (sType)
@@ -300,7 +300,7 @@ namespace syvevia
         /// Integer, String and Float are accepted. The update path guards against an empty value,
         /// but a direct add does not.
         /// </summary>
-        private static void AddPlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType, string sValue)
+        private static void AddPlaceableInstanceVariable(NWN2PlaceableInstance myInstance, string sVar, string sType, string sValue)
         {
             NWN2ScriptVariable myScriptVar = new NWN2ScriptVariable();
             myScriptVar.Name = sVar;
@@ -316,32 +316,32 @@ namespace syvevia
                     myScriptVar.ValueFloat = (float)System.Convert.ToDouble(sValue);
                     break;
             }
-            myBluePrint.Variables.Add(myScriptVar);
+            myInstance.Variables.Add(myScriptVar);
         }
-        private static void RemovePlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType)
+        private static void RemovePlaceableInstanceVariable(NWN2PlaceableInstance myInstance, string sVar, string sType)
         {
-            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myInstance.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
-                myBluePrint.Variables.Remove(myScriptVar);
+                myInstance.Variables.Remove(myScriptVar);
             }
         }
-        private static void UpdatePlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType, string sValue)
+        private static void UpdatePlaceableInstanceVariable(NWN2PlaceableInstance myInstance, string sVar, string sType, string sValue)
         {
-            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myInstance.Variables.GetVariable(sVar);
             if (sValue != "" && sValue != null)
             {
-                InstanceVars.AddPlaceableInstanceVariable(myBluePrint, sVar, sType, sValue);
+                InstanceVars.AddPlaceableInstanceVariable(myInstance, sVar, sType, sValue);
             }
             if (myScriptVar != null)
             {
-                myBluePrint.Variables.Remove(myScriptVar);
+                myInstance.Variables.Remove(myScriptVar);
             }
         }
-        private static string GetPlaceableInstanceVariable(NWN2PlaceableInstance myBluePrint, string sVar, string sType)
+        private static string GetPlaceableInstanceVariable(NWN2PlaceableInstance myInstance, string sVar, string sType)
         {
             string mReturnValue = "";
-            NWN2ScriptVariable myScriptVar = myBluePrint.Variables.GetVariable(sVar);
+            NWN2ScriptVariable myScriptVar = myInstance.Variables.GetVariable(sVar);
             if (myScriptVar != null)
             {
                 switch (sType)
